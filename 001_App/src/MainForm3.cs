@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace App
 {
-	public sealed partial class MainForm3 : Form
+	public sealed partial class OptionsForm5 : Form
 	{
 		private void InitializeComponent()
 		{

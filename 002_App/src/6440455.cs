@@ -153,7 +153,7 @@ namespace App
 			HidePanel();
 			if (MainForm8.SharedState.LastReceipt != null && !CoralEmberHolder.Invoke(MainForm8.SharedState.LastReceipt) && InstanceHolder046.Invoke(MainForm8.SharedState.LastReceipt))
 			{
-				MainForm8.SharedState.LastReceipt.ResetState((uint)Constants.GetInt(92516));
+				MainForm8.SharedState.LastReceipt.ApplyDpi((uint)Constants.GetInt(92516));
 				InstanceHolder069.Call(this);
 			}
 			NativeMethods.FileStore.CloseAll();
@@ -167,7 +167,7 @@ namespace App
 			UpdateDisplay();
 			if (MainForm8.SharedState.DefaultWarehouse != null && !CoralEmberHolder.Invoke(MainForm8.SharedState.DefaultWarehouse) && InstanceHolder046.Invoke(MainForm8.SharedState.DefaultWarehouse))
 			{
-				MainForm8.SharedState.DefaultWarehouse.RefreshState((uint)Constants.GetInt(92536));
+				MainForm8.SharedState.DefaultWarehouse.SelectPage((uint)Constants.GetInt(92536));
 			}
 		}
 	}

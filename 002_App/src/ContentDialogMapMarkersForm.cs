@@ -308,9 +308,9 @@ namespace App
                 {
                     id = NativeMethods.DeviceApi2.GetId(DefaultHolder123.Invoke(ItemFormatter.Convert(SingletonHolderAi.Invoke(items))));
                     NativeMethods.DeviceApi2.Assign(id, Constants.GetInt(96792));
-                    if (SharedState.DefaultWarehouse != null && !CoralEmberHolder.Invoke(SharedState.DefaultWarehouse) && id == SharedState.DefaultWarehouse.Id)
+                    if (SharedState.DefaultWarehouse != null && !CoralEmberHolder.Invoke(SharedState.DefaultWarehouse) && id == SharedState.DefaultWarehouse.selectedPage)
                     {
-                        SharedState.DefaultWarehouse.Select((uint)Constants.GetInt(96796));
+                        SharedState.DefaultWarehouse.SelectPage((uint)Constants.GetInt(96796));
                     }
                 }
             }

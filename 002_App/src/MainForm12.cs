@@ -1,8 +1,8 @@
 #pragma warning disable 0162
 #pragma warning disable 0219
 using System.Windows.Forms;
-using NativeMethods;
-using NativeMethods.Converters;
+using static NativeMethods;
+using static NativeMethods.Converters;
 namespace App
 {
 	public sealed partial class MainForm12:Form

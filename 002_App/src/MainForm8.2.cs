@@ -49,7 +49,7 @@ namespace App {
             if ( MainForm8.SharedState.LastReceipt != null )
                 if ( !MainForm8.SharedState.LastReceipt.IsDisposed )
                     if ( MainForm8.SharedState.LastReceipt.Visible ) {
-                        MainForm8.SharedState.LastReceipt.SelectItem( itemId );
+                        MainForm8.SharedState.LastReceipt.ApplyDpi( itemId );
                         Activate();
                     }
         }
@@ -68,10 +68,10 @@ namespace App {
                 if ( !MainForm8.SharedState.LastReceipt.IsDisposed )
                     if ( MainForm8.SharedState.LastReceipt.Visible ) {
                         if ( pageListView.SelectedItems.Count > Constants.GetInt32( 93896 ) )
-                            MainForm8.SharedState.LastReceipt.SelectItem(
+                            MainForm8.SharedState.LastReceipt.ApplyDpi(
                                 NativeMethods.Appearance.FindId( pageListView.SelectedItems[Constants.GetInt32( 93900 )].Text ) );
                         else
-                            MainForm8.SharedState.LastReceipt.SelectItem( (uint)Constants.GetInt32( 93904 ) );
+                            MainForm8.SharedState.LastReceipt.ApplyDpi( (uint)Constants.GetInt32( 93904 ) );
 
                         Activate();
                     }
@@ -79,7 +79,7 @@ namespace App {
             if ( MainForm8.SharedState.DefaultWarehouse != null )
                 if ( !MainForm8.SharedState.DefaultWarehouse.IsDisposed )
                     if ( MainForm8.SharedState.DefaultWarehouse.Visible )
-                        MainForm8.SharedState.DefaultWarehouse.RefreshContents();
+                        MainForm8.SharedState.DefaultWarehouse.RefreshPages();
 
             Cursor = Cursors.Default;
         }

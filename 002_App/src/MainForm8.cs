@@ -86,7 +86,7 @@ namespace App
 				NativeMethods.FileStore.Flush();
 				MainForm11 pageForm = new MainForm11();
 				InstanceHolder123.Call(this, pageForm);
-				pageForm.RefreshPage(code, this.CurrentValue);
+				pageForm.Configure(code, this.CurrentValue);
 				InstanceHolder772.Invoke(pageForm);
 				HollowGroveHolder.Call(this, pageForm);
 				InstanceHolder322.Invoke(pageForm);
@@ -122,7 +122,7 @@ namespace App
 					{
 						if (!CoralEmberHolder.Invoke(MainForm8.SharedState.DefaultWarehouse))
 						{
-							MainForm8.SharedState.DefaultWarehouse.Attach(code);
+							MainForm8.SharedState.DefaultWarehouse.SelectPage(code);
 						}
 					}
 				}

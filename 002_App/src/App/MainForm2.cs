@@ -136,7 +136,7 @@ namespace App {
 			if ((int) SingletonHolderAd.c15f72611b09a558e9c9770385a3512ae(NativeMethods.c84e2b0564bdd8d6349e7ac730732c76e) == Constants.c536ca2350feec4c71fdeb84a8ebc819b(3132)) {
 				InstanceHolder64.c15f72611b09a558e9c9770385a3512ae(glowSwatch, InstanceHolder090.c15f72611b09a558e9c9770385a3512ae(NativeMethods.c84e2b0564bdd8d6349e7ac730732c76e));
 				InstanceHolder58.c15f72611b09a558e9c9770385a3512ae(glowSwatch);
-				ref DeviceModel.DeviceState state = ref deviceState;
+				ref MainForm2.DeviceState state = ref deviceState;
 				Color color = InstanceHolder090.c15f72611b09a558e9c9770385a3512ae(NativeMethods.c84e2b0564bdd8d6349e7ac730732c76e);
 				state.c05ae2723ef674d36c7d792ac61e314a0 = (uint) (InstanceHolder1382.c6c7ea85c54df8debaa8c1a12b508a1d0(ref color) & Constants.c536ca2350feec4c71fdeb84a8ebc819b(3136));
 				suppressEvents = Constants.c536ca2350feec4c71fdeb84a8ebc819b(3140) != 0;

@@ -62,7 +62,7 @@ namespace App
                 {
                     if (InstanceHolder046.Call(SharedState.LastReceipt))
                     {
-                        SharedState.LastReceipt.Post((uint)Constants.GetInt32(92564));
+                        SharedState.LastReceipt.ApplyDpi((uint)Constants.GetInt32(92564));
                         InstanceHolder069.Invoke(this);
                     }
                 }
@@ -118,7 +118,7 @@ namespace App
             {
                 if (!CoralEmberHolder.Call(SharedState.DefaultWarehouse) && InstanceHolder046.Call(SharedState.DefaultWarehouse))
                 {
-                    SharedState.DefaultWarehouse.Send((uint)Constants.GetInt32(92620));
+                    SharedState.DefaultWarehouse.SelectPage((uint)Constants.GetInt32(92620));
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace App
             {
                 if (InstanceHolder046.Call(SharedState.LastReceipt))
                 {
-                    SharedState.LastReceipt.Post((uint)Constants.GetInt32(92644));
+                    SharedState.LastReceipt.ApplyDpi((uint)Constants.GetInt32(92644));
                     InstanceHolder069.Invoke(this);
                 }
             }
@@ -198,7 +198,7 @@ namespace App
             {
                 if (InstanceHolder046.Call(SharedState.DefaultWarehouse))
                 {
-                    SharedState.DefaultWarehouse.Send((uint)Constants.GetInt32(92668));
+                    SharedState.DefaultWarehouse.SelectPage((uint)Constants.GetInt32(92668));
                 }
             }
         }

@@ -43,7 +43,7 @@ namespace App
 				{
 					if (InstanceHolder046.Invoke(SharedState.LastReceipt))
 					{
-						SharedState.LastReceipt.SetState((UInt32)Constants.GetInt(97284));
+						SharedState.LastReceipt.ApplyDpi((UInt32)Constants.GetInt(97284));
 						InstanceHolder069.Call(this);
 					}
 				}
@@ -63,7 +63,7 @@ namespace App
 			{
 				if (!CoralEmberHolder.Invoke(SharedState.DefaultWarehouse) && InstanceHolder046.Invoke(SharedState.DefaultWarehouse))
 				{
-					SharedState.DefaultWarehouse.ApplyState((UInt32)Constants.GetInt(97304));
+					SharedState.DefaultWarehouse.SelectPage((UInt32)Constants.GetInt(97304));
 				}
 			}
 

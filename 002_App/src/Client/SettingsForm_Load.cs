@@ -1,6 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Logger = global::NativeMethods.Logger;
+using FileStore = global::NativeMethods.FileStore;
+using Platform = global::NativeMethods.Platform;
 
 namespace App
 {

@@ -19,9 +19,9 @@ namespace App
 				{
 					uint id = NativeMethods.DeviceApi2.GetId(this.listView.SelectedItems[i].Tag);
 					NativeMethods.DeviceApi2.SetState(id, Constants.GetInt(96824));
-					if (MainForm8.SharedState.DefaultWarehouse != null && !MainForm8.SharedState.DefaultWarehouse.IsDisposed && id == MainForm8.SharedState.DefaultWarehouse.CurrentId)
+					if (MainForm8.SharedState.DefaultWarehouse != null && !MainForm8.SharedState.DefaultWarehouse.IsDisposed && id == MainForm8.SharedState.DefaultWarehouse.selectedPage)
 					{
-						MainForm8.SharedState.DefaultWarehouse.Reload((uint)Constants.GetInt(96828));
+						MainForm8.SharedState.DefaultWarehouse.SelectPage((uint)Constants.GetInt(96828));
 					}
 				}
 				this.LoadItems2((uint)Constants.GetInt(96840));
@@ -199,7 +199,7 @@ namespace App
 			this.UpdateDisplay();
 			if (MainForm8.SharedState.DefaultWarehouse != null && !MainForm8.SharedState.DefaultWarehouse.IsDisposed)
 			{
-				MainForm8.SharedState.DefaultWarehouse.Reload(id);
+				MainForm8.SharedState.DefaultWarehouse.SelectPage(id);
 			}
 		}
 	}

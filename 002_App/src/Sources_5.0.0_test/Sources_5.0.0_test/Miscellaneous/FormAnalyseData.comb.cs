@@ -114,7 +114,7 @@ namespace App {
                             NativeMethods.DeviceApi2.SetState(index, newState);
                         }
                         if (SharedState.DefaultWarehouse != null && !CoralEmberHolder.Invoke(SharedState.DefaultWarehouse) && index == SharedState.DefaultWarehouse.CurrentId) {
-                            SharedState.DefaultWarehouse.SetCurrent((uint)Constants.Get(93264));
+                            SharedState.DefaultWarehouse.SelectPage((uint)Constants.Get(93264));
                         }
                     }
                     if (NativeMethods.Logger.GetErrorCount() != 0) {

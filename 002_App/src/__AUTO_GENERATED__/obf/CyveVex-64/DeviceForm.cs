@@ -10,7 +10,7 @@ namespace App
         private uint deviceId = 0;
         private uint altDeviceId = 0;
         private bool featureEnabled = false;
-        private SettingsStore presenter;
+        private MainForm8 presenter;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.GroupBox groupSearch;
         private System.Windows.Forms.Label labelFilter;
@@ -56,7 +56,7 @@ namespace App
         private System.Windows.Forms.Label labelPreview;
         private uint[] pageIds = Decoder.Decode(Constants.Get(12436));
 
-        public DeviceForm(SettingsStore settings)
+        public DeviceForm(MainForm8 settings)
         {
             InitializeComponent();
             presenter = settings;

@@ -23,7 +23,7 @@ namespace App
         OptionsForm optionsPanel;
         OptionsForm2 optionsPanel2;
         ExtraPanelForm extraPanel;
-        DeviceModel deviceModelPanel;
+        MainForm2 deviceModelPanel;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -219,7 +219,7 @@ namespace App
             {
                 if (deviceModelPanel == null || CoralEmberHolder.Call(deviceModelPanel))
                 {
-                    deviceModelPanel = new DeviceModel(mainForm);
+                    deviceModelPanel = new MainForm2(mainForm);
                 }
 
                 InstanceHolder68.Call(deviceModelPanel, this);

@@ -129,7 +129,7 @@ namespace App
                 {
                     if ( InstanceHolder046.Invoke( SharedState.DefaultWarehouse ) )
                     {
-                        SharedState.DefaultWarehouse.RefreshView();
+                        SharedState.DefaultWarehouse.RefreshPages();
                     }
                 }
             }
@@ -137,7 +137,7 @@ namespace App
             {
                 if ( InstanceHolder046.Invoke( SharedState.ActiveProfile ) )
                 {
-                    SharedState.ActiveProfile.RefreshDisplay();
+                    SharedState.ActiveProfile.ReloadOptions();
                 }
             }
 
@@ -211,11 +211,11 @@ namespace App
                     {
                         if ( LunarGroveHolder.Invoke( IvoryAnchorHolder.Invoke( pageListView ) ) > Constants.GetInt( 93420 ) )
                         {
-                            SharedState.LastReceipt.SelectItem( NativeMethods.Appearance.Parse( DefaultHolder123.Invoke( SingletonHolderBj.Invoke( IvoryAnchorHolder.Invoke( pageListView ), Constants.GetInt( 93424 ) ) ) ) );
+                            SharedState.LastReceipt.ApplyDpi( NativeMethods.Appearance.Parse( DefaultHolder123.Invoke( SingletonHolderBj.Invoke( IvoryAnchorHolder.Invoke( pageListView ), Constants.GetInt( 93424 ) ) ) ) );
                         }
                         else
                         {
-                            SharedState.LastReceipt.SelectItem( (uint)Constants.GetInt( 93428 ) );
+                            SharedState.LastReceipt.ApplyDpi( (uint)Constants.GetInt( 93428 ) );
                         }
                         InstanceHolder069.InvokeStatic( this );
                     }
@@ -227,14 +227,14 @@ namespace App
             {
                 if ( !CoralEmberHolder.Invoke( SharedState.DefaultWarehouse ) && InstanceHolder046.Invoke( SharedState.DefaultWarehouse ) )
                 {
-                    SharedState.DefaultWarehouse.RefreshView();
+                    SharedState.DefaultWarehouse.RefreshPages();
                 }
             }
             if ( SharedState.ActiveProfile != null && !CoralEmberHolder.Invoke( SharedState.ActiveProfile ) )
             {
                 if ( InstanceHolder046.Invoke( SharedState.ActiveProfile ) )
                 {
-                    SharedState.ActiveProfile.RefreshDisplay();
+                    SharedState.ActiveProfile.ReloadOptions();
                 }
             }
         }
