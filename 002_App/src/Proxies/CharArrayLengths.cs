@@ -1,0 +1,8 @@
+namespace App
+{
+    // char[].Length
+    internal static class CharArrayLengths
+    {
+        public static int GetLength(char[] array) => array.Length;
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace App
+{
+    // new Label()
+    internal static class ControlFactory
+    {
+        public static Label Invoke() => new Label();
+    }
+}

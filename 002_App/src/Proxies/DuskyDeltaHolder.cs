@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace App
+{
+    // ScrollBar.Value (get)
+    internal static class DuskyDeltaHolder
+    {
+        public static int Invoke(ScrollBar target) => target.Value;
+    }
+}

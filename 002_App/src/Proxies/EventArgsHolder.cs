@@ -1,0 +1,10 @@
+using System;
+
+namespace App
+{
+    // EventArgs.Empty
+    internal static class EventArgsHolder
+    {
+        public static EventArgs DefaultEventArgs => EventArgs.Empty;
+    }
+}

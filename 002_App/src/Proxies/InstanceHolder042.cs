@@ -1,0 +1,11 @@
+namespace App
+{
+    // explicit conversion decimal to double
+    internal static class InstanceHolder042
+    {
+        public static double Convert(decimal value) => (double)value;
+        public static double InvokeStatic(decimal value) => (double)value;
+        public static double Run(decimal value) => (double)value;
+        public static double c6c7ea85c54df8debaa8c1a12b508a1d0(decimal value) => (double)value;
+    }
+}

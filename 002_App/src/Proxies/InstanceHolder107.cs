@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace App
+{
+    // new ListViewItem()
+    internal static class InstanceHolder107
+    {
+        public static ListViewItem InvokeStatic() => new ListViewItem();
+    }
+}

@@ -1,0 +1,9 @@
+namespace App
+{
+    // decimal == decimal
+    internal static class InstanceHolder1202
+    {
+        public static bool Invoke(decimal left, decimal right) => left == right;
+        public static bool Apply(decimal left, decimal right) => left == right;
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace App
+{
+    // MessageBox.Show(string)
+    internal static class InstanceHolder223
+    {
+        public static DialogResult InvokeStatic(string text) => MessageBox.Show(text);
+    }
+}

@@ -1,0 +1,10 @@
+using System.Drawing;
+
+namespace App
+{
+    // new Pen(Color, float)
+    internal static class InstanceHolder412
+    {
+        public static Pen Invoke(Color color, float width) => new Pen(color, width);
+    }
+}

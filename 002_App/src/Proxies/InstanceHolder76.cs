@@ -1,0 +1,10 @@
+using System.Drawing;
+
+namespace App
+{
+    // Graphics.DpiX (get)
+    internal static class InstanceHolder76
+    {
+        public static float Call(Graphics target) => target.DpiX;
+    }
+}

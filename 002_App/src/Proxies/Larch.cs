@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace App
+{
+    // Control.Name (set)
+    internal static class Larch
+    {
+        public static void Apply(Control target, string value) => target.Name = value;
+        public static void Invoke(Control target, string value) => target.Name = value;
+    }
+}

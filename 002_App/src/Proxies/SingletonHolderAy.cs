@@ -1,0 +1,10 @@
+using System.Drawing.Text;
+
+namespace App
+{
+    // new InstalledFontCollection()
+    internal static class SingletonHolderAy
+    {
+        public static InstalledFontCollection Invoke() => new InstalledFontCollection();
+    }
+}
