@@ -2,7 +2,6 @@
 // Plain and in memory: the engine's state lives in the nested classes (one file each); this file holds the members
 // declared directly on NativeMethods (string and pointer helpers, number and time formatting, colour maths, the
 // shared ColorDialog instances, file-filter builders, start-up and session calls) and the App alias class.
-// Codes and formats: /tmp/work/native-conventions.md.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -47,8 +46,10 @@ public partial class NativeMethods
         {
             if (blockRing[blockNext] != IntPtr.Zero)
                 Marshal.FreeHGlobal(blockRing[blockNext]);
+            object boxed = value;
+            FitArrays(boxed);
             IntPtr p = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(T)));
-            Marshal.StructureToPtr(value, p, false);
+            Marshal.StructureToPtr(boxed, p, false);
             blockRing[blockNext] = p;
             blockNext = (blockNext + 1) % RingSize;
             return p;
@@ -109,6 +110,84 @@ public partial class NativeMethods
         return buffer;
     }
 
+    // ---- the text files' lines: tab-separated fields, with \\ \t \n \r escaped ----
+    internal static string Fields(params object[] values)
+    {
+        var line = new StringBuilder();
+        for (int i = 0; i < values.Length; i++)
+        {
+            if (i > 0)
+                line.Append('\t');
+            string v = System.Convert.ToString(values[i], CultureInfo.InvariantCulture) ?? "";
+            line.Append(v.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r"));
+        }
+        return line.ToString();
+    }
+
+    internal static string[] Split(string line)
+    {
+        string[] f = line.TrimEnd('\r').Split('\t');
+        for (int i = 0; i < f.Length; i++)
+        {
+            var v = new StringBuilder();
+            for (int j = 0; j < f[i].Length; j++)
+            {
+                char c = f[i][j];
+                if (c == '\\' && j + 1 < f[i].Length)
+                {
+                    char e = f[i][++j];
+                    v.Append(e == 't' ? '\t' : e == 'n' ? '\n' : e == 'r' ? '\r' : e);
+                }
+                else
+                {
+                    v.Append(c);
+                }
+            }
+            f[i] = v.ToString();
+        }
+        return f;
+    }
+
+    internal static byte[] StructBytes<T>(T value) where T : struct
+    {
+        int size = Marshal.SizeOf(typeof(T));
+        IntPtr p = Marshal.AllocHGlobal(size);
+        try
+        {
+            object boxed = value;
+            FitArrays(boxed);
+            Marshal.StructureToPtr(boxed, p, false);
+            byte[] bytes = new byte[size];
+            Marshal.Copy(p, bytes, 0, size);
+            return bytes;
+        }
+        finally
+        {
+            Marshal.FreeHGlobal(p);
+        }
+    }
+
+    internal static T BytesStruct<T>(string base64) where T : struct
+    {
+        int size = Marshal.SizeOf(typeof(T));
+        byte[] bytes = new byte[size];
+        if (!string.IsNullOrEmpty(base64))
+        {
+            byte[] stored = System.Convert.FromBase64String(base64);
+            Array.Copy(stored, bytes, Math.Min(size, stored.Length));
+        }
+        IntPtr p = Marshal.AllocHGlobal(size);
+        try
+        {
+            Marshal.Copy(bytes, 0, p, size);
+            return (T)Marshal.PtrToStructure(p, typeof(T));
+        }
+        finally
+        {
+            Marshal.FreeHGlobal(p);
+        }
+    }
+
     // ---- native string / buffer to string ----
     public static string PtrToString(IntPtr p) => Text(p);
     public static string PtrToText(IntPtr p) => Text(p);
@@ -128,11 +207,12 @@ public partial class NativeMethods
     public static string BufferToString(char[] buffer) => Text(buffer);
     public static string BytesToString(char[] buffer) => Text(buffer);
 
-    // ---- string into a fixed buffer (zero-terminated, truncated to the buffer; a missing buffer gets 260 chars) ----
+    // ---- string into a fixed buffer (zero-terminated, truncated to the buffer; a missing buffer is made to fit
+    // the text, and StructureToPointer sizes it to its field) ----
     public static void CopyToBuffer(string text, ref char[] buffer)
     {
         if (buffer == null || buffer.Length == 0)
-            buffer = new char[260];
+            buffer = new char[(text ?? "").Length + 1];
         text = text ?? "";
         int n = Math.Min(text.Length, buffer.Length - 1);
         Array.Clear(buffer, 0, buffer.Length);
@@ -145,6 +225,7 @@ public partial class NativeMethods
     // ---- records into unmanaged blocks the caller frees (Marshal.FreeHGlobal) ----
     public static IntPtr StructureToPointer(object value)
     {
+        FitArrays(value);
         int size = Marshal.SizeOf(value);
         IntPtr p = Marshal.AllocHGlobal(size);
         Marshal.StructureToPtr(value, p, false);
@@ -154,6 +235,33 @@ public partial class NativeMethods
     }
 
     public static IntPtr ToPointer<T>(T value) where T : struct => StructureToPointer(value);
+
+    // Fixed-size array fields (ByValArray) get exactly their declared length, so marshalling never writes past the
+    // block (Mono copies the whole managed array).
+    private static void FitArrays(object boxed)
+    {
+        foreach (System.Reflection.FieldInfo field in boxed.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+        {
+            MarshalAsAttribute marshal = (MarshalAsAttribute)Attribute.GetCustomAttribute(field, typeof(MarshalAsAttribute));
+            if (field.FieldType.IsArray && marshal != null && marshal.Value == UnmanagedType.ByValArray)
+            {
+                Array array = (Array)field.GetValue(boxed);
+                if (array == null || array.Length != marshal.SizeConst)
+                {
+                    Array fitted = Array.CreateInstance(field.FieldType.GetElementType(), marshal.SizeConst);
+                    if (array != null)
+                        Array.Copy(array, fitted, Math.Min(array.Length, fitted.Length));
+                    field.SetValue(boxed, fitted);
+                }
+            }
+            else if (field.FieldType.IsValueType && !field.FieldType.IsPrimitive && !field.FieldType.IsEnum && field.FieldType != typeof(IntPtr) && field.FieldType != typeof(decimal))
+            {
+                object inner = field.GetValue(boxed);
+                FitArrays(inner);
+                field.SetValue(boxed, inner);
+            }
+        }
+    }
 
     // Crop data (DeviceRecord.Data) into a block the stand-in owns; DeviceApi2.SetCropData reads it.
     public static IntPtr ToNative(int[] data)
@@ -249,14 +357,47 @@ public partial class NativeMethods
 
     private static uint Scale(uint channel, int percent) => (uint)Math.Min(255, Math.Max(0, (int)channel * percent / 100));
 
-    // ---- the shared colour dialogs ----
-    public static System.Windows.Forms.ColorDialog SharedColorDialog = new System.Windows.Forms.ColorDialog { FullOpen = true };
-    public static System.Windows.Forms.ColorDialog c84e2b0564bdd8d6349e7ac730732c76e = SharedColorDialog;
-    public static System.Windows.Forms.ColorDialog ColorPicker = SharedColorDialog;
-    public static System.Windows.Forms.ColorDialog Dialog = SharedColorDialog;
-    public static System.Windows.Forms.ColorDialog SharedDialog = SharedColorDialog;
-    public static System.Windows.Forms.ColorDialog ColorDialog = SharedColorDialog;
-    public static System.Windows.Forms.ColorDialog dialogState = SharedColorDialog;
+    // ---- render settings types ----
+    // Colour mode of a render. One field holds this or Alignment: they convert into each other.
+    public struct ColorMode
+    {
+        private readonly uint value;
+        private ColorMode(uint value) { this.value = value; }
+        public static explicit operator ColorMode(uint value) => new ColorMode(value);
+        public static explicit operator ColorMode(int value) => new ColorMode((uint)value);
+        public static explicit operator uint(ColorMode m) => m.value;
+        public static explicit operator int(ColorMode m) => (int)m.value;
+        public static implicit operator Alignment(ColorMode m) => (Alignment)m.value;
+        public static implicit operator ColorMode(Alignment a) => new ColorMode((uint)a);
+        public override string ToString() => value.ToString();
+    }
+
+    public struct Alignment
+    {
+        private readonly uint value;
+        private Alignment(uint value) { this.value = value; }
+        public static explicit operator Alignment(uint value) => new Alignment(value);
+        public static explicit operator Alignment(int value) => new Alignment((uint)value);
+        public static explicit operator uint(Alignment a) => a.value;
+        public static explicit operator int(Alignment a) => (int)a.value;
+        public override string ToString() => value.ToString();
+    }
+
+    // Audio source of a render.
+    public enum ScaleUnit : uint
+    {
+    }
+
+    // ---- the shared colour dialog (one instance under seven names, made when first used: it needs a display) ----
+    private static System.Windows.Forms.ColorDialog colorDialog;
+
+    public static System.Windows.Forms.ColorDialog SharedColorDialog => colorDialog ?? (colorDialog = new System.Windows.Forms.ColorDialog { FullOpen = true, AnyColor = true });
+    public static System.Windows.Forms.ColorDialog c84e2b0564bdd8d6349e7ac730732c76e => SharedColorDialog;
+    public static System.Windows.Forms.ColorDialog ColorPicker => SharedColorDialog;
+    public static System.Windows.Forms.ColorDialog Dialog => SharedColorDialog;
+    public static System.Windows.Forms.ColorDialog SharedDialog => SharedColorDialog;
+    public static System.Windows.Forms.ColorDialog ColorDialog => SharedColorDialog;
+    public static System.Windows.Forms.ColorDialog dialogState => SharedColorDialog;
 
     // ---- NumericUpDown value, clamped to its range ----
     public static void SetNumericValue(NumericUpDown control, decimal value)
@@ -426,6 +567,7 @@ public partial class NativeMethods
         if (!System.IO.File.Exists(RecoveryPath))
             return Logger.Fail(-1, "Recovery", "No recovery copy to restore.");
         int status = FileStore.Load(RecoveryPath);
+        Logger.Note(0, "Recovery", "Restored (mode " + recoveryMode + (recoveryNote.Length > 0 ? ", note: " + recoveryNote : "") + ")");
         try
         {
             System.IO.File.Delete(RecoveryPath);

@@ -10,7 +10,7 @@ namespace App
 		{
 			if ((uint)NativeMethods.Platform.GetOsLevel() < (uint)Constants.GetInt(51308))
 			{
-				InstanceHolder95.Call(CoralCedarHolder.Call(StringTable.Get(72904), NativeMethods.Platform.OsNames[(int)NativeMethods.Platform.GetOsLevel()], StringTable.Get(1743)), settingsHost.Title, (MessageBoxButtons)Constants.GetInt(51312), (MessageBoxIcon)Constants.GetInt(51316));
+				InstanceHolder95.Call(CoralCedarHolder.Call(StringTable.Get(72904), NativeMethods.Platform.OsNames[(int)NativeMethods.Platform.GetOsLevel()], StringTable.Get(1743)), settingsHost.Caption, (MessageBoxButtons)Constants.GetInt(51312), (MessageBoxIcon)Constants.GetInt(51316));
 			}
 			NativeMethods.AppHost.Prepare();
 			SaveOptions();
@@ -26,7 +26,7 @@ namespace App
 			HollowGroveHolder.Invoke(settingsHost, optionsForm);
 			InstanceHolder322.Invoke(optionsForm);
 			ApplyDeviceState(windowHandleKey);
-			settingsHost.NeedsRefresh = Constants.GetInt(51324) != 0;
+			settingsHost.IsLocked = Constants.GetInt(51324) != 0;
 			ApplyOptions();
 		}
 

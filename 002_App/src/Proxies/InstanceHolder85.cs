@@ -3,10 +3,10 @@ using System.Windows.Forms;
 
 namespace App
 {
-    // Form.Closing (add)
+    // Form.HelpButtonClicked (add)
     internal static class InstanceHolder85
     {
-        public static void Call(Form target, CancelEventHandler handler) => target.Closing += handler;
-        public static void Invoke(Form target, CancelEventHandler handler) => target.Closing += handler;
+        public static void Call(Form target, CancelEventHandler handler) => target.HelpButtonClicked += handler;
+        public static void Invoke(Form target, CancelEventHandler handler) => target.HelpButtonClicked += handler;
     }
 }

@@ -2,10 +2,10 @@ using System.Windows.Forms;
 
 namespace App
 {
-    // Form.KeyPreview (set)
+    // Form.HelpButton (set)
     internal static class InstanceHolder892
     {
-        public static void Call(Form target, bool value) => target.KeyPreview = value;
-        public static void Invoke(Form target, bool value) => target.KeyPreview = value;
+        public static void Call(Form target, bool value) => target.HelpButton = value;
+        public static void Invoke(Form target, bool value) => target.HelpButton = value;
     }
 }

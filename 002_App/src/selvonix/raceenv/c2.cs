@@ -258,7 +258,7 @@ namespace App
                     label4 = this.comboLabel4.SelectedItem.ToString();
                 }
                 this.placement.LabelKind4 = (byte) this.ParseLabelKind(label4);
-                this.placement.Switch1 = this.placement.Switch2 = this.placement.Switch3 = this.placement.Switch4 = Constants.GetValue(78056);
+                this.placement.Switch1 = this.placement.Switch2 = this.placement.Switch3 = this.placement.Switch4 = Constants.GetValue(78056) != 0;
                 bool.TryParse(this.textBoxSwitch1.Text, out this.placement.Switch1);
                 bool.TryParse(this.textBoxSwitch2.Text, out this.placement.Switch2);
                 bool.TryParse(this.textBoxSwitch3.Text, out this.placement.Switch3);

@@ -1,0 +1,260 @@
+// Stand-in for the engine's log and marker store (NativeMethods.Logger).
+// The log: every failure any stand-in call meets, with a code (negative), a source and a message; the Report
+// calls show the entries not yet shown in a message box. The markers: time points on an input (keyframes, lap
+// and sync marks), each with a time in seconds and flags, kept in time order per input id.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+public partial class NativeMethods
+{
+    public static class Logger
+    {
+        [Flags]
+        public enum MarkerFlags : uint
+        {
+        }
+
+        private sealed class Entry
+        {
+            public int Code;
+            public string Source;
+            public string Message;
+        }
+
+        private static readonly List<Entry> log = new List<Entry>();
+        private static int shown;
+        private static Entry last;
+
+        internal static int Fail(int code, string source, string message)
+        {
+            last = new Entry { Code = code, Source = source ?? "", Message = message ?? "" };
+            log.Add(last);
+            return code;
+        }
+
+        // An information line (code 0): in the log, never reported as an error.
+        internal static void Note(int code, string source, string message)
+        {
+            log.Add(new Entry { Code = code, Source = source ?? "", Message = message ?? "" });
+        }
+
+        // Starts a new operation: GetLastCode answers 0 until it fails.
+        internal static void Begin()
+        {
+            last = null;
+        }
+
+        private static IEnumerable<Entry> Pending => log.Skip(shown).Where(e => e.Code != 0);
+
+        private static void Show()
+        {
+            Entry[] pending = Pending.ToArray();
+            shown = log.Count;
+            if (pending.Length == 0)
+                return;
+            string text = string.Join(Environment.NewLine, pending.Select(e => e.Source.Length > 0 ? e.Source + ": " + e.Message : e.Message).ToArray());
+            MessageBox.Show(text, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        public static void Report() => Show();
+        public static void ReportError() => Show();
+        public static void ReportLastError() => Show();
+        public static void ReportErrors() => Show();
+        public static void Flush() => Show();
+
+        // A result the caller wants on record (an activation): below 0 it is an error and is shown.
+        public static void Record(int result)
+        {
+            if (result < 0)
+            {
+                if (last == null || last.Code != result)
+                    Fail(result, "Licence", Platform.RefusalText);
+                Show();
+            }
+            else
+            {
+                Note(0, "Licence", "Result " + result);
+            }
+        }
+
+        public static void LogFailure()
+        {
+            Fail(-1, "Engine", "The settings could not be read.");
+            Show();
+        }
+
+        public static void Reset()
+        {
+            log.Clear();
+            shown = 0;
+            last = null;
+        }
+
+        public static void Clear() => Reset();
+
+        public static int GetErrorCount() => Pending.Count();
+        public static int GetLastCode() => last == null ? 0 : last.Code;
+        public static IntPtr GetLastSource() => NativeString(last == null ? "" : last.Source);
+        public static IntPtr GetLastMessage() => NativeString(last == null ? "" : last.Message);
+
+        // Detail level of the log: 1 = errors and notes.
+        public static int GetLevel() => 1;
+
+        public static IntPtr GetError(int code)
+        {
+            Entry e = log.LastOrDefault(x => x.Code == code);
+            return NativeString(e != null ? e.Message : Describe(code));
+        }
+
+        public static IntPtr GetStatusText(int code) => NativeString(Describe(code));
+
+        private static string Describe(int code)
+        {
+            switch (code)
+            {
+                case 1: return "Engine ready.";
+                case 0: return "No error.";
+                case -1: return "Nothing to work on (no such item).";
+                case -2: return "File not found.";
+                case -3: return "The file could not be written.";
+                case -4: return "Not a file of the expected type.";
+                case -5: return "The file could not be read.";
+                case -6: return "Limit reached.";
+                case -10: return Platform.RefusalText;
+                default: return "Error " + code + ".";
+            }
+        }
+
+        // ---- markers ----
+        internal sealed class Marker
+        {
+            public float Time;
+            public uint Flags;
+            public uint Link;
+        }
+
+        internal static readonly Dictionary<uint, List<Marker>> Markers = new Dictionary<uint, List<Marker>>();
+
+        internal static List<Marker> Of(uint source)
+        {
+            List<Marker> list;
+            return Markers.TryGetValue(source, out list) ? list : new List<Marker>();
+        }
+
+        private static List<Marker> Own(uint source)
+        {
+            List<Marker> list;
+            if (!Markers.TryGetValue(source, out list))
+                Markers[source] = list = new List<Marker>();
+            return list;
+        }
+
+        internal static void Add(uint source, float time, uint flags, uint link)
+        {
+            List<Marker> list = Own(source);
+            list.Add(new Marker { Time = time, Flags = flags, Link = link });
+            list.Sort((a, b) => a.Time.CompareTo(b.Time));
+        }
+
+        internal static void ClearSource(uint source) => Markers.Remove(source);
+
+        // An input went: its markers go, later ids move down.
+        internal static void Renumber(uint removed)
+        {
+            var moved = Markers.Where(p => p.Key != removed).ToDictionary(p => p.Key > removed ? p.Key - 1 : p.Key, p => p.Value);
+            Markers.Clear();
+            foreach (var p in moved)
+            {
+                foreach (Marker m in p.Value)
+                    m.Link = m.Link == removed ? 0 : m.Link > removed ? m.Link - 1 : m.Link;
+                Markers[p.Key] = p.Value;
+            }
+        }
+
+        public static uint GetCount(uint source) => (uint)Of(source).Count;
+        public static uint GetRowCount(uint channel) => GetCount(channel);
+
+        // Time of marker idx in seconds (0 when there is no such marker).
+        public static float GetTime(uint source, uint idx)
+        {
+            List<Marker> list = Of(source);
+            return idx < list.Count ? list[(int)idx].Time : 0f;
+        }
+
+        public static uint GetFlags(uint source, uint idx)
+        {
+            List<Marker> list = Of(source);
+            return idx < list.Count ? list[(int)idx].Flags : 0u;
+        }
+
+        // The input the marker points at (0 = none).
+        public static uint GetMarker(uint channel, uint row)
+        {
+            List<Marker> list = Of(channel);
+            return row < list.Count ? list[(int)row].Link : 0u;
+        }
+
+        public static int SetTime(uint source, uint idx, float time)
+        {
+            List<Marker> list = Of(source);
+            if (idx >= list.Count)
+                return Fail(-1, "Markers", "No marker " + idx);
+            list[(int)idx].Time = time;
+            list.Sort((a, b) => a.Time.CompareTo(b.Time));
+            FileStore.Changed();
+            return 0;
+        }
+
+        // Only the bits in mask change.
+        public static int SetFlags(uint source, uint idx, uint flags, uint mask)
+        {
+            List<Marker> list = Of(source);
+            if (idx >= list.Count)
+                return Fail(-1, "Markers", "No marker " + idx);
+            list[(int)idx].Flags = list[(int)idx].Flags & ~mask | flags & mask;
+            FileStore.Changed();
+            return 0;
+        }
+
+        // Adds a marker at time t on the input; returns its row.
+        public static uint InsertRow(uint channel, float time)
+        {
+            if (DeviceApi2.Find(channel) == null)
+            {
+                Fail(-1, "Markers", "No input " + channel);
+                return 0;
+            }
+            var m = new Marker { Time = time };
+            List<Marker> list = Own(channel);
+            list.Add(m);
+            list.Sort((a, b) => a.Time.CompareTo(b.Time));
+            FileStore.Changed();
+            return (uint)list.IndexOf(m);
+        }
+
+        public static int DeleteRow(uint channel, uint row)
+        {
+            List<Marker> list = Of(channel);
+            if (row >= list.Count)
+                return Fail(-1, "Markers", "No marker " + row);
+            list.RemoveAt((int)row);
+            FileStore.Changed();
+            return 0;
+        }
+
+        // Moves marker row and every later one earlier by offset seconds.
+        public static int ShiftTimes(uint channel, uint row, float offset)
+        {
+            List<Marker> list = Of(channel);
+            if (row >= list.Count)
+                return Fail(-1, "Markers", "No marker " + row);
+            for (int i = (int)row; i < list.Count; i++)
+                list[i].Time -= offset;
+            list.Sort((a, b) => a.Time.CompareTo(b.Time));
+            FileStore.Changed();
+            return 0;
+        }
+    }
+}
