@@ -49,11 +49,11 @@ namespace App
 			}
 			if (InstanceHolder77.Invoke(enabledCheck))
 			{
-				config.ThirdColor &= (uint)Constants.Get(54032);
+				config.BannerColor &= (uint)Constants.Get(54032);
 			}
 			else
 			{
-				config.ThirdColor |= (uint)Constants.Get(54036);
+				config.BannerColor |= (uint)Constants.Get(54036);
 			}
 			if (InstanceHolder77.Invoke(hiddenCheck))
 			{
@@ -212,7 +212,7 @@ namespace App
 				InstanceHolder58.Invoke(firstSwatch);
 				ref DeviceConfig reference = ref config;
 				Color a = InstanceHolder090.Invoke(NativeMethods.ColorPicker);
-				reference.FirstColor = (uint)(InstanceHolder1382.Call(ref a) & Constants.Get(54104));
+				reference.FirstSwatchColor = (uint)(InstanceHolder1382.Call(ref a) & Constants.Get(54104));
 				ApplyConfig();
 			}
 		}
@@ -253,7 +253,7 @@ namespace App
 				InstanceHolder58.Invoke(bannerPicture);
 				ref DeviceConfig reference = ref config;
 				Color a = InstanceHolder090.Invoke(NativeMethods.ColorPicker);
-				reference.ThirdColor = (uint)(InstanceHolder1382.Call(ref a) & Constants.Get(54136));
+				reference.BannerColor = (uint)(InstanceHolder1382.Call(ref a) & Constants.Get(54136));
 				suppressEvents = Constants.Get(54140) != 0;
 				SingletonHolderAq.Invoke(enabledCheck, Constants.Get(54144) != 0);
 				suppressEvents = Constants.Get(54148) != 0;

@@ -97,7 +97,12 @@ public partial class NativeMethods
         public static int GetErrorCount() => Pending.Count();
         public static int GetLastCode() => last == null ? 0 : last.Code;
         public static IntPtr GetLastSource() => NativeString(last == null ? "" : last.Source);
-        public static IntPtr GetLastMessage() => NativeString(last == null ? "" : last.Message);
+        // Reading the last message hands it to the caller, who shows it: it is no longer pending.
+        public static IntPtr GetLastMessage()
+        {
+            shown = log.Count;
+            return NativeString(last == null ? "" : last.Message);
+        }
 
         // Detail level of the log: 1 = errors and notes.
         public static int GetLevel() => 1;

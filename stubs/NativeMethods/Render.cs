@@ -1,6 +1,6 @@
 // Stand-in for the engine's rendering and exports: NativeMethods.Render (the video render that
 // Exporter.ExportImages starts and the progress window polls), the image-sequence job behind ProgressForm2
-// (cafd54c26565b90d289a3a8ae55a706ce), and NativeMethods.Exporter (the render start, data exports, templates,
+// (cafd54c26565b90d289a3a8ae55a706ce: stills, then a video and a data log for a new project), and NativeMethods.Exporter (the render start, data exports, templates,
 // still images). A render advances by a batch of frames each time its progress is read, so the polling window
 // drives it; when the last frame is done it writes its output file: a text file that says what was rendered.
 using System;
@@ -77,13 +77,16 @@ public partial class NativeMethods
         public static uint GetState() => Job.Running ? 1u : 0u;
     }
 
-    // The image-sequence job: one PNG still per second of the project into a new folder, then the values an
-    // ffmpeg command needs (folder, file pattern, frame rate).
+    // The image-sequence job behind ProgressForm2: one PNG still per second of the project into a new folder; when
+    // the last one is written it makes the video of the sequence (sequence.mp4: a text file that says what it holds,
+    // like a render's output) and the data log of its frame times beside it (sequence.csv), and answers the video,
+    // the data log and the sync offset between them for the new project LoadDocument makes of the two.
     public static class cafd54c26565b90d289a3a8ae55a706ce
     {
         private static string folder = "";
         private static int frames, done;
         private static bool running;
+        private static string video = "", data = "", offset = "";
         private const string Pattern = "frame%05d.png";
 
         // Start.
@@ -93,6 +96,7 @@ public partial class NativeMethods
             Directory.CreateDirectory(folder);
             frames = Math.Max(1, Math.Min(600, (int)Math.Ceiling(FileStore.Value(0))));
             done = 0;
+            video = data = offset = "";
             running = true;
         }
 
@@ -102,7 +106,7 @@ public partial class NativeMethods
             running = false;
         }
 
-        // Progress 0..100; each read writes the next few stills.
+        // Progress 0..100; each read writes the next few stills, the last one the video and the data log.
         public static uint c389ea0fdabbc1e780d479d0230961725()
         {
             if (running)
@@ -114,25 +118,58 @@ public partial class NativeMethods
                     Exporter.WriteStill(file, 320, 180, new[] { "Frame " + (done + 1), "Time " + Time(done) });
                 }
                 if (done >= frames)
+                {
                     running = false;
+                    Finish();
+                }
             }
             return (uint)(frames == 0 ? 0 : done * 100 / frames);
         }
 
-        // Status text: the ffmpeg command for the frames so far.
-        public static IntPtr cba7b44e093e8b1bf4303f67003a23bae()
+        private static void Finish()
         {
-            return NativeString("ffmpeg -f image2 -framerate 1 -i \"" + Path.Combine(folder, Pattern) + "\" output.mp4  (" + done + "/" + frames + ")");
+            string videoPath = Path.Combine(folder, "sequence.mp4");
+            string dataPath = Path.Combine(folder, "sequence.csv");
+            try
+            {
+                var lines = new List<string>
+                {
+                    "App video",
+                    "made from\t" + Path.Combine(folder, Pattern),
+                    "frame\t320 x 180",
+                    "frame rate\t1",
+                    "frames\t" + frames,
+                    "range\t" + Time(0) + " - " + Time(frames)
+                };
+                File.WriteAllLines(videoPath, lines, new UTF8Encoding(false));
+                var rows = new List<string> { "Time,Frame" };
+                for (int i = 0; i < frames; i++)
+                    rows.Add(i.ToString(CultureInfo.InvariantCulture) + "," + (i + 1).ToString(CultureInfo.InvariantCulture));
+                File.WriteAllLines(dataPath, rows, new UTF8Encoding(false));
+                video = videoPath;
+                data = dataPath;
+                offset = "0";
+            }
+            catch (Exception ex)
+            {
+                Logger.Fail(-3, folder, ex.Message);
+            }
         }
 
-        // The folder.
-        public static IntPtr c4f61a54fc56c3ae1c9796102bafb4ec0() => NativeString(folder);
+        // Status text: the ffmpeg command that makes the video of the frames so far.
+        public static IntPtr cba7b44e093e8b1bf4303f67003a23bae()
+        {
+            return NativeString("ffmpeg -f image2 -framerate 1 -i \"" + Path.Combine(folder, Pattern) + "\" \"" + Path.Combine(folder, "sequence.mp4") + "\"  (" + done + "/" + frames + ")");
+        }
 
-        // The file pattern.
-        public static IntPtr c2b60b051976e066ff270d806e21b1ee6() => NativeString(Pattern);
+        // The video made of the sequence ("" until it is done).
+        public static IntPtr c4f61a54fc56c3ae1c9796102bafb4ec0() => NativeString(video);
 
-        // The frame rate.
-        public static IntPtr c04857f95fe1e0601c00a6a53bc5980ac() => NativeString("1");
+        // The data log beside it ("" until it is done).
+        public static IntPtr c2b60b051976e066ff270d806e21b1ee6() => NativeString(data);
+
+        // The sync offset between the two, in seconds.
+        public static IntPtr c04857f95fe1e0601c00a6a53bc5980ac() => NativeString(offset);
     }
 
     public static class Exporter

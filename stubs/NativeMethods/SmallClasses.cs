@@ -457,6 +457,8 @@ public partial class NativeMethods
         public static uint CanCombine(uint a, uint b)
         {
             string[] ca = DeviceApi2.DataColumns(a), cb = DeviceApi2.DataColumns(b);
+            if (cb.Length == 0 && DeviceApi2.GetKind(b) == DeviceApi2.KindDataGroup)
+                return ca.Length > 0 ? 1u : 0u;
             if (ca.Length == 0 || cb.Length == 0)
                 return DeviceApi2.Find(a) != null && DeviceApi2.Find(b) != null && (ca.Length == 0) == (cb.Length == 0) ? 1u : 0u;
             return ca.SequenceEqual(cb, StringComparer.OrdinalIgnoreCase) ? 1u : 0u;

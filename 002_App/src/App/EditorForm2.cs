@@ -922,7 +922,7 @@ namespace App
             this.ShowInTaskbar = Constants.Int(24064) != 0;
             this.StartPosition = (FormStartPosition)Constants.Int(24068);
             this.Text = StringTable.Get(46245);
-            this.Closing += new CancelEventHandler(this.EditorForm_Closing);
+            this.HelpButtonClicked += new CancelEventHandler(this.EditorForm_Closing);
             this.Load += new EventHandler(this.EditorForm_Load);
             this.KeyDown += new KeyEventHandler(this.Control_KeyDown);
             this.MouseMove += new MouseEventHandler(this.EditorForm_Mouse);

@@ -61,16 +61,12 @@ namespace App
             NativeMethods.FileStore.Checkpoint();
             record.SyncOffset = CurrentValue;
             NativeMethods.DeviceApi2.SetRecord(id, ref record);
-            if (NativeMethods.Logger.GetErrorCount() != 0)
-            {
-                NativeMethods.Logger.ReportErrors();
-            }
             IsLocked = true;
             UpdateDisplay();
         }
 
-        // Licensed input tool (OnPreviewClicked): a still of the input (0: the first active input) at the current
-        // position, shown in a viewer window.
+        // A still of the input (0: the first active input) at the current position, shown in a viewer window: the
+        // licensed input tool (OnPreviewClicked) and the sync window's thumbnail (ShowThumbnail).
         private void ShowPreview(uint id)
         {
             if (id == 0)

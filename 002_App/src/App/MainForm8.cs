@@ -109,10 +109,10 @@ namespace App {
             }
             SharedState.PrimaryClient.ShowPrompt(title, caption, prompt, defaultValue, kind);
             if ((int)InstanceHolder772.Invoke(SharedState.PrimaryClient) == Convert.ToInt32("1")) {
-                accepted = Convert.ToInt32("1") != 0;
+                accepted = Convert.ToInt32("0") != 0;
                 return SharedState.PrimaryClient.GetInput();
             }
-            accepted = Convert.ToInt32("0") != 0;
+            accepted = Convert.ToInt32("1") != 0;
             return defaultValue;
         }
 

@@ -206,7 +206,7 @@ namespace App
             ShowColor(backupPicture, currentState.EighthUInt, backupCheck);
             ShowColor(backupAgePicture, currentState.NinthUInt, backupAgeCheck);
 
-            bool ranged = currentState.FourthFloat >= 0 && currentState.FifthFloat > currentState.FourthFloat;
+            bool ranged = currentState.FourthFloat >= 0 && currentState.FifthFloat >= currentState.FourthFloat;
             lockModeCheck.Checked = ranged;
             lockModeCombo.SelectedIndex = 0;
             if (ranged)

@@ -6,13 +6,13 @@ namespace App
     {
         private sealed class SharedState
         {
-            public static ScreenHost CurrentCatalog;
+            public static MainForm7 CurrentCatalog;
             public static SettingsForm CurrentLedger;
             public static DeviceForm ActiveProfile;
             public static MainForm3 PendingInvoice;
             public static MainForm OpenTicket;
             public static MainForm10 RecentOrder;
-            public static Session LiveSession;
+            public static MainForm6 LiveSession;
             public static FindDialog DailyReport;
             public static MdiHostForm LastReceipt;
             public static InputDialog PrimaryClient;

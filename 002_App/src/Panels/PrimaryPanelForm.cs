@@ -38,10 +38,10 @@ namespace App
             mainForm = owner;
             hostForm = host;
             InitializeComponent();
-            ContentHeight = ClientSize.Height;
         }
 
-        // The height the panel needs in the inspector.
+        // The height the panel takes in the inspector (0 until the inspector has laid it out: then it takes the
+        // panel's height).
         public int ContentHeight { get; set; }
 
         // The display object the panel shows (0 = none).
@@ -85,12 +85,20 @@ namespace App
             suppressEvents = false;
         }
 
-        // The inspector came to the front: inputs may have been added or renamed meanwhile, so the panel reads
-        // the object again.
+        // The inspector came to the front: inputs may have been added, renamed or removed meanwhile, so the
+        // input list is read again (the other values are left as they are being edited).
         public void SetActive(bool active)
         {
-            if (active && objectId != 0 && !nameBox.Focused)
-                ApplyDpi(objectId);
+            if (!active || objectId == 0)
+                return;
+            IntPtr pointer = NativeMethods.Appearance.GetScheme(objectId);
+            if (pointer == IntPtr.Zero)
+                return;
+            NativeMethods.Appearance.ColorScheme scheme = (NativeMethods.Appearance.ColorScheme)Marshal.PtrToStructure(pointer, typeof(NativeMethods.Appearance.ColorScheme));
+            suppressEvents = true;
+            LoadInputs();
+            inputCombo.SelectedIndex = scheme.DeviceIndex < inputCombo.Items.Count ? (int)scheme.DeviceIndex : 0;
+            suppressEvents = false;
         }
 
         // Fills the input list: "(none)", then the project's inputs by id.

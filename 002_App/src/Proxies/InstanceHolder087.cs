@@ -2,9 +2,9 @@ using System.Windows.Forms;
 
 namespace App
 {
-    // ListViewItem.Checked (set)
+    // ListViewItem.Selected (set)
     internal static class InstanceHolder087
     {
-        public static void Invoke(ListViewItem target, bool value) => target.Checked = value;
+        public static void Invoke(ListViewItem target, bool value) => target.Selected = value;
     }
 }

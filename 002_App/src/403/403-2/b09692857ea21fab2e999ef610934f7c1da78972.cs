@@ -153,25 +153,25 @@ namespace App
 			bool enabled = Constants.Get(18096) != 0;
 			if (mode != 0 && (int)mode != Constants.Get(18100)) {
 				if ((int)mode == Constants.Get(18104)) {
-					statusCombo.SelectedIndex = StringTable.Get(35622);
+					statusCombo.SelectedItem = StringTable.Get(35622);
 					enabled = Constants.Get(18108) != 0;
 				} else if ((int)mode == Constants.Get(18112)) {
-					statusCombo.SelectedIndex = StringTable.Get(35538);
+					statusCombo.SelectedItem = StringTable.Get(35538);
 					enabled = Constants.Get(18116) != 0;
 				} else if ((int)mode == Constants.Get(18120)) {
-					statusCombo.SelectedIndex = StringTable.Get(35597);
+					statusCombo.SelectedItem = StringTable.Get(35597);
 				} else if ((int)mode == Constants.Get(18124)) {
-					statusCombo.SelectedIndex = StringTable.Get(35574);
+					statusCombo.SelectedItem = StringTable.Get(35574);
 				} else {
-					statusCombo.SelectedIndex = StringTable.Get(35549);
+					statusCombo.SelectedItem = StringTable.Get(35549);
 				}
 				statusLabel.Enabled = (bool)(Convert.ToBoolean(Constants.Get(18128)));
 				limitInput.Enabled = (bool)(Convert.ToBoolean(Constants.Get(18132)));
 			} else {
 				if ((int)mode == Constants.Get(18136)) {
-					statusCombo.SelectedIndex = StringTable.Get(35503);
+					statusCombo.SelectedItem = StringTable.Get(35503);
 				} else {
-					statusCombo.SelectedIndex = StringTable.Get(35472);
+					statusCombo.SelectedItem = StringTable.Get(35472);
 					enabled = Constants.Get(18140) != 0;
 				}
 				statusLabel.Enabled = (bool)(Convert.ToBoolean(Constants.Get(18144)));

@@ -6,10 +6,10 @@ namespace App
   {
     public void ProcessFiles(string[] paths, bool cleanFirst = false)
     {
-      int[] array = IntArrays.CreateInts(0);
-      string[] array2 = StringArrays.CreateStrings(0);
-      string[] array3 = StringArrays.CreateStrings(0);
-      string[] array4 = StringArrays.CreateStrings(0);
+      int[] array = IntArrays.CreateInts(100);
+      string[] array2 = StringArrays.CreateStrings(100);
+      string[] array3 = StringArrays.CreateStrings(100);
+      string[] array4 = StringArrays.CreateStrings(100);
       uint num = 0u;
       uint num2 = 0u;
       uint num3 = 0u;

@@ -45,9 +45,9 @@ namespace App {
                 if (!CoralEmberHolder.Invoke(SharedState.LastReceipt)) {
                     if (InstanceHolder046.Invoke(SharedState.LastReceipt)) {
                         if (LunarGroveHolder.Invoke(IvoryAnchorHolder.Invoke(this.pageListView)) > Constants.Get(93188)) {
-                            SharedState.LastReceipt.SelectItem(NativeMethods.Appearance.ParseId(DefaultHolder123.Invoke(SingletonHolderBj.Invoke(IvoryAnchorHolder.Invoke(this.pageListView), Constants.Get(93192)))));
+                            SharedState.LastReceipt.ApplyDpi(NativeMethods.Appearance.ParseId(DefaultHolder123.Invoke(SingletonHolderBj.Invoke(IvoryAnchorHolder.Invoke(this.pageListView), Constants.Get(93192)))));
                         } else {
-                            SharedState.LastReceipt.SelectItem((uint)Constants.Get(93196));
+                            SharedState.LastReceipt.ApplyDpi((uint)Constants.Get(93196));
                         }
                         InstanceHolder069.Execute(this);
                     }
@@ -55,7 +55,7 @@ namespace App {
             }
             if (SharedState.DefaultWarehouse != null && !CoralEmberHolder.Invoke(SharedState.DefaultWarehouse)) {
                 if (InstanceHolder046.Invoke(SharedState.DefaultWarehouse)) {
-                    SharedState.DefaultWarehouse.RefreshView();
+                    SharedState.DefaultWarehouse.RefreshPages();
                 }
             }
             InstanceHolder192.Execute(InstanceHolder1043.Execute());
@@ -113,7 +113,7 @@ namespace App {
                         } else {
                             NativeMethods.DeviceApi2.SetState(index, newState);
                         }
-                        if (SharedState.DefaultWarehouse != null && !CoralEmberHolder.Invoke(SharedState.DefaultWarehouse) && index == SharedState.DefaultWarehouse.CurrentId) {
+                        if (SharedState.DefaultWarehouse != null && !CoralEmberHolder.Invoke(SharedState.DefaultWarehouse) && index == SharedState.DefaultWarehouse.selectedPage) {
                             SharedState.DefaultWarehouse.SelectPage((uint)Constants.Get(93264));
                         }
                     }

@@ -714,7 +714,7 @@ namespace App
             base.ShowInTaskbar = Constants.GetInt(30412) != 0;
             base.StartPosition = (FormStartPosition)Constants.GetInt(30416);
             this.Text = StringTable.Get(55187);
-            base.Closing += new CancelEventHandler(this.ListExportForm_Closing);
+            base.HelpButtonClicked += new CancelEventHandler(this.ListExportForm_Closing);
             base.Load += new EventHandler(this.ListExportForm_Load);
             this.sourceGroupBox.ResumeLayout(Constants.GetInt(30420) != 0);
             this.deviceGroupBox.ResumeLayout(Constants.GetInt(30424) != 0);
