@@ -153,6 +153,9 @@ public partial class NativeMethods
             return 0;
         }
 
+        // Removes the display object (its keyframes go with it; later ids move down).
+        public static void Remove(uint id) => Delete(id);
+
         internal static void Delete(uint id)
         {
             if (Find(id) == null)
@@ -160,6 +163,7 @@ public partial class NativeMethods
             Objects.RemoveAt((int)id - 1);
             foreach (Gauge g in Objects)
                 g.Parent = g.Parent == id ? 0 : g.Parent > id ? g.Parent - 1 : g.Parent;
+            Logger.ObjectRemoved(id);
             FileStore.Changed();
         }
 
@@ -261,9 +265,10 @@ public partial class NativeMethods
             var g = new Gauge
             {
                 Type = (int)ParseNumber(at(1)), Name = at(2), Alias = at(3), Parent = u(4), Device = u(5), Flags = u(6),
-                Depth = (int)ParseNumber(at(7)), Kind = (int)ParseNumber(at(8)),
+                Depth = (int)ParseNumber(at(7)),
                 X = (float)ParseNumber(at(9)), Y = (float)ParseNumber(at(10)), Width = (float)ParseNumber(at(11)), Height = (float)ParseNumber(at(12))
             };
+            g.Kind = g.Type;
             if (at(13).Length > 0)
                 g.Config = System.Convert.FromBase64String(at(13));
             if (at(14).Length > 0)
@@ -276,16 +281,21 @@ public partial class NativeMethods
         private static uint lastLayout;
         public const uint ProjectLayout = 1;
 
+        // The one object-file extension (the one MainForm8.ProcessFiles routes to Load).
+        public const string ObjectExtension = ".rro";
+
         // layout 1 + a file: the file's display objects join the project. Any layout + a folder: the object files
-        // in it become that layout's catalog (GetEntry lists their names). Returns the number of objects or files,
-        // a negative code on failure.
+        // (*.rro) in it become that layout's catalog (GetEntry lists their names); layout 4 + type keeps only the
+        // files whose first object has that type. Returns the number of objects or files, a negative code on failure.
         public static int Load(uint layout, string path, uint flags)
         {
             try
             {
                 if (Directory.Exists(path))
                 {
-                    var files = Directory.GetFiles(path).Where(IsObjectFile).OrderBy(f => f, StringComparer.OrdinalIgnoreCase).ToList();
+                    var files = Directory.GetFiles(path, "*" + ObjectExtension)
+                        .Where(f => string.Equals(Path.GetExtension(f), ObjectExtension, StringComparison.OrdinalIgnoreCase) && IsObjectFile(f))
+                        .Where(f => layout < 4 || FirstType(f) == (int)layout - 4).OrderBy(f => f, StringComparer.OrdinalIgnoreCase).ToList();
                     catalogs[layout] = files;
                     lastLayout = layout;
                     return files.Count;
@@ -318,6 +328,13 @@ public partial class NativeMethods
             {
                 return Logger.Fail(-5, path ?? "", ex.Message);
             }
+        }
+
+        // Type of the first object in an object file (-1 = none).
+        internal static int FirstType(string path)
+        {
+            string[] f = File.ReadAllLines(path).Skip(1).Select(Split).FirstOrDefault(x => x[0] == "object");
+            return f == null || f.Length < 2 ? -1 : (int)ParseNumber(f[1]);
         }
 
         internal static bool IsObjectFile(string path)
@@ -367,11 +384,18 @@ public partial class NativeMethods
             return files.FindIndex(f => string.Equals(Path.GetFullPath(f), full, StringComparison.OrdinalIgnoreCase));
         }
 
-        // Gallery modes: 0 = my objects, 1 = samples, 2 = downloaded.
+        // Gallery modes: 0 = my objects, 1 = samples, 2 = downloaded, 3 = online; 4 + type = the objects of one type.
         public static string GetModeName(uint mode)
         {
-            string[] names = { "My display objects", "Sample display objects", "Downloaded display objects" };
-            return mode < names.Length ? names[mode] : "Display objects";
+            string[] names = { "My display objects", "Sample display objects", "Downloaded display objects", "Online display objects" };
+            string[] plural =
+            {
+                "Videos", "Images", "Text objects", "Shapes", "Groups", "Dial gauges", "Bar gauges", "Digital values",
+                "Track maps", "Graphs", "Lap timers", "G-force meters", "Audio objects", "Value labels", "Markers"
+            };
+            if (mode < names.Length)
+                return names[mode];
+            return mode - 4 < plural.Length ? plural[mode - 4] : "Display objects";
         }
 
         // Draws a preview card into the window; returns a preview number (0 = failed).

@@ -276,7 +276,7 @@ public partial class NativeMethods
                 m.Source = move(m.Source);
                 m.Link = move(m.Link);
             }
-            Logger.Renumber(id);
+            Logger.InputRemoved(id);
             Appearance.InputRemoved(id);
             FileStore.InputRemoved(id);
         }
@@ -466,8 +466,13 @@ public partial class NativeMethods
             }
         }
 
+        // The column layout of a data log (the lap-line code reads latitude 1, longitude 2, heading 4); the names of
+        // the columns a file without a header line has.
+        internal static readonly string[] DataLayout = { "Time", "Latitude", "Longitude", "Speed", "Heading" };
+
         // A data log: lines of values split by comma, semicolon, tab or spaces; the first non-numeric line names
-        // the columns; the first column is the time in seconds.
+        // the columns; the columns follow DataLayout (time in seconds, latitude and longitude in degrees, speed,
+        // heading in degrees).
         private static void ReadData(Input x, string[] lines)
         {
             x.Rows.Clear();
@@ -490,7 +495,7 @@ public partial class NativeMethods
             }
             int width = x.Rows.Count > 0 ? x.Rows.Max(r => r.Length) : x.Columns.Length;
             if (x.Columns.Length < width)
-                x.Columns = x.Columns.Concat(Enumerable.Range(x.Columns.Length, width - x.Columns.Length).Select(i => i == 0 ? "Time" : "Column " + (i + 1))).ToArray();
+                x.Columns = x.Columns.Concat(Enumerable.Range(x.Columns.Length, width - x.Columns.Length).Select(i => i < DataLayout.Length ? DataLayout[i] : "Column " + (i + 1))).ToArray();
         }
 
         // ---- groups and links ----
@@ -570,12 +575,14 @@ public partial class NativeMethods
             return x == null ? IntPtr.Zero : NativeBlock(x.Placement);
         }
 
+        // Stores the placement and lap settings the caller filled in (read back with GetWindowInfo).
         public static int GetPlacement(uint id, ref WindowInfo info)
         {
             Input x = Find(id);
             if (x == null)
                 return Logger.Fail(-1, "Inputs", "No input " + id);
-            info = x.Placement;
+            x.Placement = info;
+            FileStore.Changed();
             return 0;
         }
 
@@ -591,21 +598,30 @@ public partial class NativeMethods
             FileStore.Changed();
         }
 
+        // Stores the crop record's rate, flags, mode and first frame (the margins go through SetCropData; the frame
+        // size is the file's). Read back with GetRecord.
         public static int GetCropRegion(uint id, ref DeviceRecord crop)
         {
             Input x = Find(id);
             if (x == null)
                 return Logger.Fail(-1, "Inputs", "No input " + id);
-            crop = Record(x);
+            if (crop.Rate > 0)
+                x.Rate = crop.Rate;
+            x.CropFlags = crop.Flags;
+            x.CropMode = crop.Mode;
+            x.CropIndex = Math.Max(0, crop.Index);
+            FileStore.Changed();
             return 0;
         }
 
+        // Stores the picture settings the caller filled in (read back with GetPanelLayout).
         public static int GetEntryRecord(uint id, ref PanelLayout layout)
         {
             Input x = Find(id);
             if (x == null)
                 return Logger.Fail(-1, "Inputs", "No input " + id);
-            layout = x.Layout;
+            x.Layout = layout;
+            FileStore.Changed();
             return 0;
         }
 
@@ -642,7 +658,7 @@ public partial class NativeMethods
             return 0;
         }
 
-        // Input settings file: "key<TAB>value" lines (offsets, speed, picture, crop).
+        // Input settings file: "key<TAB>value" lines (offsets, speed, picture, crop, placement and picture settings as base64).
         public static int SaveFile(uint id, string path)
         {
             Input x = Find(id);
@@ -655,7 +671,9 @@ public partial class NativeMethods
                     "AppInputSettings\t1", "name\t" + x.Name, "kind\t" + TypeNames[x.Kind],
                     "startOffset\t" + Number(x.StartOffset), "syncOffset\t" + Number(x.SyncOffset), "speed\t" + Number(x.Speed),
                     "brightness\t" + Number(x.Brightness), "contrast\t" + Number(x.Contrast), "gamma\t" + Number(x.Gamma),
-                    "crop\t" + string.Join(",", x.Crop.Select(c => c.ToString(CultureInfo.InvariantCulture)).ToArray())
+                    "crop\t" + string.Join(",", x.Crop.Select(c => c.ToString(CultureInfo.InvariantCulture)).ToArray()),
+                    "placement\t" + System.Convert.ToBase64String(StructBytes(x.Placement)),
+                    "layout\t" + System.Convert.ToBase64String(StructBytes(x.Layout))
                 });
                 return 0;
             }
@@ -694,6 +712,8 @@ public partial class NativeMethods
                             for (int i = 0; i < c.Length && i < CropDataLength; i++)
                                 x.Crop[i] = (int)ParseNumber(c[i]);
                             break;
+                        case "placement": x.Placement = BytesStruct<WindowInfo>(kv[1]); break;
+                        case "layout": x.Layout = BytesStruct<PanelLayout>(kv[1]); break;
                     }
                 }
                 FileStore.Changed();
@@ -705,16 +725,32 @@ public partial class NativeMethods
             }
         }
 
-        // ---- lap timing on an input ----
+        // ---- lap timing on an input: its lap markers (start/finish line crossings), row 0-based in time order ----
         // Number of lap markers the input has (0: no lap timing to remove).
-        public static uint QueryRemove(uint id) => Logger.GetCount(id);
+        public static uint QueryRemove(uint id) => GetLapCount(id);
 
         // Removes the input's lap timing (its markers).
         public static void Remove(uint id)
         {
-            Logger.ClearSource(id);
+            Logger.Laps.Remove(id);
             FileStore.Changed();
         }
+
+        public static uint GetLapCount(uint id) => (uint)Logger.Of(Logger.Laps, id).Count;
+
+        // Time of lap marker row in seconds (0 when there is no such marker).
+        public static float GetLapTime(uint id, uint row)
+        {
+            List<Logger.Marker> laps = Logger.Of(Logger.Laps, id);
+            return row < laps.Count ? laps[(int)row].Time : 0f;
+        }
+
+        // Adds a lap marker; its row, 0xFFFFFFFF (-1) when there is no such input.
+        public static uint AddLap(uint id, float time) => Logger.Insert(Logger.Laps, id, time, Find(id) != null);
+
+        public static int SetLapTime(uint id, uint row, float time) => Logger.SetTime(Logger.Laps, id, row, time);
+
+        public static int RemoveLap(uint id, uint row) => Logger.DeleteRow(Logger.Laps, id, row);
 
         // End of the input's data in seconds (0 when it has no timed rows).
         public static double GetEndTime(uint id, uint query)

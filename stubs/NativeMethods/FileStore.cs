@@ -27,7 +27,7 @@ public partial class NativeMethods
             public override string ToString() => value.ToString();
         }
 
-        // Units: 0 metric, 1 imperial (US), 2 imperial (UK), 3 nautical.
+        // Units (speeds as the settings list them): 0 mph, 1 km/h, 2 knots, 3 m/s.
         public enum ItemKind
         {
         }
@@ -229,7 +229,7 @@ public partial class NativeMethods
         {
             DeviceApi2.Inputs.Clear();
             Appearance.Objects.Clear();
-            Logger.Markers.Clear();
+            Logger.ClearAllMarkers();
             undo.Clear();
             AppHost.Touch();
         }
@@ -274,9 +274,12 @@ public partial class NativeMethods
             }
             foreach (Appearance.Gauge g in Appearance.Objects)
                 text.Append(Appearance.Line(g)).Append('\n');
-            foreach (var p in Logger.Markers.OrderBy(p => p.Key))
+            foreach (var p in Logger.Keys.OrderBy(p => p.Key))
                 foreach (Logger.Marker m in p.Value)
-                    text.Append(Fields("marker", p.Key, Number(m.Time), m.Flags, m.Link)).Append('\n');
+                    text.Append(Fields("keyframe", p.Key, Number(m.Time), m.Flags, m.Link)).Append('\n');
+            foreach (var p in Logger.Laps.OrderBy(p => p.Key))
+                foreach (Logger.Marker m in p.Value)
+                    text.Append(Fields("lap", p.Key, Number(m.Time), m.Flags)).Append('\n');
             return text.ToString();
         }
 
@@ -286,7 +289,7 @@ public partial class NativeMethods
         {
             DeviceApi2.Inputs.Clear();
             Appearance.Objects.Clear();
-            Logger.Markers.Clear();
+            Logger.ClearAllMarkers();
             foreach (string line in lines.Skip(1))
             {
                 if (line.Length == 0)
@@ -351,8 +354,11 @@ public partial class NativeMethods
                     case "object":
                         Appearance.Objects.Add(Appearance.FromLine(f));
                         break;
-                    case "marker":
-                        Logger.Add((uint)n(1), (float)n(2), (uint)n(3), (uint)n(4));
+                    case "keyframe":
+                        Logger.Add(Logger.Keys, (uint)n(1), (float)n(2), (uint)n(3), (uint)n(4));
+                        break;
+                    case "lap":
+                        Logger.Add(Logger.Laps, (uint)n(1), (float)n(2), (uint)n(3), 0);
                         break;
                 }
             }

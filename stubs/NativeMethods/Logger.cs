@@ -1,7 +1,8 @@
 // Stand-in for the engine's log and marker store (NativeMethods.Logger).
 // The log: every failure any stand-in call meets, with a code (negative), a source and a message; the Report
-// calls show the entries not yet shown in a message box. The markers: time points on an input (keyframes, lap
-// and sync marks), each with a time in seconds and flags, kept in time order per input id.
+// calls show the entries not yet shown in a message box. The markers: time points with a time in seconds, flags and
+// a link, kept in time order per owner: the keyframes of a display object (the public marker calls here, used by the
+// keyframe editor) and the lap markers of an input (DeviceApi2's lap calls and the lap queries).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -132,7 +133,7 @@ public partial class NativeMethods
             }
         }
 
-        // ---- markers ----
+        // ---- keyframes and lap markers ----
         internal sealed class Marker
         {
             public float Time;
@@ -140,108 +141,58 @@ public partial class NativeMethods
             public uint Link;
         }
 
-        internal static readonly Dictionary<uint, List<Marker>> Markers = new Dictionary<uint, List<Marker>>();
+        // Keyframes of the display objects (the keyframe editor's channels), by object id; a keyframe's link is an input.
+        internal static readonly Dictionary<uint, List<Marker>> Keys = new Dictionary<uint, List<Marker>>();
+        // Lap markers (start/finish line crossings) of the inputs, by input id (DeviceApi2 lap calls, lap queries).
+        internal static readonly Dictionary<uint, List<Marker>> Laps = new Dictionary<uint, List<Marker>>();
 
-        internal static List<Marker> Of(uint source)
+        internal const uint NoRow = 0xFFFFFFFF;
+
+        internal static List<Marker> Of(Dictionary<uint, List<Marker>> store, uint id)
         {
             List<Marker> list;
-            return Markers.TryGetValue(source, out list) ? list : new List<Marker>();
+            return store.TryGetValue(id, out list) ? list : new List<Marker>();
         }
 
-        private static List<Marker> Own(uint source)
+        // Adds a marker in time order; its row.
+        internal static uint Add(Dictionary<uint, List<Marker>> store, uint id, float time, uint flags, uint link)
         {
             List<Marker> list;
-            if (!Markers.TryGetValue(source, out list))
-                Markers[source] = list = new List<Marker>();
-            return list;
-        }
-
-        internal static void Add(uint source, float time, uint flags, uint link)
-        {
-            List<Marker> list = Own(source);
-            list.Add(new Marker { Time = time, Flags = flags, Link = link });
-            list.Sort((a, b) => a.Time.CompareTo(b.Time));
-        }
-
-        internal static void ClearSource(uint source) => Markers.Remove(source);
-
-        // An input went: its markers go, later ids move down.
-        internal static void Renumber(uint removed)
-        {
-            var moved = Markers.Where(p => p.Key != removed).ToDictionary(p => p.Key > removed ? p.Key - 1 : p.Key, p => p.Value);
-            Markers.Clear();
-            foreach (var p in moved)
-            {
-                foreach (Marker m in p.Value)
-                    m.Link = m.Link == removed ? 0 : m.Link > removed ? m.Link - 1 : m.Link;
-                Markers[p.Key] = p.Value;
-            }
-        }
-
-        public static uint GetCount(uint source) => (uint)Of(source).Count;
-        public static uint GetRowCount(uint channel) => GetCount(channel);
-
-        // Time of marker idx in seconds (0 when there is no such marker).
-        public static float GetTime(uint source, uint idx)
-        {
-            List<Marker> list = Of(source);
-            return idx < list.Count ? list[(int)idx].Time : 0f;
-        }
-
-        public static uint GetFlags(uint source, uint idx)
-        {
-            List<Marker> list = Of(source);
-            return idx < list.Count ? list[(int)idx].Flags : 0u;
-        }
-
-        // The input the marker points at (0 = none).
-        public static uint GetMarker(uint channel, uint row)
-        {
-            List<Marker> list = Of(channel);
-            return row < list.Count ? list[(int)row].Link : 0u;
-        }
-
-        public static int SetTime(uint source, uint idx, float time)
-        {
-            List<Marker> list = Of(source);
-            if (idx >= list.Count)
-                return Fail(-1, "Markers", "No marker " + idx);
-            list[(int)idx].Time = time;
-            list.Sort((a, b) => a.Time.CompareTo(b.Time));
-            FileStore.Changed();
-            return 0;
-        }
-
-        // Only the bits in mask change.
-        public static int SetFlags(uint source, uint idx, uint flags, uint mask)
-        {
-            List<Marker> list = Of(source);
-            if (idx >= list.Count)
-                return Fail(-1, "Markers", "No marker " + idx);
-            list[(int)idx].Flags = list[(int)idx].Flags & ~mask | flags & mask;
-            FileStore.Changed();
-            return 0;
-        }
-
-        // Adds a marker at time t on the input; returns its row.
-        public static uint InsertRow(uint channel, float time)
-        {
-            if (DeviceApi2.Find(channel) == null)
-            {
-                Fail(-1, "Markers", "No input " + channel);
-                return 0;
-            }
-            var m = new Marker { Time = time };
-            List<Marker> list = Own(channel);
+            if (!store.TryGetValue(id, out list))
+                store[id] = list = new List<Marker>();
+            var m = new Marker { Time = time, Flags = flags, Link = link };
             list.Add(m);
             list.Sort((a, b) => a.Time.CompareTo(b.Time));
-            FileStore.Changed();
             return (uint)list.IndexOf(m);
         }
 
-        public static int DeleteRow(uint channel, uint row)
+        // Adds a marker; its row, NoRow when the owner does not exist.
+        internal static uint Insert(Dictionary<uint, List<Marker>> store, uint id, float time, bool exists)
         {
-            List<Marker> list = Of(channel);
+            if (!exists)
+            {
+                Fail(-1, "Markers", "No display object or input " + id);
+                return NoRow;
+            }
+            uint row = Add(store, id, time, 0, 0);
+            FileStore.Changed();
+            return row;
+        }
+
+        internal static int SetTime(Dictionary<uint, List<Marker>> store, uint id, uint row, float time)
+        {
+            List<Marker> list = Of(store, id);
+            if (row >= list.Count)
+                return Fail(-1, "Markers", "No marker " + row);
+            list[(int)row].Time = time;
+            list.Sort((a, b) => a.Time.CompareTo(b.Time));
+            FileStore.Changed();
+            return 0;
+        }
+
+        internal static int DeleteRow(Dictionary<uint, List<Marker>> store, uint id, uint row)
+        {
+            List<Marker> list = Of(store, id);
             if (row >= list.Count)
                 return Fail(-1, "Markers", "No marker " + row);
             list.RemoveAt((int)row);
@@ -249,12 +200,82 @@ public partial class NativeMethods
             return 0;
         }
 
-        // Moves marker row and every later one earlier by offset seconds.
+        // An owner went: its markers go, later ids move down.
+        internal static void Renumber(Dictionary<uint, List<Marker>> store, uint removed)
+        {
+            var moved = store.Where(p => p.Key != removed).ToDictionary(p => p.Key > removed ? p.Key - 1 : p.Key, p => p.Value);
+            store.Clear();
+            foreach (var p in moved)
+                store[p.Key] = p.Value;
+        }
+
+        // An input went: its laps go; keyframes pointing at it point at nothing, later inputs move down.
+        internal static void InputRemoved(uint id)
+        {
+            Renumber(Laps, id);
+            foreach (Marker m in Keys.Values.SelectMany(l => l))
+                m.Link = m.Link == id ? 0 : m.Link > id ? m.Link - 1 : m.Link;
+        }
+
+        internal static void ObjectRemoved(uint id) => Renumber(Keys, id);
+
+        internal static void ClearAllMarkers()
+        {
+            Keys.Clear();
+            Laps.Clear();
+        }
+
+        // The keyframe editor's calls: "channel"/"source" is a display object id, row/index 0-based.
+        public static uint GetCount(uint source) => (uint)Of(Keys, source).Count;
+        public static uint GetRowCount(uint channel) => GetCount(channel);
+
+        // Time of keyframe idx in seconds (0 when there is no such keyframe).
+        public static float GetTime(uint source, uint idx)
+        {
+            List<Marker> list = Of(Keys, source);
+            return idx < list.Count ? list[(int)idx].Time : 0f;
+        }
+
+        public static uint GetFlags(uint source, uint idx)
+        {
+            List<Marker> list = Of(Keys, source);
+            return idx < list.Count ? list[(int)idx].Flags : 0u;
+        }
+
+        // The input the keyframe points at (0 = none).
+        public static uint GetMarker(uint channel, uint row)
+        {
+            List<Marker> list = Of(Keys, channel);
+            return row < list.Count ? list[(int)row].Link : 0u;
+        }
+
+        public static int SetTime(uint source, uint idx, float time) => SetTime(Keys, source, idx, time);
+
+        // Only the bits in mask change.
+        public static int SetFlags(uint source, uint idx, uint flags, uint mask)
+        {
+            List<Marker> list = Of(Keys, source);
+            if (idx >= list.Count)
+                return Fail(-1, "Markers", "No keyframe " + idx);
+            list[(int)idx].Flags = list[(int)idx].Flags & ~mask | flags & mask;
+            FileStore.Changed();
+            return 0;
+        }
+
+        // Adds a keyframe at the time on the display object; its row, 0xFFFFFFFF (-1) when there is no such object.
+        public static uint InsertRow(uint channel, float time)
+        {
+            return Insert(Keys, channel, time, Appearance.Find(channel) != null);
+        }
+
+        public static int DeleteRow(uint channel, uint row) => DeleteRow(Keys, channel, row);
+
+        // Moves keyframe row and every later one earlier by offset seconds.
         public static int ShiftTimes(uint channel, uint row, float offset)
         {
-            List<Marker> list = Of(channel);
+            List<Marker> list = Of(Keys, channel);
             if (row >= list.Count)
-                return Fail(-1, "Markers", "No marker " + row);
+                return Fail(-1, "Markers", "No keyframe " + row);
             for (int i = (int)row; i < list.Count; i++)
                 list[i].Time -= offset;
             list.Sort((a, b) => a.Time.CompareTo(b.Time));

@@ -1,8 +1,9 @@
 // Stand-in for the engine's rendering and exports: NativeMethods.Render (the video render that
 // Exporter.ExportImages starts and the progress window polls), the image-sequence job behind ProgressForm2
-// (cafd54c26565b90d289a3a8ae55a706ce: stills, then a video and a data log for a new project), and NativeMethods.Exporter (the render start, data exports, templates,
-// still images). A render advances by a batch of frames each time its progress is read, so the polling window
-// drives it; when the last frame is done it writes its output file: a text file that says what was rendered.
+// (cafd54c26565b90d289a3a8ae55a706ce: stills, then a video and a data log for a new project), and
+// NativeMethods.Exporter (the render start, data exports, templates, still images). A render advances by a batch
+// of frames each time its progress is read, so the polling window drives it; when the last frame is done it writes
+// its output file: a text file that says what was rendered.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,6 @@
 // Stand-in for the engine's smaller entry classes: NativeMethods.AppHost (preview host and change counter),
 // Convert (number, time and unit text), Converters (output-format choices, project values, undo points),
-// DeviceApi (players of the compare window), Geometry and Graph (the marker editor's channels and drawing),
+// DeviceApi (players of the compare window), Geometry and Graph (the keyframe editor's channels and drawing),
 // Interop (input offsets as item records, marker descriptions), BitField, BitMath, Catalog, CompanionApi,
 // ErrorState, ItemApi, Matching, Project and Session.
 using System;
@@ -85,8 +85,8 @@ public partial class NativeMethods
         public static float ParseValue(string text) => (float)ParseNumber(text);
         public static double ParseDouble(string text) => ParseNumber(text);
 
-        // Distances: metres inside, the project's units on screen (feet for the imperial units).
-        internal static double UnitFactor => FileStore.Units == 1 || FileStore.Units == 2 ? 3.28084 : 1.0;
+        // Distances: metres inside, the project's units on screen (units 0 mph, 1 km/h, 2 knots, 3 m/s: feet with mph).
+        internal static double UnitFactor => FileStore.Units == 0 ? 3.28084 : 1.0;
 
         public static IntPtr ToDisplayUnits(float metres) => NativeString(Number(metres * UnitFactor));
         public static double FromDisplayText(string text) => ParseNumber(text) / UnitFactor;
@@ -170,31 +170,35 @@ public partial class NativeMethods
         public static void Close(uint handle) => players.Remove(handle);
     }
 
-    // The marker editor's channels: the inputs, each with its markers (Logger).
+    // The keyframe editor's channels: the display objects, each with its keyframes (Logger).
     public static class Geometry
     {
-        public static IntPtr GetName(uint channel) => DeviceApi2.GetName(channel);
-
-        // Unit of a channel: its input kind + 1 (0 = no input).
-        public static uint GetUnitId(uint channel)
+        public static IntPtr GetName(uint channel)
         {
-            uint kind = DeviceApi2.GetKind(channel);
-            return kind == DeviceApi2.NoKind ? 0 : kind + 1;
+            Appearance.Gauge g = Appearance.Find(channel);
+            return NativeString(g == null ? "" : g.Name);
         }
 
-        public static string GetUnitName(uint unit) => unit >= 1 && unit <= DeviceApi2.TypeNames.Length ? DeviceApi2.TypeNames[unit - 1] : "";
+        // Unit of a channel: its object type + 1 (0 = no object).
+        public static uint GetUnitId(uint channel)
+        {
+            Appearance.Gauge g = Appearance.Find(channel);
+            return g == null ? 0 : (uint)g.Type + 1;
+        }
 
-        // Removes every marker of the channel. 0 = done.
+        public static string GetUnitName(uint unit) => unit >= 1 && unit <= Appearance.TypeNames.Length ? Appearance.TypeNames[unit - 1] : "";
+
+        // Removes every keyframe of the channel (its animation). 0 = done.
         public static int DeleteChannel(uint channel, uint flags)
         {
-            if (DeviceApi2.Find(channel) == null)
-                return Logger.Fail(-1, "Markers", "No input " + channel);
-            Logger.ClearSource(channel);
+            if (Appearance.Find(channel) == null)
+                return Logger.Fail(-1, "Keyframes", "No display object " + channel);
+            Logger.Keys.Remove(channel);
             FileStore.Changed();
             return 0;
         }
 
-        // Position of the input in the list (0-based).
+        // Position of the object in the list (0-based).
         public static uint GetSourceIndex(uint source) => source == 0 ? 0 : source - 1;
 
         public static IntPtr GetStartValue(uint source) => NativeString(Time(Logger.GetTime(source, 0)));
@@ -202,84 +206,117 @@ public partial class NativeMethods
         public static string GetIndexText(uint index) => "#" + (index + 1);
     }
 
-    // The marker editor's drawing: one 20-pixel row per input from topRow on, zoom pixels per second from time.
+    // The keyframe editor's drawing: one 20-pixel row per display object from topRow on, zoom pixels per second
+    // from the view time. It draws into a bitmap shown as the window's PictureBox.Image (drawn again only when
+    // something shown changed, so a redraw from the Paint handler does not repaint for ever).
     public static class Graph
     {
         private const int RowHeight = 20;
         private static IntPtr window;
-        private static uint width, height, topRow, selectedChannel, selectedRow;
+        private static uint width, height, topRow, selectedChannel, selectedRow = Logger.NoRow;
         private static float viewTime, zoom = 50;
+        private static string drawn = "";
 
         public static void Attach(IntPtr handle, uint w, uint h)
         {
             window = handle;
             width = w;
             height = h;
+            Redraw(0);
         }
 
-        // Rows that fit in the window.
-        public static uint GetRowLimit() => Math.Max(1u, height / RowHeight);
+        // The highest top row: channels - 1 (0 with none).
+        public static uint GetRowLimit() => (uint)Math.Max(0, Appearance.Objects.Count - 1);
 
         public static void SetView(float time, uint row, float pixelsPerSecond)
         {
             viewTime = time;
             topRow = row;
             zoom = pixelsPerSecond > 0 ? pixelsPerSecond : 50;
+            Redraw(0);
         }
 
         public static void SetSelection(uint channel, uint row)
         {
             selectedChannel = channel;
             selectedRow = row;
+            Redraw(0);
         }
 
-        // -1 = outside any channel; 0 = on a channel (row: the marker before the time); 1 = on a marker.
+        // -1 = outside any channel; 0 = on a channel (row: the keyframe before the time, 0xFFFFFFFF before the
+        // first); 1 = on a keyframe.
         public static int HitTest(uint x, uint y, ref uint channel, ref uint row, ref float time)
         {
             uint ch = topRow + y / RowHeight + 1;
-            if (DeviceApi2.Find(ch) == null)
+            if (Appearance.Find(ch) == null)
                 return -1;
             channel = ch;
             time = viewTime + x / zoom;
-            List<Logger.Marker> markers = Logger.Of(ch);
+            List<Logger.Marker> keys = Logger.Of(Logger.Keys, ch);
             int before = -1;
-            for (int i = 0; i < markers.Count; i++)
+            for (int i = 0; i < keys.Count; i++)
             {
-                if (Math.Abs((markers[i].Time - viewTime) * zoom - x) <= 3)
+                if (Math.Abs((keys[i].Time - viewTime) * zoom - x) <= 3)
                 {
                     row = (uint)i;
                     return 1;
                 }
-                if (markers[i].Time <= time)
+                if (keys[i].Time <= time)
                     before = i;
             }
-            row = before < 0 ? 0u : (uint)before;
+            row = before < 0 ? Logger.NoRow : (uint)before;
             return 0;
         }
 
         public static void Redraw(uint flags)
         {
             Control control = window == IntPtr.Zero ? null : Control.FromHandle(window);
-            if (control == null || control.IsDisposed)
+            if (control == null || control.IsDisposed || width == 0 || height == 0)
                 return;
-            using (Graphics g = control.CreateGraphics())
+            var shown = new System.Text.StringBuilder();
+            shown.Append(width).Append(' ').Append(height).Append(' ').Append(topRow).Append(' ').Append(viewTime).Append(' ')
+                .Append(zoom).Append(' ').Append(selectedChannel).Append(' ').Append(selectedRow);
+            for (uint ch = topRow + 1; ch <= topRow + height / RowHeight + 1 && Appearance.Find(ch) != null; ch++)
+            {
+                shown.Append('|').Append(Appearance.Find(ch).Name);
+                foreach (Logger.Marker m in Logger.Of(Logger.Keys, ch))
+                    shown.Append(' ').Append(m.Time);
+            }
+            var box = control as PictureBox;
+            Image current = box != null ? box.Image : control.BackgroundImage;
+            if (current != null && shown.ToString() == drawn)
+                return;
+            drawn = shown.ToString();
+            var bitmap = new Bitmap((int)width, (int)height);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (var font = new Font(FontFamily.GenericSansSerif, 8f))
             {
                 g.Clear(Color.White);
-                for (uint r = 0; r < GetRowLimit(); r++)
+                for (uint r = 0; r * RowHeight < height; r++)
                 {
                     uint ch = topRow + r + 1;
-                    if (DeviceApi2.Find(ch) == null)
+                    Appearance.Gauge obj = Appearance.Find(ch);
+                    if (obj == null)
                         break;
                     float y = r * RowHeight;
+                    if (ch == selectedChannel)
+                        g.FillRectangle(Brushes.LightYellow, 0, y, width, RowHeight - 1);
+                    g.DrawString(obj.Name, font, Brushes.Gray, 2, y + 3);
                     g.DrawLine(Pens.LightGray, 0, y + RowHeight - 1, width, y + RowHeight - 1);
-                    List<Logger.Marker> markers = Logger.Of(ch);
-                    for (int i = 0; i < markers.Count; i++)
+                    List<Logger.Marker> keys = Logger.Of(Logger.Keys, ch);
+                    for (int i = 0; i < keys.Count; i++)
                     {
-                        float x = (markers[i].Time - viewTime) * zoom;
+                        float x = (keys[i].Time - viewTime) * zoom;
                         g.FillRectangle(ch == selectedChannel && i == selectedRow ? Brushes.Red : Brushes.Blue, x - 2, y + 2, 4, RowHeight - 4);
                     }
                 }
             }
+            if (box != null)
+                box.Image = bitmap;
+            else
+                control.BackgroundImage = bitmap;
+            if (current != null)
+                current.Dispose();
         }
     }
 

@@ -1,6 +1,6 @@
 // Stand-in for the engine's lap and data queries: NativeMethods.Timeline, Timing, DeviceQuery, TextMetrics and
 // Capabilities, one entry point under five names, f(input id, x, query, filter). Laps are the spans between an
-// input's markers (Logger); data values come from a data log's rows (DeviceApi2).
+// input's lap markers (Logger.Laps); data values come from a data log's rows (DeviceApi2).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +15,7 @@ public partial class NativeMethods
     {
         if (query <= 3)
         {
-            List<float> times = Logger.Of(id).Where(m => (m.Flags & filter) == filter).Select(m => m.Time).ToList();
+            List<float> times = Logger.Of(Logger.Laps, id).Where(m => (m.Flags & filter) == filter).Select(m => m.Time).ToList();
             int i = (int)Math.Floor(x);
             switch (query)
             {

@@ -255,9 +255,14 @@ namespace App
         }
 
         // The start page (SharedState.QueuedPayment, MainForm9) in the given mode for the given input (0: none);
-        // returns how it was closed.
+        // returns how it was closed (Cancel without showing it once the window is closing, e.g. after the licence
+        // agreement was declined).
         public int QueryDevice(uint mode, uint id)
         {
+            if (IsDisposed || Disposing)
+            {
+                return (int)DialogResult.Cancel;
+            }
             NativeMethods.AppHost.Prepare();
             MainForm9 page = SharedState.QueuedPayment;
             if (page == null || page.IsDisposed)

@@ -612,13 +612,13 @@ namespace App
             // toolStripMenuItem56
             //
             toolStripMenuItem56.Name = "toolStripMenuItem56";
-            toolStripMenuItem56.Text = "&Clear Group";
+            toolStripMenuItem56.Text = "&Ungroup";
             toolStripMenuItem56.Click += new EventHandler(OnImportClick);
             //
             // toolStripMenuItem57
             //
             toolStripMenuItem57.Name = "toolStripMenuItem57";
-            toolStripMenuItem57.Text = "Change &State";
+            toolStripMenuItem57.Text = "Disa&ble (Leave Out of Renders)";
             toolStripMenuItem57.Click += new EventHandler(OnExportButtonClick);
             //
             // toolStripMenuItem58
@@ -690,19 +690,19 @@ namespace App
             //
             toolStripMenuItem65.Name = "toolStripMenuItem65";
             toolStripMenuItem65.Text = "Centre &Horizontally";
-            toolStripMenuItem65.Click += new EventHandler(OnScrollUpClick);
+            toolStripMenuItem65.Click += new EventHandler(OnScrollRightClick);
             //
             // toolStripMenuItem66
             //
             toolStripMenuItem66.Name = "toolStripMenuItem66";
             toolStripMenuItem66.Text = "Centre &Vertically";
-            toolStripMenuItem66.Click += new EventHandler(OnScrollDownClick);
+            toolStripMenuItem66.Click += new EventHandler(OnScrollUpClick);
             //
             // toolStripMenuItem67
             //
             toolStripMenuItem67.Name = "toolStripMenuItem67";
             toolStripMenuItem67.Text = "Centre &Both";
-            toolStripMenuItem67.Click += new EventHandler(OnScrollRightClick);
+            toolStripMenuItem67.Click += new EventHandler(OnScrollDownClick);
             //
             // toolStripSeparator16
             //
@@ -955,13 +955,13 @@ namespace App
             // toolStripMenuItem28
             //
             toolStripMenuItem28.Name = "toolStripMenuItem28";
-            toolStripMenuItem28.Text = "&Clear Group";
+            toolStripMenuItem28.Text = "&Ungroup";
             toolStripMenuItem28.Click += new EventHandler(ResetItems);
             //
             // toolStripMenuItem29
             //
             toolStripMenuItem29.Name = "toolStripMenuItem29";
-            toolStripMenuItem29.Text = "Change &State";
+            toolStripMenuItem29.Text = "Disa&ble (Leave Out of Renders)";
             toolStripMenuItem29.Click += new EventHandler(ExportItems);
             //
             // toolStripMenuItem30
@@ -1022,7 +1022,7 @@ namespace App
             //
             toolStripMenuItem36.Name = "toolStripMenuItem36";
             toolStripMenuItem36.Text = "Centre &Both";
-            toolStripMenuItem36.Click += new EventHandler(OnScrollRightClick);
+            toolStripMenuItem36.Click += new EventHandler(OnScrollDownClick);
             //
             // toolStripMenuItem37
             //
@@ -1270,7 +1270,7 @@ namespace App
             button27.Name = "button27";
             button27.Size = new Size(74, 26);
             button27.TabIndex = 12;
-            button27.Text = "Data Rows...";
+            button27.Text = "Rows...";
             toolTip.SetToolTip(button27, "Rows of the selected data log");
             button27.UseVisualStyleBackColor = true;
             button27.Click += new EventHandler(OnPrintClicked);
@@ -1471,7 +1471,7 @@ namespace App
             //
             // optionControl1
             //
-            optionControl1.Location = new Point(374, 424);
+            optionControl1.Location = new Point(354, 424);
             optionControl1.Name = "button12";
             optionControl1.Size = new Size(86, 26);
             optionControl1.TabIndex = 5;
@@ -1482,7 +1482,7 @@ namespace App
             //
             // optionControl2
             //
-            optionControl2.Location = new Point(466, 424);
+            optionControl2.Location = new Point(446, 424);
             optionControl2.Name = "button13";
             optionControl2.Size = new Size(86, 26);
             optionControl2.TabIndex = 6;
@@ -1493,9 +1493,9 @@ namespace App
             //
             // optionControl3
             //
-            optionControl3.Location = new Point(558, 424);
+            optionControl3.Location = new Point(538, 424);
             optionControl3.Name = "button14";
-            optionControl3.Size = new Size(90, 26);
+            optionControl3.Size = new Size(110, 26);
             optionControl3.TabIndex = 7;
             optionControl3.Text = "&Render Video...";
             toolTip.SetToolTip(optionControl3, "Render the project to a video file");
@@ -1726,10 +1726,10 @@ namespace App
             //
             numericUpDown.DecimalPlaces = 3;
             numericUpDown.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            numericUpDown.Location = new Point(580, 2);
+            numericUpDown.Location = new Point(578, 2);
             numericUpDown.Maximum = new decimal(new int[] { 86400, 0, 0, 0 });
             numericUpDown.Name = "numericUpDown";
-            numericUpDown.Size = new Size(90, 20);
+            numericUpDown.Size = new Size(100, 20);
             numericUpDown.TabIndex = 3;
             numericUpDown.TextAlign = HorizontalAlignment.Right;
             toolTip.SetToolTip(numericUpDown, "Timeline position in seconds");
@@ -1738,7 +1738,7 @@ namespace App
             // pictureBox3: the licence's state
             //
             pictureBox3.Image = SystemIcons.Information.ToBitmap();
-            pictureBox3.Location = new Point(678, 4);
+            pictureBox3.Location = new Point(684, 4);
             pictureBox3.Name = "pictureBox3";
             pictureBox3.Size = new Size(16, 16);
             pictureBox3.SizeMode = PictureBoxSizeMode.Zoom;
@@ -1750,9 +1750,9 @@ namespace App
             //
             label3.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             label3.AutoEllipsis = true;
-            label3.Location = new Point(698, 5);
+            label3.Location = new Point(704, 5);
             label3.Name = "label3";
-            label3.Size = new Size(278, 16);
+            label3.Size = new Size(272, 16);
             label3.TabIndex = 5;
             label3.Click += new EventHandler(OnRegisterClick);
             //

@@ -25,6 +25,7 @@ namespace App
             {
                 infoLabel.Text = "There is no unsaved session to recover: the program was closed properly last time.";
                 okButton.Enabled = false;
+                cancelButton.Text = "Close";
                 AcceptButton = cancelButton;
             }
         }

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace App
 {
-    public sealed class OptionsDialog : global::System.Windows.Forms.Form
+    public sealed partial class OptionsDialog : global::System.Windows.Forms.Form
     {
         public uint Mode;
         private bool isUpdating;

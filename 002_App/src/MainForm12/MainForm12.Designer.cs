@@ -351,14 +351,14 @@ namespace App
             // scaleUpDown
             //
             scaleUpDown.DecimalPlaces = 1;
-            scaleUpDown.Increment = new decimal(5, 0, 0, 65536);
+            scaleUpDown.Increment = 0.5m;
             scaleUpDown.Location = new Point(410, 46);
-            scaleUpDown.Maximum = new decimal(10, 0, 0, 0);
-            scaleUpDown.Minimum = new decimal(1, 0, 0, 65536);
+            scaleUpDown.Maximum = 10m;
+            scaleUpDown.Minimum = 0.1m;
             scaleUpDown.Name = "scaleUpDown";
             scaleUpDown.Size = new Size(60, 20);
             scaleUpDown.TabIndex = 4;
-            scaleUpDown.Value = new decimal(2, 0, 0, 0);
+            scaleUpDown.Value = 2m;
             scaleUpDown.ValueChanged += new EventHandler(HandleScaleChanged);
             //
             // keyUnitLabel
@@ -381,14 +381,14 @@ namespace App
             //
             // marginBottomInput
             //
-            marginBottomInput.Increment = new decimal(500, 0, 0, 0);
+            marginBottomInput.Increment = 500m;
             marginBottomInput.Location = new Point(110, 73);
-            marginBottomInput.Maximum = new decimal(1000000, 0, 0, 0);
-            marginBottomInput.Minimum = new decimal(100, 0, 0, 0);
+            marginBottomInput.Maximum = 1000000m;
+            marginBottomInput.Minimum = 100m;
             marginBottomInput.Name = "marginBottomInput";
             marginBottomInput.Size = new Size(80, 20);
             marginBottomInput.TabIndex = 7;
-            marginBottomInput.Value = new decimal(8000, 0, 0, 0);
+            marginBottomInput.Value = 8000m;
             marginBottomInput.ValueChanged += new EventHandler(HandleOffsetChanged);
             //
             // videoUnitLabel
@@ -411,14 +411,14 @@ namespace App
             //
             // marginTopInput
             //
-            marginTopInput.Increment = new decimal(32, 0, 0, 0);
+            marginTopInput.Increment = 32m;
             marginTopInput.Location = new Point(410, 73);
-            marginTopInput.Maximum = new decimal(512, 0, 0, 0);
-            marginTopInput.Minimum = new decimal(32, 0, 0, 0);
+            marginTopInput.Maximum = 512m;
+            marginTopInput.Minimum = 32m;
             marginTopInput.Name = "marginTopInput";
             marginTopInput.Size = new Size(60, 20);
             marginTopInput.TabIndex = 10;
-            marginTopInput.Value = new decimal(192, 0, 0, 0);
+            marginTopInput.Value = 192m;
             marginTopInput.ValueChanged += new EventHandler(HandleThresholdChanged);
             //
             // audioUnitLabel

@@ -20,7 +20,7 @@ namespace App
 		public uint cellWidth;
 		public uint cellHeight;
 		public uint LastTickCount;
-		public float ScaleFactor;
+		public double ScaleFactor;
 		public uint Level;
 		public uint borderWidth;
 		public uint borderHeight;

@@ -41,11 +41,11 @@ namespace App
         {
             entryListBox.BeginUpdate();
             entryListBox.Items.Clear();
-            uint count = inputId == 0 ? 0 : NativeMethods.Logger.GetCount(inputId);
+            uint count = inputId == 0 ? 0 : NativeMethods.DeviceApi2.GetLapCount(inputId);
             float previous = 0f;
             for (uint i = 0; i < count; i++)
             {
-                float time = NativeMethods.Logger.GetTime(inputId, i);
+                float time = NativeMethods.DeviceApi2.GetLapTime(inputId, i);
                 string text = (i + 1).ToString(CultureInfo.InvariantCulture) + ".  " + NativeMethods.FormatValue(time);
                 if (i == 0)
                 {
@@ -122,10 +122,10 @@ namespace App
                 timeTextBox.Focus();
                 return false;
             }
-            uint count = NativeMethods.Logger.GetCount(inputId);
+            uint count = NativeMethods.DeviceApi2.GetLapCount(inputId);
             for (uint i = 0; i < count; i++)
             {
-                if ((int)i != skip && Math.Abs(NativeMethods.Logger.GetTime(inputId, i) - time) < 0.0005f)
+                if ((int)i != skip && Math.Abs(NativeMethods.DeviceApi2.GetLapTime(inputId, i) - time) < 0.0005f)
                 {
                     MessageBox.Show("There is already a line crossing at " + NativeMethods.FormatValue(time) + ".", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     timeTextBox.Focus();
@@ -137,10 +137,10 @@ namespace App
 
         private int RowAt(float time)
         {
-            uint count = NativeMethods.Logger.GetCount(inputId);
+            uint count = NativeMethods.DeviceApi2.GetLapCount(inputId);
             for (uint i = 0; i < count; i++)
             {
-                if (Math.Abs(NativeMethods.Logger.GetTime(inputId, i) - time) < 0.0005f)
+                if (Math.Abs(NativeMethods.DeviceApi2.GetLapTime(inputId, i) - time) < 0.0005f)
                 {
                     return (int)i;
                 }
@@ -153,7 +153,7 @@ namespace App
             int row = entryListBox.SelectedIndex;
             if (row >= 0)
             {
-                timeTextBox.Text = NativeMethods.FormatValue(NativeMethods.Logger.GetTime(inputId, (uint)row));
+                timeTextBox.Text = NativeMethods.FormatValue(NativeMethods.DeviceApi2.GetLapTime(inputId, (uint)row));
             }
             UpdateButtons();
         }
@@ -165,7 +165,7 @@ namespace App
             {
                 return;
             }
-            NativeMethods.Logger.InsertRow(inputId, time);
+            NativeMethods.DeviceApi2.AddLap(inputId, time);
             if (NativeMethods.Logger.GetErrorCount() != 0)
             {
                 NativeMethods.Logger.ReportErrors();
@@ -182,7 +182,7 @@ namespace App
             {
                 return;
             }
-            if (NativeMethods.Logger.SetTime(inputId, (uint)row, time) != 0)
+            if (NativeMethods.DeviceApi2.SetLapTime(inputId, (uint)row, time) != 0)
             {
                 NativeMethods.Logger.ReportErrors();
                 return;
@@ -198,7 +198,7 @@ namespace App
             {
                 return;
             }
-            if (NativeMethods.Logger.DeleteRow(inputId, (uint)row) != 0)
+            if (NativeMethods.DeviceApi2.RemoveLap(inputId, (uint)row) != 0)
             {
                 NativeMethods.Logger.ReportErrors();
                 return;
