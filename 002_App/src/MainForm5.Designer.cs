@@ -83,7 +83,7 @@ namespace App
             infoLabel.Name = "infoLabel";
             infoLabel.Size = new Size(536, 30);
             infoLabel.TabIndex = 0;
-            infoLabel.Text = "Choose the input that each of the template's inputs stands for. Browse adds another file to the project for it.";
+            infoLabel.Text = "Choose the input that the display objects of each slot show. Browse adds another file to the project for a slot.";
             //
             // templateLabel
             //
@@ -404,7 +404,7 @@ namespace App
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "Template Inputs";
-            Shown += new EventHandler(MainForm5_Shown);
+            VisibleChanged += new EventHandler(MainForm5_VisibleChanged);
             ResumeLayout(false);
         }
 

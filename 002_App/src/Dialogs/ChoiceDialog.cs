@@ -30,17 +30,13 @@ namespace App
             get { return choice; }
         }
 
-        // Grows the window downwards when the message needs more lines than the label shows.
+        // Sizes the message to its text (at least as high as the icon) and puts the buttons under it.
         private void FitToMessage()
         {
             Size needed = TextRenderer.MeasureText(messageLabel.Text, messageLabel.Font, new Size(messageLabel.Width, int.MaxValue), TextFormatFlags.WordBreak);
-            int extra = Math.Max(0, needed.Height - messageLabel.Height);
-            if (extra > 0)
-            {
-                messageLabel.Height += extra;
-                buttonPanel.Top += extra;
-                ClientSize = new Size(ClientSize.Width, ClientSize.Height + extra);
-            }
+            messageLabel.Height = Math.Max(iconBox.Height, needed.Height);
+            buttonPanel.Top = messageLabel.Bottom + 12;
+            ClientSize = new Size(ClientSize.Width, buttonPanel.Bottom);
         }
 
         private void FirstButton_Click(object sender, EventArgs e)
