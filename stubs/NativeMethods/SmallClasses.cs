@@ -420,8 +420,26 @@ public partial class NativeMethods
         // The engine options a mask may hold: the 18 low bits.
         public static uint GetMask(uint mask) => mask & 0x3FFFF;
 
-        // Engine option values stored by the engine: none are stored, 0 (the caller keeps its values).
-        public static unsafe int ReadValues(uint* mask, float* value1, float* value2, float* value3, float* value4, float* value5) => 0;
+        private static uint storedMask;
+        private static float[] stored;
+
+        // The engine options last written: 1 with the mask and values, 0 when none were written (the caller keeps its values).
+        public static unsafe int ReadValues(uint* mask, float* value1, float* value2, float* value3, float* value4, float* value5)
+        {
+            if (stored == null)
+                return 0;
+            *mask = storedMask;
+            *value1 = stored[0]; *value2 = stored[1]; *value3 = stored[2]; *value4 = stored[3]; *value5 = stored[4];
+            return 1;
+        }
+
+        // Stores the engine options for this session: 0.
+        public static int WriteValues(uint mask, float value1, float value2, float value3, float value4, float value5)
+        {
+            storedMask = GetMask(mask);
+            stored = new[] { value1, value2, value3, value4, value5 };
+            return 0;
+        }
     }
 
     public static class Catalog
