@@ -1,0 +1,245 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace App.Tests
+{
+    // Runs the program on one UI thread for every test: Start runs Program.Main with the given arguments and, once
+    // the main window is up, the test's job on it; modal windows the job opens are answered by the responders
+    // queued with Answer (a timer looks for them among the open forms while the dialog runs).
+    public static class Ui
+    {
+        static readonly Thread thread;
+        static readonly Queue<Action> work = new Queue<Action>();
+        static readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> responders =
+            new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
+        static Exception failure;
+        public static readonly string Home = Path.Combine(Path.GetTempPath(), "app-tests-" + Guid.NewGuid().ToString("N"));
+
+        static Ui()
+        {
+            // A home of its own: the settings (Mono's registry) and the program's data folders start empty.
+            Directory.CreateDirectory(Home);
+            Environment.SetEnvironmentVariable("HOME", Home);
+            thread = new Thread(Loop) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        static void Loop()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) => Respond();
+            timer.Start();
+            while (true)
+            {
+                Action next = null;
+                lock (work)
+                {
+                    while (work.Count == 0)
+                        Monitor.Wait(work);
+                    next = work.Dequeue();
+                }
+                next();
+            }
+        }
+
+        static void Respond()
+        {
+            KeyValuePair<Func<Form, bool>, Action<Form>> first;
+            lock (responders)
+            {
+                if (responders.Count == 0)
+                    return;
+                first = responders[0];
+            }
+            Form form = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => f.Visible && first.Key(f));
+            if (form == null)
+                return;
+            lock (responders)
+                responders.RemoveAt(0);
+            try
+            {
+                first.Value(form);
+            }
+            catch (Exception ex)
+            {
+                failure = failure ?? ex;
+                form.Close();
+            }
+        }
+
+        // Runs an action on the UI thread and waits for it.
+        public static void Run(Action action, int seconds = 60)
+        {
+            Exception error = null;
+            var done = new ManualResetEvent(false);
+            lock (work)
+            {
+                work.Enqueue(() =>
+                {
+                    try { action(); }
+                    catch (Exception ex) { error = ex; }
+                    finally { done.Set(); }
+                });
+                Monitor.Pulse(work);
+            }
+            if (!done.WaitOne(seconds * 1000))
+                throw new TimeoutException("the UI did not finish (a window waits for an answer: " +
+                    string.Join(", ", OpenForms().Select(f => f.GetType().Name + " '" + f.Text + "'")) + ")");
+            lock (responders)
+                responders.Clear();
+            Exception other = failure;
+            failure = null;
+            if (error != null)
+                throw new TargetInvocationException(error);
+            if (other != null)
+                throw new TargetInvocationException(other);
+        }
+
+        static Form[] OpenForms()
+        {
+            try { return Application.OpenForms.Cast<Form>().ToArray(); }
+            catch (InvalidOperationException) { return new Form[0]; }
+        }
+
+        // Starts the program as a user does (Program.Main with the arguments) and runs the job on its main window;
+        // the window is closed afterwards. The first-run agreement, nag and start page are taken as answered unless
+        // the test set them itself.
+        public static void Start(Action<MainForm8> job, params string[] args) =>
+            Start(job, true, args);
+
+        public static void Start(Action<MainForm8> job, bool firstRunDone, params string[] args)
+        {
+            if (firstRunDone)
+                Settings(("LicenseAgreed", 1), ("RegistrationAskedOnce", 1), ("ShowStartPage", 0));
+            Run(() =>
+            {
+                Exception error = null;
+                bool ran = false;
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    MainForm8 main = Application.OpenForms.OfType<MainForm8>().FirstOrDefault(f => f.Visible);
+                    if (main == null)
+                        return;
+                    timer.Stop();
+                    ran = true;
+                    try { job(main); }
+                    catch (Exception ex) { error = ex; }
+                    finally
+                    {
+                        foreach (Form form in OpenForms().Where(f => f != main))
+                            form.Dispose();
+                        main.Dispose();
+                    }
+                };
+                timer.Start();
+                typeof(MainForm8).Assembly.GetType("App.Program")
+                    .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { args });
+                timer.Dispose();
+                if (error != null)
+                    throw error;
+                Assert.True(ran, "the main window did not come up");
+            });
+        }
+
+        // Writes settings the way the program keeps them (Program.WriteIntSetting).
+        public static void Settings(params (string name, int value)[] values)
+        {
+            foreach (var (name, value) in values)
+                Program.WriteIntSetting(name, value);
+        }
+
+        // Queues a responder for the next visible form of type T.
+        public static void Answer<T>(Action<T> respond) where T : Form =>
+            Answer(f => f is T, f => respond((T)f));
+
+        public static void Answer(Func<Form, bool> match, Action<Form> respond)
+        {
+            lock (responders)
+                responders.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(match, respond));
+        }
+
+        // Answers the next message box with the button of that text; seen gets the message shown.
+        public static void AnswerMessage(string button, Action<string> seen = null) =>
+            Answer(IsMessageBox, f =>
+            {
+                seen?.Invoke(string.Join("\n", Controls(f).Where(c => !(c is Button)).Select(c => c.Text)
+                    .Concat(new[] { MessageText(f) })));
+                Click(f, button);
+            });
+
+        static bool IsMessageBox(Form f) => f.GetType().Name == "MessageBoxForm";
+
+        static string MessageText(Form f)
+        {
+            FieldInfo field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return field == null ? "" : (string)field.GetValue(f);
+        }
+
+        public static IEnumerable<Control> Controls(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control inner in Controls(c))
+                    yield return inner;
+            }
+        }
+
+        // Clicks the button of a form whose text (without '&') is the given one.
+        public static void Click(Form form, string text)
+        {
+            Button button = Controls(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == text);
+            Assert.True(button != null, "no button '" + text + "' on " + form.GetType().Name + ": " +
+                string.Join(", ", Controls(form).OfType<Button>().Select(b => b.Text)));
+            button.PerformClick();
+        }
+
+        // Clicks a menu item of the main menu by its path of texts (without '&' and "...").
+        public static void Menu(Form form, params string[] path)
+        {
+            ToolStripItemCollection items = form.MainMenuStrip.Items;
+            ToolStripMenuItem item = null;
+            foreach (string text in path)
+            {
+                item = items.OfType<ToolStripMenuItem>().FirstOrDefault(i => Plain(i.Text) == text);
+                Assert.True(item != null, "no menu item '" + text + "': " +
+                    string.Join(", ", items.OfType<ToolStripMenuItem>().Select(i => Plain(i.Text))));
+                items = item.DropDownItems;
+            }
+            item.PerformClick();
+        }
+
+        static string Plain(string text) => text.Replace("&", "").Replace("...", "").Trim();
+
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null)
+                    return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        // Calls a handler or method of the program by name, as its menu item or button does.
+        public static object Call(object owner, string name, params object[] args)
+        {
+            MethodInfo m = owner.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(owner, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+    }
+}
