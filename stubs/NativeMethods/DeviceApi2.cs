@@ -791,7 +791,7 @@ public partial class NativeMethods
             {
                 if (row[0] < time || row[0] < next - 1e-9)
                     continue;
-                lines.Add(string.Join(",", row.Select(v => Number(v)).ToArray()));
+                lines.Add(string.Join(",", row.Select(v => DataNumber(v)).ToArray()));
                 next = row[0] + 1.0 / rate;
             }
             try

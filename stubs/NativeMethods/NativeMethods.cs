@@ -277,6 +277,9 @@ public partial class NativeMethods
     // ---- number and time formatting (invariant culture; times as [-][h:]m:ss.fff) ----
     internal static string Number(double value) => value.ToString("0.###", CultureInfo.InvariantCulture);
 
+    // A data log's value as it was read (exports keep every digit).
+    internal static string DataNumber(double value) => value.ToString("R", CultureInfo.InvariantCulture);
+
     internal static string Time(double seconds)
     {
         if (double.IsNaN(seconds) || double.IsInfinity(seconds))

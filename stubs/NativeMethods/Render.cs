@@ -231,7 +231,7 @@ public partial class NativeMethods
                 return Logger.Fail(-4, x.Name, "Only data logs can be exported as data.");
             string[] columns = DeviceApi2.DataColumns(id);
             List<double[]> rows = DeviceApi2.DataRows(id).ToList();
-            Func<double[], string, string> join = (r, sep) => string.Join(sep, r.Select(v => Number(v)).ToArray());
+            Func<double[], string, string> join = (r, sep) => string.Join(sep, r.Select(v => DataNumber(v)).ToArray());
             var lines = new List<string>();
             switch (format)
             {
@@ -260,7 +260,7 @@ public partial class NativeMethods
                     lines.Add("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
                     lines.Add("<data input=\"" + esc(x.Name) + "\">");
                     foreach (double[] r in rows)
-                        lines.Add("  <row " + string.Join(" ", r.Select((v, i) => "c" + i + "=\"" + Number(v) + "\"").ToArray()) + " />");
+                        lines.Add("  <row " + string.Join(" ", r.Select((v, i) => "c" + i + "=\"" + DataNumber(v) + "\"").ToArray()) + " />");
                     lines.Add("  <columns>" + string.Join("", columns.Select((c, i) => "<c" + i + ">" + esc(c) + "</c" + i + ">").ToArray()) + "</columns>");
                     lines.Add("</data>");
                     break;

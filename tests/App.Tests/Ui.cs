@@ -21,6 +21,7 @@ namespace App.Tests
         static readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> responders =
             new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
         static Exception failure;
+        static volatile bool abort;
         public static readonly string Home = Path.Combine(Path.GetTempPath(), "app-tests-" + Guid.NewGuid().ToString("N"));
 
         static Ui()
@@ -53,6 +54,13 @@ namespace App.Tests
 
         static void Respond()
         {
+            if (abort)
+            {
+                // A test ran out of time: close what waits, so that its job ends and the next test starts clean.
+                foreach (Form open in OpenForms().Where(f => f.Visible && f.Modal))
+                    open.Close();
+                return;
+            }
             KeyValuePair<Func<Form, bool>, Action<Form>> first;
             lock (responders)
             {
@@ -92,8 +100,16 @@ namespace App.Tests
                 Monitor.Pulse(work);
             }
             if (!done.WaitOne(seconds * 1000))
-                throw new TimeoutException("the UI did not finish (a window waits for an answer: " +
-                    string.Join(", ", OpenForms().Select(f => f.GetType().Name + " '" + f.Text + "'")) + ")");
+            {
+                string waiting = string.Join(", ", OpenForms().Select(f => f.GetType().Name + " '" + f.Text + "'"));
+                abort = true;
+                done.WaitOne(30000);
+                abort = false;
+                lock (responders)
+                    responders.Clear();
+                failure = null;
+                throw new TimeoutException("the UI did not finish (a window waits for an answer: " + waiting + ")");
+            }
             lock (responders)
                 responders.Clear();
             Exception other = failure;
@@ -136,7 +152,8 @@ namespace App.Tests
                     catch (Exception ex) { error = ex; }
                     finally
                     {
-                        foreach (Form form in OpenForms().Where(f => f != main))
+                        // The forms the window owns go with it, as on Windows (Mono keeps hidden owned forms).
+                        foreach (Form form in OpenForms().Where(f => f != main).Concat(main.OwnedForms).ToArray())
                             form.Dispose();
                         main.Dispose();
                     }

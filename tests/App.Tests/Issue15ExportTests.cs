@@ -1,0 +1,144 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace App.Tests
+{
+    // Data export, still images, templates (export, start page, slots) and the library import.
+    public class Issue15ExportTests
+    {
+        static string Folder()
+        {
+            string folder = Path.Combine(Ui.Home, "issue15-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        static string DataLog(string folder)
+        {
+            string path = Path.Combine(folder, "run.csv");
+            File.WriteAllLines(path, new[] { "Time,Latitude,Longitude,Speed", "0,52.0001,-1.5,10", "0.25,52.0002,-1.5,11",
+                "0.5,52.0003,-1.5,12", "0.75,52.0004,-1.5,13", "1,52.0005,-1.5,14" });
+            return path;
+        }
+
+        // Adds the files as a drop or the command line does, and selects the first input.
+        static void AddInputs(MainForm8 main, params string[] paths)
+        {
+            main.ProcessFiles(paths);
+            ListView list = Ui.Field<ListView>(main, "listView");
+            Assert.Equal(paths.Length, list.Items.Count);
+            list.Items[0].Selected = true;
+        }
+
+        // Answers the next file dialog (Mono's own form) with the path.
+        static void AnswerFile(string path) =>
+            Ui.Answer(f => f.GetType().Name == "DialogForm", f =>
+            {
+                ComboBox name = Ui.Controls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                name.Text = path;
+                Button ok = Ui.Controls(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
+                ok.PerformClick();
+            });
+
+        static void ContextItem(MainForm8 main, string menu, string text)
+        {
+            ToolStripItem item = Ui.Field<ContextMenuStrip>(main, menu).Items.OfType<ToolStripItem>()
+                .First(i => i.Text.Replace("&", "").Replace("...", "") == text);
+            item.PerformClick();
+        }
+
+        [Fact]
+        public void DataExportWritesTheLogAfterTheUnregisteredWarning()
+        {
+            string folder = Folder();
+            string target = Path.Combine(folder, "out.csv");
+            string warning = null;
+            Ui.Start(main =>
+            {
+                AddInputs(main, DataLog(folder));
+                Ui.AnswerMessage("OK", t => warning = t);
+                AnswerFile(target);
+                Ui.AnswerMessage("OK");
+                ContextItem(main, "contextMenuStrip3", "Export Data as CSV");
+            });
+            Assert.Contains("not registered", warning);
+            string[] lines = File.ReadAllLines(target);
+            Assert.Equal("Time,Latitude,Longitude,Speed", lines[0]);
+            Assert.Equal("0.5,52.0003,-1.5,12", lines[3]);
+            Assert.Equal(folder, Program.ReadSetting("ExportFolder"));
+        }
+
+        [Fact]
+        public void DataExportAtARateKeepsOneRowPerStepAndRefusesARateOfZero()
+        {
+            string folder = Folder();
+            string target = Path.Combine(folder, "rate.csv");
+            string refusal = null;
+            Ui.Start(main =>
+            {
+                AddInputs(main, DataLog(folder));
+                Ui.Answer<InputDialog>(d => { Ui.Field<TextBox>(d, "inputTextBox").Text = "0"; Ui.Click(d, "OK"); });
+                Ui.AnswerMessage("OK", t => refusal = t);
+                ContextItem(main, "contextMenuStrip3", "Export Data at a Rate");
+                Assert.NotNull(refusal);
+                Assert.False(File.Exists(target));
+
+                Ui.Answer<InputDialog>(d => { Ui.Field<TextBox>(d, "inputTextBox").Text = "2"; Ui.Click(d, "OK"); });
+                AnswerFile(target);
+                ContextItem(main, "contextMenuStrip3", "Export Data at a Rate");
+            });
+            Assert.Equal(new[] { "0", "0.5", "1" }, File.ReadAllLines(target).Skip(1).Select(l => l.Split(',')[0]).ToArray());
+        }
+
+        [Fact]
+        public void StillImageOfTheSelectedInputIsAPicture()
+        {
+            string folder = Folder();
+            string target = Path.Combine(folder, "still.png");
+            Ui.Start(main =>
+            {
+                AddInputs(main, DataLog(folder));
+                AnswerFile(target);
+                ContextItem(main, "contextMenuStrip3", "Save Still Image");
+            });
+            using (var image = Image.FromFile(target))
+                Assert.True(image.Width > 0 && image.Height > 0);
+        }
+
+        [Fact]
+        public void LibraryImportCopiesOrMovesTheFileAndCancelLeavesItAlone()
+        {
+            string folder = Folder();
+            string picture = Path.Combine(folder, "logo.png");
+            using (var bitmap = new Bitmap(4, 4))
+                bitmap.Save(picture);
+            string copied = null, moved = null;
+            Ui.Start(main =>
+            {
+                AnswerFile(picture);
+                Ui.Answer<ChoiceDialog>(d => Ui.Click(d, "Cancel"));
+                Ui.Menu(main, "File", "Import into Library");
+                Assert.True(File.Exists(picture));
+
+                AnswerFile(picture);
+                Ui.Answer<ChoiceDialog>(d => Ui.Click(d, "Copy to the Library"));
+                Ui.AnswerMessage("OK", t => copied = t);
+                Ui.Menu(main, "File", "Import into Library");
+                Assert.True(File.Exists(picture));
+
+                AnswerFile(picture);
+                Ui.Answer<ChoiceDialog>(d => Ui.Click(d, "Move to the Library"));
+                Ui.AnswerMessage("OK", t => moved = t);
+                Ui.Menu(main, "File", "Import into Library");
+                Assert.False(File.Exists(picture));
+
+            });
+            Assert.Contains("copied", copied);
+            Assert.Contains("moved", moved);
+        }
+    }
+}
