@@ -135,10 +135,18 @@ public partial class NativeMethods
             public List<double[]> Rows = new List<double[]>();
 
             public bool IsGroup => Kind == KindVideoGroup || Kind == KindImageGroup || Kind == KindDataGroup;
-            public double Duration => Rows.Count > 1 ? Rows[Rows.Count - 1][0] - Rows[0][0] : 0;
+            public double Duration => IsMedia ? NominalLength(this) : Rows.Count > 1 ? Rows[Rows.Count - 1][0] - Rows[0][0] : 0;
+            public bool IsMedia => Kind == KindVideo || Kind == KindAudio;
         }
 
         internal static readonly List<Input> Inputs = new List<Input>();
+
+        // The stand-in does not decode video or audio: a media file lasts its nominal length, its size at a nominal
+        // bit rate (8 Mbit/s for video, 128 kbit/s for audio), in seconds.
+        internal static double NominalLength(Input x)
+        {
+            return File.Exists(x.Path) ? new FileInfo(x.Path).Length / (x.Kind == KindAudio ? 16000.0 : 1000000.0) : 0;
+        }
 
         internal static Input Find(uint id) => id >= 1 && id <= Inputs.Count ? Inputs[(int)id - 1] : null;
         internal static uint IdOf(Input input) => (uint)(Inputs.IndexOf(input) + 1);
@@ -759,8 +767,8 @@ public partial class NativeMethods
             if (x == null)
                 return 0;
             if (x.IsGroup)
-                return Inputs.Where(m => m.Group == id).Select(m => m.Rows.Count > 0 ? m.Rows[m.Rows.Count - 1][0] : 0).DefaultIfEmpty(0).Max();
-            return x.Rows.Count > 0 ? x.Rows[x.Rows.Count - 1][0] : 0;
+                return Inputs.Where(m => m.Group == id).Select(m => m.IsMedia ? NominalLength(m) : m.Rows.Count > 0 ? m.Rows[m.Rows.Count - 1][0] : 0).DefaultIfEmpty(0).Max();
+            return x.IsMedia ? NominalLength(x) : x.Rows.Count > 0 ? x.Rows[x.Rows.Count - 1][0] : 0;
         }
 
         public static double Fallback(uint id, uint query) => GetEndTime(id, query);

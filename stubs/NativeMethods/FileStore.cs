@@ -104,7 +104,7 @@ public partial class NativeMethods
         public static float GetValue(uint which) => Value(which);
         public static float GetLength(uint which) => Value(which);
         public static float GetLimit(uint which) => Value(which);
-        public static double GetScale(uint which) => 1.0 / FrameRate;
+        public static double GetScale(uint which) => Value(which);
 
         public static void SetValue(float length)
         {
