@@ -16,10 +16,12 @@ namespace App
             UpdateDisplay(syncTimeline, false);
         }
 
+        // The timeline spans the project's length as it is now (its inputs and settings).
         // syncTimeline: move the timeline to CurrentValue (not while the timeline itself is being moved);
         // inputsChanged: the inputs or objects changed, so the whole preview area is redrawn.
         public void UpdateDisplay(bool syncTimeline, bool inputsChanged)
         {
+            Limit = NativeMethods.FileStore.GetLength(0);
             if (syncTimeline && !isInitializing && Limit > 0 && scaleTrackBar != null)
             {
                 bool old = isInitializing;
