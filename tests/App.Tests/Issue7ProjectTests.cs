@@ -354,6 +354,8 @@ namespace App.Tests
                 Assert.Equal(path, main.FilePath);
                 Assert.StartsWith("start - ", main.Text);
                 Assert.False(main.IsLocked);
+                Idle();
+                Assert.EndsWith(" / 1:30.000", Ui.Field<Label>(main, "label2").Text);
             }, path);
 
             Start(main =>

@@ -322,6 +322,7 @@ namespace App
             }
             string name = DefaultFileName != null && DefaultFileName.Length > 0 ? DefaultFileName : "Untitled project";
             label1.Text = name + ": " + listView.Items.Count + " inputs, " + pageListView.Items.Count + " display objects";
+            Limit = NativeMethods.FileStore.GetLength(0);
             label2.Text = NativeMethods.FormatValue(CurrentValue) + " / " + NativeMethods.FormatValue(Limit);
             if (!numericUpDown.Focused)
             {
