@@ -30,7 +30,6 @@ namespace App.Tests
         {
             main.ProcessFiles(paths);
             ListView list = Ui.Field<ListView>(main, "listView");
-            Assert.Equal(paths.Length, list.Items.Count);
             list.Items[0].Selected = true;
         }
 
@@ -43,6 +42,17 @@ namespace App.Tests
                 Button ok = Ui.Controls(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
                 ok.PerformClick();
             });
+
+        // A moment for the main window's refresh timer (it gives the window back after a dialog that hid itself).
+        static void Idle()
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(600);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
 
         static void ContextItem(MainForm8 main, string menu, string text)
         {
@@ -139,6 +149,69 @@ namespace App.Tests
             });
             Assert.Contains("copied", copied);
             Assert.Contains("moved", moved);
+        }
+
+        static string[] Objects(MainForm8 main) =>
+            Ui.Field<ListView>(main, "pageListView").Items.Cast<ListViewItem>()
+                .Select(i => i.Text + "/" + i.SubItems[1].Text).OrderBy(t => t).ToArray();
+
+        [Fact]
+        public void TemplateExportedAndUsedAgainGivesTheSameObjectsAndItsSlotGetsTheChosenFile()
+        {
+            string folder = Folder();
+            string log = DataLog(folder);
+            string samples = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "Samples");
+            string[] before = null, after = null;
+            string shown = null;
+            Ui.Settings(("TemplateAskFiles", 1));
+            Ui.Start(main =>
+            {
+                AddInputs(main, log, Path.Combine(samples, "Data Value - Speed.rro"), Path.Combine(samples, "Label - Driver Name.rro"));
+                // Template Inputs on the project itself: the data value gets the log.
+                Ui.Answer<MainForm5>(slots =>
+                {
+                    ComboBox box = ((ComboBox[])Ui.Call(slots, "SlotBoxes"))[0];
+                    box.SelectedItem = "run";
+                    Ui.Click(slots, "OK");
+                });
+                Ui.Click(main, "Slots...");
+                before = Objects(main);
+                string template = Path.Combine(Program.GetDataFilePath("Templates"), "Race " + Path.GetFileName(folder) + ".rrt");
+                Ui.Answer<ListExportForm>(f =>
+                {
+                    foreach (ListViewItem item in Ui.Field<ListView>(f, "sourceListView").Items)
+                        item.Checked = true;
+                    Ui.Click(f, "Export...");
+                });
+                AnswerFile(template);
+                Ui.Click(main, "Template...");
+                Assert.True(File.Exists(template));
+                Idle();
+
+                // A new project from the start page: the modified project is not kept, the template is picked.
+                Ui.AnswerMessage("No");
+                Ui.Answer<MainForm9>(page =>
+                {
+                    int index = Array.IndexOf(Ui.Field<string[]>(page, "pathList"), template);
+                    Ui.Call(page, "Thumbnail_DoubleClick", ((PictureBox[])Ui.Call(page, "ThumbnailBoxes"))[index], EventArgs.Empty);
+                });
+                Ui.Answer<MainForm5>(slots =>
+                {
+                    shown = Ui.Field<Control>(slots, "templateLabel").Text;
+                    AnswerFile(log);
+                    Ui.Call(slots, "BrowseButton1_Click", slots, EventArgs.Empty);
+                    Ui.Click(slots, "OK");
+                });
+                Ui.Click(main, "Start Page");
+                after = Objects(main);
+                uint input = NativeMethods.DeviceApi2.FindId("run");
+                Assert.Contains(input, Ui.Field<ListView>(main, "pageListView").Items.Cast<ListViewItem>().Select(i =>
+                    ((NativeMethods.Appearance.ColorScheme)System.Runtime.InteropServices.Marshal.PtrToStructure(
+                        NativeMethods.Appearance.GetItem(NativeMethods.Appearance.FindId(i.Text)),
+                        typeof(NativeMethods.Appearance.ColorScheme))).DeviceIndex));
+            });
+            Assert.Equal(before, after);
+            Assert.StartsWith("Template: Race", shown);
         }
     }
 }

@@ -22,13 +22,15 @@ namespace App.Tests
             new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
         static Exception failure;
         static volatile bool abort;
-        public static readonly string Home = Path.Combine(Path.GetTempPath(), "app-tests-" + Guid.NewGuid().ToString("N"));
+        public static readonly string Home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
         static Ui()
         {
-            // A home of its own: the settings (Mono's registry) and the program's data folders start empty.
+            // The tests' home (test.runsettings) starts empty: no settings (Mono's registry) and no data folders.
+            Assert.Equal("/tmp/app-tests-home", Home);
+            if (Directory.Exists(Home))
+                Directory.Delete(Home, true);
             Directory.CreateDirectory(Home);
-            Environment.SetEnvironmentVariable("HOME", Home);
             thread = new Thread(Loop) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -73,15 +75,19 @@ namespace App.Tests
                 return;
             lock (responders)
                 responders.RemoveAt(0);
-            try
+            // Posted rather than run in the timer's tick, so that a window the answer opens is answered in turn.
+            form.BeginInvoke(new Action(() =>
             {
-                first.Value(form);
-            }
-            catch (Exception ex)
-            {
-                failure = failure ?? ex;
-                form.Close();
-            }
+                try
+                {
+                    first.Value(form);
+                }
+                catch (Exception ex)
+                {
+                    failure = failure ?? ex;
+                    form.Close();
+                }
+            }));
         }
 
         // Runs an action on the UI thread and waits for it.
@@ -164,7 +170,7 @@ namespace App.Tests
                     .Invoke(null, new object[] { args });
                 timer.Dispose();
                 if (error != null)
-                    throw error;
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
                 Assert.True(ran, "the main window did not come up");
             });
         }

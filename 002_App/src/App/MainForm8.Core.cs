@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
@@ -316,6 +317,12 @@ namespace App
         // controls follow the project's state, and the licence's limits are checked again once a day.
         private void OnRefreshTimerTick(object sender, EventArgs e)
         {
+            // Mono leaves the window disabled after a dialog that hides itself (on Windows, Hide ends ShowDialog and
+            // gives the owner back): once no modal window is open, it is enabled again.
+            if (!Enabled && !Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal))
+            {
+                Enabled = true;
+            }
             if (!autoScroll || ScrollOffset > 0)
             {
                 return;
