@@ -289,6 +289,7 @@ public partial class NativeMethods
         // files whose first object has that type. Returns the number of objects or files, a negative code on failure.
         public static int Load(uint layout, string path, uint flags)
         {
+            Logger.Begin();
             try
             {
                 if (Directory.Exists(path))
@@ -384,18 +385,18 @@ public partial class NativeMethods
             return files.FindIndex(f => string.Equals(Path.GetFullPath(f), full, StringComparison.OrdinalIgnoreCase));
         }
 
-        // Gallery modes: 0 = my objects, 1 = samples, 2 = downloaded, 3 = online; 4 + type = the objects of one type.
+        // Gallery modes (as the gallery's caption names them after a count): 0 = my objects, 1 = samples, 2 = downloaded, 3 = online; 4 + type = the objects of one type.
         public static string GetModeName(uint mode)
         {
-            string[] names = { "My display objects", "Sample display objects", "Downloaded display objects", "Online display objects" };
+            string[] names = { "saved display objects", "sample display objects", "downloaded display objects", "online display objects" };
             string[] plural =
             {
-                "Videos", "Images", "Text objects", "Shapes", "Groups", "Dial gauges", "Bar gauges", "Digital values",
-                "Track maps", "Graphs", "Lap timers", "G-force meters", "Audio objects", "Value labels", "Markers"
+                "videos", "images", "text objects", "shapes", "groups", "dial gauges", "bar gauges", "digital values",
+                "track maps", "graphs", "lap timers", "G-force meters", "audio objects", "value labels", "markers"
             };
             if (mode < names.Length)
                 return names[mode];
-            return mode - 4 < plural.Length ? plural[mode - 4] : "Display objects";
+            return mode - 4 < plural.Length ? plural[mode - 4] : "display objects";
         }
 
         // Draws a preview card into the window; returns a preview number (0 = failed).

@@ -2,9 +2,9 @@ using System.IO;
 
 namespace App
 {
-    // Path.GetFileName(string)
+    // Path.GetFileNameWithoutExtension(string)
     internal static class InstanceHolder137
     {
-        public static string Call(string path) => Path.GetFileName(path);
+        public static string Call(string path) => Path.GetFileNameWithoutExtension(path);
     }
 }

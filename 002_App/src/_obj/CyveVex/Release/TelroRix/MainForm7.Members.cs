@@ -163,9 +163,10 @@ namespace App
         // program's data folders the first time the gallery opens; files already there are left alone.
         private static void InstallSamples()
         {
+            string programFolder = Path.GetDirectoryName(new Uri(typeof(MainForm7).Assembly.CodeBase).LocalPath);
             foreach (string folder in new[] { "Samples", "Display Objects", "Downloads" })
             {
-                string source = Path.Combine(Path.Combine(Application.StartupPath, "data"), folder);
+                string source = Path.Combine(Path.Combine(programFolder, "data"), folder);
                 if (!Directory.Exists(source))
                     continue;
                 string target = Program.GetDataFilePath(folder);
