@@ -205,6 +205,12 @@ namespace App.Tests
                 Assert.True(taken.CancelEdit);
                 Assert.Contains("already called \"Throttle bar\"", said);
                 Assert.NotEqual(0u, NativeMethods.Appearance.FindId("Brake bar"));
+
+                // Rename from the list's menu with nothing selected.
+                list.SelectedItems.Clear();
+                Ui.AnswerMessage("OK", t => said = t);
+                Ui.Call(main, "OnRenameObjectClick", list, EventArgs.Empty);
+                Assert.Contains("Select the display object to rename first.", said);
             });
         }
 

@@ -108,6 +108,9 @@ namespace App
                 host.Show(this);
             }
             host.ApplyDpi(SelectedObjectId());
+            Rectangle screen = Screen.FromControl(host).WorkingArea;
+            if (host.Bottom > screen.Bottom)
+                host.Top = Math.Max(screen.Top, screen.Bottom - host.Height);
         }
 
         // Closes the gallery (when the project is closed or replaced).

@@ -73,6 +73,8 @@ namespace App
             string subject = "";
             if (Owner is OptionsForm3)
             {
+                // The owner is a panel inside the properties inspector: centred on the screen instead.
+                StartPosition = FormStartPosition.CenterScreen;
                 IntPtr scheme = NativeMethods.Appearance.GetScheme(code);
                 if (scheme != IntPtr.Zero)
                 {
