@@ -11,14 +11,6 @@ namespace App.Tests
     // Display objects: the gallery, rename, centre, delete, the list keys and the properties inspector with its panels.
     public class Issue11DisplayObjectTests
     {
-        // xunit runs a shadow copy of App.exe: the Win32 stand-in it maps (App.exe.config) is looked for beside the copy.
-        static Issue11DisplayObjectTests()
-        {
-            string copy = Path.Combine(Path.GetDirectoryName(typeof(MainForm8).Assembly.Location), "libwin32stub.so");
-            if (!File.Exists(copy))
-                File.Copy(Path.Combine(Built, "libwin32stub.so"), copy);
-        }
-
         static string Built => Path.GetDirectoryName(new Uri(typeof(MainForm8).Assembly.CodeBase).LocalPath);
 
         // The sample object files that ship with the program (data/Samples beside App.exe).
