@@ -582,6 +582,7 @@ public partial class NativeMethods
             if (x == null)
                 return Logger.Fail(-1, "Inputs", "No input " + id);
             x.Placement = info;
+            TimeLaps(x);
             FileStore.Changed();
             return 0;
         }
@@ -595,7 +596,38 @@ public partial class NativeMethods
                 return;
             }
             x.Placement = info;
+            TimeLaps(x);
             FileStore.Changed();
+        }
+
+        // With its start/finish line set (placement flag 1: Width longitude, Height latitude, Size the direction of
+        // travel in degrees, MarginX and MarginY the detection range in degrees east-west and north-south, 0 = any,
+        // Scale the shortest lap in seconds), a data log's lap markers are its line crossings: where the track
+        // passes the line across the direction of travel, going that way, inside the range, a shortest lap apart.
+        internal static void TimeLaps(Input x)
+        {
+            WindowInfo p = x.Placement;
+            if ((p.Flags & 1) == 0 || (x.Kind != KindData && x.Kind != KindDataGroup))
+                return;
+            double heading = p.Size * Math.PI / 180, east = Math.Cos(p.Height * Math.PI / 180);
+            Func<double[], double> along = r => (r[2] - p.Width) * east * Math.Sin(heading) + (r[1] - p.Height) * Math.Cos(heading);
+            double[][] rows = DataRows(IdOf(x)).Where(r => r.Length > 2).ToArray();
+            var laps = new List<Logger.Marker>();
+            for (int i = 1; i < rows.Length; i++)
+            {
+                double a = along(rows[i - 1]), b = along(rows[i]);
+                if (a >= 0 || b < 0)
+                    continue;
+                double f = a / (a - b);
+                double time = rows[i - 1][0] + (rows[i][0] - rows[i - 1][0]) * f;
+                double lat = rows[i - 1][1] + (rows[i][1] - rows[i - 1][1]) * f, lon = rows[i - 1][2] + (rows[i][2] - rows[i - 1][2]) * f;
+                if (p.MarginY > 0 && Math.Abs(lat - p.Height) > p.MarginY || p.MarginX > 0 && Math.Abs(lon - p.Width) > p.MarginX)
+                    continue;
+                if (laps.Count > 0 && time - laps[laps.Count - 1].Time < p.Scale)
+                    continue;
+                laps.Add(new Logger.Marker { Time = (float)time });
+            }
+            Logger.Laps[IdOf(x)] = laps;
         }
 
         // Stores the crop record's rate, flags, mode and first frame (the margins go through SetCropData; the frame
@@ -729,10 +761,13 @@ public partial class NativeMethods
         // Number of lap markers the input has (0: no lap timing to remove).
         public static uint QueryRemove(uint id) => GetLapCount(id);
 
-        // Removes the input's lap timing (its markers).
+        // Removes the input's lap timing (its markers and its start/finish line).
         public static void Remove(uint id)
         {
             Logger.Laps.Remove(id);
+            Input x = Find(id);
+            if (x != null)
+                x.Placement.Flags = (byte)(x.Placement.Flags & ~1);
             FileStore.Changed();
         }
 

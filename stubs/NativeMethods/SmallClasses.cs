@@ -85,11 +85,9 @@ public partial class NativeMethods
         public static float ParseValue(string text) => (float)ParseNumber(text);
         public static double ParseDouble(string text) => ParseNumber(text);
 
-        // Distances: metres inside, the project's units on screen (units 0 mph, 1 km/h, 2 knots, 3 m/s: feet with mph).
-        internal static double UnitFactor => FileStore.Units == 0 ? 3.28084 : 1.0;
-
-        public static IntPtr ToDisplayUnits(float metres) => NativeString(Number(metres * UnitFactor));
-        public static double FromDisplayText(string text) => ParseNumber(text) / UnitFactor;
+        // An input's offsets in the sync window: seconds as number text and back (no unit applies).
+        public static IntPtr ToDisplayUnits(float seconds) => NativeString(Number(seconds));
+        public static double FromDisplayText(string text) => ParseNumber(text);
     }
 
     public static class Converters

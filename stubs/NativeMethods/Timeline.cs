@@ -7,8 +7,9 @@ using System.Linq;
 
 public partial class NativeMethods
 {
-    // query: 0 number of markers, 1 time of marker (int)x (past the last: the input's end time), 2 index of the
-    // shortest lap (-1 with fewer than two markers), 3 length of lap (int)x, 4 value of data column "filter" at
+    // query: 0 number of markers, 1 time of marker (int)x (past the last: the input's end time), 2 number of the
+    // shortest lap (laps count from 1, lap k runs from marker k-1 to marker k; -1 with fewer than two markers),
+    // 3 length of the lap from marker (int)x to the next, 4 value of data column "filter" at
     // time x, 5 span (max - min) of data column "filter", 6 number of data rows.
     // For queries 0-3 "filter" is a marker flag mask (only markers holding all its bits count; 0 = all).
     internal static double LapQuery(uint id, double x, uint query, uint filter)
@@ -28,7 +29,7 @@ public partial class NativeMethods
                     for (int k = 0; k + 1 < times.Count; k++)
                         if (best < 0 || times[k + 1] - times[k] < times[best + 1] - times[best])
                             best = k;
-                    return best;
+                    return best < 0 ? -1 : best + 1;
                 default:
                     return i >= 0 && i + 1 < times.Count ? times[i + 1] - times[i] : 0;
             }
