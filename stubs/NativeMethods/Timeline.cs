@@ -10,7 +10,7 @@ public partial class NativeMethods
     // query: 0 number of markers, 1 time of marker (int)x (past the last: the input's end time), 2 number of the
     // shortest lap (laps count from 1, lap k runs from marker k-1 to marker k; -1 with fewer than two markers),
     // 3 length of the lap from marker (int)x to the next, 4 value of data column "filter" at
-    // time x, 5 span (max - min) of data column "filter", 6 number of data rows.
+    // time x on the project timeline (the input's time x - sync offset + start offset), 5 span (max - min) of data column "filter", 6 number of data rows.
     // For queries 0-3 "filter" is a marker flag mask (only markers holding all its bits count; 0 = all).
     internal static double LapQuery(uint id, double x, uint query, uint filter)
     {
@@ -40,6 +40,9 @@ public partial class NativeMethods
             case 4:
                 if (rows.Count == 0)
                     return 0;
+                DeviceApi2.Input input = DeviceApi2.Find(id);
+                if (input != null)
+                    x = x - input.SyncOffset + input.StartOffset;
                 int after = rows.FindIndex(r => r[0] >= x);
                 if (after < 0)
                     return rows[rows.Count - 1][filter];
