@@ -337,7 +337,8 @@ public partial class NativeMethods
         }
 
         // Kind: input kind; Enabled: 1 when active; Primary: start offset, Secondary: sync offset, Factor: speed;
-        // Limit: the input's end time; MaxPrimary: the project length (seconds).
+        // Limit: the input's end time (the project length for an input of unknown length, such as a video);
+        // MaxPrimary: the project length (seconds).
         [StructLayout(LayoutKind.Sequential)]
         public struct ItemRecord
         {
@@ -365,7 +366,7 @@ public partial class NativeMethods
             {
                 Kind = (int)x.Kind, Enabled = x.State == DeviceApi2.StateActive ? 1 : 0, NamePointer = NativeString(x.Name),
                 PrimaryValue = x.StartOffset, SecondaryValue = x.SyncOffset, FactorValue = (float)x.Speed,
-                Limit = DeviceApi2.GetEndTime(id, 0), MaxPrimary = FileStore.Value(0)
+                Limit = DeviceApi2.GetEndTime(id, 0) > 0 ? DeviceApi2.GetEndTime(id, 0) : FileStore.Value(0), MaxPrimary = FileStore.Value(0)
             });
         }
 

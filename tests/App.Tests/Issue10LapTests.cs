@@ -399,16 +399,18 @@ namespace App.Tests
         }
 
         [Fact]
-        public void SyncThumbnailShowsTheVideoFrameAtTheCurrentTime()
+        public void SyncThumbnailDropsTheUnsavedOffsetAndShowsTheVideoFrameAtTheCurrentTime()
         {
             string video = Path.Combine(Ui.Home, "issue10onboard.mp4");
             File.WriteAllBytes(video, new byte[16]);
             Ui.Start(main =>
             {
-                Add(main, video);
+                uint id = Add(main, video);
                 main.CurrentValue = 12.5f;
                 Ui.Click(main, "Sync / Offset");
                 MainForm10 sync = Shown<MainForm10>();
+                Ui.Click(sync, "+1 s");
+                Assert.Equal(1f, Record(id).StartOffset, 3);
                 string shown = null;
                 Size frame = Size.Empty;
 
@@ -421,6 +423,7 @@ namespace App.Tests
                 Ui.Click(sync, "Video Thumbnail…");
 
                 Assert.True(sync.IsDisposed);
+                Assert.Equal(0f, Record(id).StartOffset);
                 Assert.Equal("Preview of issue10onboard at 0:00:12.500", shown);
                 Assert.Equal(new Size(1920, 1080), frame);
             });
