@@ -85,11 +85,9 @@ public partial class NativeMethods
         public static float ParseValue(string text) => (float)ParseNumber(text);
         public static double ParseDouble(string text) => ParseNumber(text);
 
-        // Distances: metres inside, the project's units on screen (units 0 mph, 1 km/h, 2 knots, 3 m/s: feet with mph).
-        internal static double UnitFactor => FileStore.Units == 0 ? 3.28084 : 1.0;
-
-        public static IntPtr ToDisplayUnits(float metres) => NativeString(Number(metres * UnitFactor));
-        public static double FromDisplayText(string text) => ParseNumber(text) / UnitFactor;
+        // An input's offsets in the sync window: seconds as number text and back (no unit applies).
+        public static IntPtr ToDisplayUnits(float seconds) => NativeString(Number(seconds));
+        public static double FromDisplayText(string text) => ParseNumber(text);
     }
 
     public static class Converters
@@ -339,7 +337,8 @@ public partial class NativeMethods
         }
 
         // Kind: input kind; Enabled: 1 when active; Primary: start offset, Secondary: sync offset, Factor: speed;
-        // Limit: the input's end time; MaxPrimary: the project length (seconds).
+        // Limit: the input's end time (the project length for an input of unknown length, such as a video);
+        // MaxPrimary: the project length (seconds).
         [StructLayout(LayoutKind.Sequential)]
         public struct ItemRecord
         {
@@ -367,7 +366,7 @@ public partial class NativeMethods
             {
                 Kind = (int)x.Kind, Enabled = x.State == DeviceApi2.StateActive ? 1 : 0, NamePointer = NativeString(x.Name),
                 PrimaryValue = x.StartOffset, SecondaryValue = x.SyncOffset, FactorValue = (float)x.Speed,
-                Limit = DeviceApi2.GetEndTime(id, 0), MaxPrimary = FileStore.Value(0)
+                Limit = DeviceApi2.GetEndTime(id, 0) > 0 ? DeviceApi2.GetEndTime(id, 0) : FileStore.Value(0), MaxPrimary = FileStore.Value(0)
             });
         }
 
