@@ -149,7 +149,7 @@ namespace App.Tests
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {
-                    MainForm8 main = Application.OpenForms.OfType<MainForm8>().FirstOrDefault(f => f.Visible);
+                    MainForm8 main = Application.OpenForms.OfType<MainForm8>().FirstOrDefault(f => f.Visible && HasBeenShown(f));
                     if (main == null)
                         return;
                     timer.Stop();
@@ -173,6 +173,14 @@ namespace App.Tests
                     System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
                 Assert.True(ran, "the main window did not come up");
             });
+        }
+
+        // Load (with its first-run dialogs and the file it opens) is over once Shown was raised; Mono keeps that in
+        // a field of Form.
+        static bool HasBeenShown(Form form)
+        {
+            FieldInfo field = typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance);
+            return field == null || (bool)field.GetValue(form);
         }
 
         // Writes settings the way the program keeps them (Program.WriteIntSetting).
