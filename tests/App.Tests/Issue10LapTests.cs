@@ -402,7 +402,8 @@ namespace App.Tests
         public void SyncThumbnailDropsTheUnsavedOffsetAndShowsTheVideoFrameAtTheCurrentTime()
         {
             string video = Path.Combine(Ui.Home, "issue10onboard.mp4");
-            File.WriteAllBytes(video, new byte[16]);
+            // 3 seconds of video at the nominal bit rate.
+            File.WriteAllBytes(video, new byte[3000000]);
             Ui.Start(main =>
             {
                 uint id = Add(main, video);
