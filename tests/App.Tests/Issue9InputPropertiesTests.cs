@@ -1,0 +1,193 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Xunit;
+
+namespace App.Tests
+{
+    // Input properties (MainForm3), the crop dialog (MainForm11) and the lap timing setup (MainForm14), reached
+    // from the main window as a user reaches them.
+    public class Issue9InputPropertiesTests
+    {
+        static string NewFile(string name, string text)
+        {
+            string folder = Path.Combine(Ui.Home, "issue9-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        static string Video() => NewFile("onboard.mp4", "video");
+
+        static string DataLog() => NewFile("laps.csv",
+            "Time,Latitude,Longitude,Speed,Heading\n0,51.0,-1.0,10,90\n1,51.0001,-1.0,12,90\n2,51.0002,-1.0,14,90\n");
+
+        static NativeMethods.DeviceApi2.DeviceRecord Record(uint id) =>
+            (NativeMethods.DeviceApi2.DeviceRecord)Marshal.PtrToStructure(NativeMethods.DeviceApi2.GetRecord(id), typeof(NativeMethods.DeviceApi2.DeviceRecord));
+
+        static NativeMethods.DeviceApi2.WindowInfo Placement(uint id) =>
+            (NativeMethods.DeviceApi2.WindowInfo)Marshal.PtrToStructure(NativeMethods.DeviceApi2.GetWindowInfo(id), typeof(NativeMethods.DeviceApi2.WindowInfo));
+
+        static NativeMethods.DeviceApi2.PanelLayout Layout(uint id) =>
+            (NativeMethods.DeviceApi2.PanelLayout)Marshal.PtrToStructure(NativeMethods.DeviceApi2.GetPanelLayout(id), typeof(NativeMethods.DeviceApi2.PanelLayout));
+
+        static uint Selected(MainForm8 main) =>
+            NativeMethods.DeviceApi2.ParseId(Ui.Field<ListView>(main, "listView").SelectedItems[0].Text);
+
+        // Answers a window opened from inside an answered dialog (the harness's own timer waits in that answer):
+        // a timer of its own finds the next visible form that matches and runs the answer on it.
+        static void Nested(Func<Form, bool> match, Action<Form> answer)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                answer(form);
+            };
+            timer.Start();
+        }
+
+        static void NestedMessage(string button, Action<string> seen) =>
+            Nested(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                seen((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
+                Ui.Click(f, button);
+            });
+
+        // Answers Mono's file dialog: types the path and clicks Open or Save.
+        static void AnswerFile(string path) =>
+            Nested(f => f.GetType().Name == "DialogForm" && Ui.Controls(f).OfType<ComboBox>().Any(), f =>
+            {
+                ComboBox name = Ui.Controls(f).OfType<ComboBox>()
+                    .First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
+                name.Text = path;
+                Button accept = Ui.Controls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
+                accept.PerformClick();
+            });
+
+        [Fact]
+        public void PropertiesOkStoresTheSettingsOnTheInputAndMarksTheProjectModified()
+        {
+            Ui.Start(main =>
+            {
+                uint id = Selected(main);
+                string title = null;
+                Ui.Answer<MainForm3>(f =>
+                {
+                    title = f.Text;
+                    Ui.Field<TextBox>(f, "textBoxRate").Text = "25";
+                    Ui.Field<CheckBox>(f, "checkBoxRateFlag").Checked = true;
+                    Ui.Field<NumericUpDown>(f, "numericTop").Value = 100;
+                    Ui.Field<NumericUpDown>(f, "numericBottom").Value = 40;
+                    Ui.Field<ComboBox>(f, "comboFormat").SelectedIndex = 1;
+                    Ui.Click(f, "OK");
+                });
+                Ui.Menu(main, "Input Media", "Properties");
+                Assert.Equal("Input Properties - onboard", title);
+                var record = Record(id);
+                Assert.Equal(25.0, record.Rate);
+                Assert.Equal(1, record.Flags & 1);
+                Assert.Equal(new[] { 100, 40, 0, 0 }, record.Data);
+                Assert.Equal(1, Layout(id).BlendMode);
+                Assert.Equal(1, NativeMethods.FileStore.GetState());
+                Assert.True(main.IsLocked);
+            }, Video());
+        }
+
+        [Fact]
+        public void PropertiesCancelRollsBackWhatApplyStored()
+        {
+            Ui.Start(main =>
+            {
+                uint id = Selected(main);
+                double applied = 0;
+                Ui.Answer<MainForm3>(f =>
+                {
+                    Ui.Field<TextBox>(f, "textBoxRate").Text = "50";
+                    Ui.Click(f, "Apply");
+                    applied = Record(id).Rate;
+                    Ui.Click(f, "Cancel");
+                });
+                Ui.Menu(main, "Input Media", "Properties");
+                Assert.Equal(50.0, applied);
+                Assert.Equal(30.0, Record(id).Rate);
+            }, Video());
+        }
+
+        [Fact]
+        public void UnregisteredCopyKeepsTheEditionControlsHiddenAndRefusesTheCrop()
+        {
+            Ui.Start(main =>
+            {
+                uint id = Selected(main);
+                bool speedShown = true, coloursShown = true, rateShown = false;
+                string message = null;
+                Ui.Answer<MainForm3>(f =>
+                {
+                    speedShown = Ui.Field<Control>(f, "scrollSpeed").Visible;
+                    coloursShown = Ui.Field<Control>(f, "scrollRed").Visible || Ui.Field<Control>(f, "scrollHue").Visible;
+                    rateShown = Ui.Field<Control>(f, "textBoxRate").Visible;
+                    NestedMessage("OK", text => message = text);
+                    Ui.Call(f, "OnMouseClickAction", Ui.Field<Button>(f, "buttonBrowse"),
+                        new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Ui.Click(f, "Cancel");
+                });
+                Ui.Menu(main, "Input Media", "Properties");
+                Assert.False(speedShown);
+                Assert.False(coloursShown);
+                Assert.True(rateShown);
+                Assert.Contains("Cropping is not available in this edition", message);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is MainForm11);
+            }, Video());
+        }
+
+        [Fact]
+        public void SettingsFileSavedFromOneInputLoadsIntoTheProperties()
+        {
+            string file = Path.Combine(Path.GetDirectoryName(Video()), "onboard.inputsettings");
+            Ui.Start(main =>
+            {
+                uint id = Selected(main);
+                decimal loadedTop = -1;
+                Ui.Answer<MainForm3>(f =>
+                {
+                    Ui.Field<TextBox>(f, "textBoxRate").Text = "24";
+                    Ui.Field<NumericUpDown>(f, "numericTop").Value = 64;
+                    Ui.Click(f, "Apply");
+                    AnswerFile(file);
+                    Ui.Click(f, "Save settings...");
+                    Ui.Field<NumericUpDown>(f, "numericTop").Value = 0;
+                    Ui.Click(f, "Apply");
+                    AnswerFile(file);
+                    Ui.Click(f, "Load settings...");
+                    loadedTop = Ui.Field<NumericUpDown>(f, "numericTop").Value;
+                    Ui.Click(f, "OK");
+                });
+                Ui.Menu(main, "Input Media", "Properties");
+                Assert.Contains("startOffset", File.ReadAllText(file));
+                Assert.Equal(64m, loadedTop);
+                Assert.Equal(64, Record(id).Data[0]);
+            }, Video());
+        }
+
+        [Fact]
+        public void CropFromTheMainWindowRefusesAnUnregisteredCopy()
+        {
+            Ui.Start(main =>
+            {
+                string message = null;
+                Ui.AnswerMessage("OK", text => message = text);
+                Ui.Menu(main, "Input Media", "Crop / Lap Timing / Sync");
+                Assert.Contains("Cropping is not available in this edition of the program", message);
+                Assert.False(main.IsLocked);
+            }, Video());
+        }
+    }
+}
