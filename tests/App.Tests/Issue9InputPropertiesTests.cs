@@ -189,5 +189,103 @@ namespace App.Tests
                 Assert.False(main.IsLocked);
             }, Video());
         }
+
+        // A project with one video display object showing the video input (the object file first, then the video
+        // dropped on the main window, which gives the object its input), the object's properties open.
+        static OptionsForm3 VideoObjectPanel(MainForm8 main)
+        {
+            main.ProcessFiles(new[] { Video() });
+            Ui.Field<ListView>(main, "pageListView").Items[0].Selected = true;
+            Ui.Menu(main, "Display Objects", "Properties");
+            return Application.OpenForms.OfType<OptionsForm3>().Single();
+        }
+
+        static string ObjectFile() => NewFile("video.rro", "AppObjects\t1\nobject\t0\tOnboard video\t\t0\t0\t0\t0\t0\t0\t0\t1920\t1080\t\t\n");
+
+        static void Press(Form form, string button, string down, string up)
+        {
+            var args = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+            Ui.Call(form, down, Ui.Field<Button>(form, button), args);
+            Ui.Call(form, up, Ui.Field<Button>(form, button), args);
+        }
+
+        [Fact]
+        public void CropOfADisplayObjectIsStoredOnTheInputItShows()
+        {
+            Ui.Start(main =>
+            {
+                OptionsForm3 panel = VideoObjectPanel(main);
+                string title = null, units = null;
+                decimal[] nudged = null, more = null;
+                Ui.Answer<MainForm11>(f =>
+                {
+                    title = f.Text;
+                    units = Ui.Field<Label>(f, "sizeLabel").Text;
+                    Ui.Field<NumericUpDown>(f, "leftInput").Value = 100;
+                    Ui.Field<NumericUpDown>(f, "fourthNumeric").Value = 40;
+                    Ui.Field<NumericUpDown>(f, "pageNumberInput").Value = 10;
+                    Press(f, "lastPageButton", "OnQuantityBMouseDown", "OnMinBMouseUp");
+                    Press(f, "firstPageButton", "OnQuantityAMouseDown", "OnMinAMouseUp");
+                    Press(f, "zoomInButton", "OnCostAMouseDown", "OnMaxAMouseUp");
+                    nudged = Margins(f);
+                    Ui.Click(f, "Crop more");
+                    more = Margins(f);
+                    Ui.Click(f, "OK");
+                });
+                Ui.Click(panel, "Crop video...");
+                Assert.Equal("Crop - Onboard video", title);
+                Assert.Equal("Margins (pixels of a 1920 x 1080 frame)", units);
+                // left, right, top, bottom: the area at the right edge moves no further right; left and up move it
+                // 10 pixels; crop more takes 5% of the kept width and height from each side
+                Assert.Equal(new[] { 90m, 10m, 30m, 10m }, nudged);
+                Assert.Equal(new[] { 181m, 101m, 82m, 62m }, more);
+                Assert.Equal(new[] { 181, 82, 101, 62 }, Record(1).Data);
+                Assert.True(main.IsLocked);
+            }, ObjectFile());
+        }
+
+        static decimal[] Margins(Form f) => new[] { "leftInput", "bottomUpDown", "fourthNumeric", "bottomInput" }
+            .Select(n => Ui.Field<NumericUpDown>(f, n).Value).ToArray();
+
+        [Fact]
+        public void CropMarginsThatLeaveNoPictureAreSetBackAndResetClearsThem()
+        {
+            Ui.Start(main =>
+            {
+                OptionsForm3 panel = VideoObjectPanel(main);
+                decimal[] clamped = null, reset = null;
+                Ui.Answer<MainForm11>(f =>
+                {
+                    Ui.Field<NumericUpDown>(f, "leftInput").Value = 1500;
+                    Ui.Field<NumericUpDown>(f, "bottomUpDown").Value = 600;
+                    clamped = Margins(f);
+                    Ui.Click(f, "Reset");
+                    reset = Margins(f);
+                    Ui.Field<NumericUpDown>(f, "bottomInput").Value = 1000;
+                    Ui.Field<NumericUpDown>(f, "fourthNumeric").Value = 200;
+                    Ui.Click(f, "OK");
+                });
+                Ui.Click(panel, "Crop video...");
+                Assert.Equal(new[] { 959m, 959m, 0m, 0m }, clamped);
+                Assert.Equal(new[] { 0m, 0m, 0m, 0m }, reset);
+                Assert.Equal(new[] { 0, 539, 0, 539 }, Record(1).Data);
+            }, ObjectFile());
+        }
+
+        [Fact]
+        public void CropCancelKeepsTheStoredMargins()
+        {
+            Ui.Start(main =>
+            {
+                OptionsForm3 panel = VideoObjectPanel(main);
+                Ui.Answer<MainForm11>(f =>
+                {
+                    Ui.Field<NumericUpDown>(f, "leftInput").Value = 300;
+                    Ui.Click(f, "Cancel");
+                });
+                Ui.Click(panel, "Crop video...");
+                Assert.Equal(new[] { 0, 0, 0, 0 }, Record(1).Data);
+            }, ObjectFile());
+        }
     }
 }
