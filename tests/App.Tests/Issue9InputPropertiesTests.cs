@@ -287,5 +287,89 @@ namespace App.Tests
                 Assert.Equal(new[] { 0, 0, 0, 0 }, Record(1).Data);
             }, ObjectFile());
         }
+
+        static void SetLine(MainForm14 f, decimal latitude, decimal longitude, decimal heading, decimal shortestLap)
+        {
+            Ui.Field<CheckBox>(f, "useLineCheck").Checked = true;
+            Ui.Field<NumericUpDown>(f, "latitudeInput").Value = latitude;
+            Ui.Field<NumericUpDown>(f, "longitudeInput").Value = longitude;
+            Ui.Field<NumericUpDown>(f, "headingInput").Value = heading;
+            Ui.Field<NumericUpDown>(f, "minLapTimeInput").Value = shortestLap;
+        }
+
+        [Fact]
+        public void LapSetupFromTheMainWindowStoresTheStartFinishLineOnTheDataInput()
+        {
+            Ui.Start(main =>
+            {
+                uint id = Selected(main);
+                string question = null, title = null;
+                bool groupOff = false;
+                Ui.AnswerMessage("No", text => question = text);
+                Ui.Answer<MainForm14>(f =>
+                {
+                    title = f.Text;
+                    groupOff = !Ui.Field<GroupBox>(f, "lineGroup").Enabled;
+                    SetLine(f, 51.0001m, -1.0m, 90m, 45m);
+                    Ui.Click(f, "OK");
+                });
+                Ui.Menu(main, "Input Media", "Crop / Lap Timing / Sync");
+                Assert.Contains("Set the start/finish line at the current position", question);
+                Assert.Equal("Lap Timing Setup - laps", title);
+                Assert.True(groupOff);
+                var line = Placement(id);
+                Assert.Equal(1, line.Flags & 1);
+                Assert.Equal(51.0001, line.Height, 6);
+                Assert.Equal(-1.0, line.Width, 6);
+                Assert.Equal(90f, line.Size);
+                Assert.Equal(45f, line.Scale);
+                Assert.True(main.IsLocked);
+            }, DataLog());
+        }
+
+        [Fact]
+        public void LapSetupFromTheInputPropertiesComesBackIntoThem()
+        {
+            Ui.Start(main =>
+            {
+                uint id = Selected(main);
+                bool dataPage = false;
+                Ui.Answer<MainForm3>(f =>
+                {
+                    dataPage = Ui.Field<TabControl>(f, "tabControl").TabPages.Cast<TabPage>().Any(t => t.Text == "Data");
+                    Nested(d => d is MainForm14, d =>
+                    {
+                        SetLine((MainForm14)d, 50.5m, 2.25m, 180m, 60m);
+                        Ui.Click(d, "OK");
+                    });
+                    Ui.Click(f, "Lap timing...");
+                    Ui.Click(f, "OK");
+                });
+                Ui.Menu(main, "Input Media", "Properties");
+                Assert.True(dataPage);
+                var line = Placement(id);
+                Assert.Equal(1, line.Flags & 1);
+                Assert.Equal(50.5, line.Height, 6);
+                Assert.Equal(180f, line.Size);
+            }, DataLog());
+        }
+
+        [Fact]
+        public void LapSetupCancelStoresNothing()
+        {
+            Ui.Start(main =>
+            {
+                uint id = Selected(main);
+                Ui.AnswerMessage("No");
+                Ui.Answer<MainForm14>(f =>
+                {
+                    SetLine(f, 10m, 10m, 10m, 10m);
+                    Ui.Click(f, "Cancel");
+                });
+                Ui.Menu(main, "Input Media", "Crop / Lap Timing / Sync");
+                Assert.Equal(0, Placement(id).Flags & 1);
+                Assert.Equal(0.0, Placement(id).Height);
+            }, DataLog());
+        }
     }
 }

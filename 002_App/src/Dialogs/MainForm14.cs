@@ -182,7 +182,6 @@ namespace App
             latitudeInput.Name = "latitudeInput";
             latitudeInput.Size = new Size(140, 20);
             latitudeInput.TabIndex = 1;
-            latitudeInput.TextAlign = HorizontalAlignment.Right;
             //
             // longitudeLabel
             //
@@ -203,7 +202,6 @@ namespace App
             longitudeInput.Name = "longitudeInput";
             longitudeInput.Size = new Size(140, 20);
             longitudeInput.TabIndex = 3;
-            longitudeInput.TextAlign = HorizontalAlignment.Right;
             //
             // headingLabel
             //
@@ -222,7 +220,6 @@ namespace App
             headingInput.Name = "headingInput";
             headingInput.Size = new Size(140, 20);
             headingInput.TabIndex = 5;
-            headingInput.TextAlign = HorizontalAlignment.Right;
             //
             // rangeXLabel
             //
@@ -242,7 +239,6 @@ namespace App
             rangeXInput.Name = "rangeXInput";
             rangeXInput.Size = new Size(140, 20);
             rangeXInput.TabIndex = 7;
-            rangeXInput.TextAlign = HorizontalAlignment.Right;
             //
             // rangeYLabel
             //
@@ -262,7 +258,6 @@ namespace App
             rangeYInput.Name = "rangeYInput";
             rangeYInput.Size = new Size(140, 20);
             rangeYInput.TabIndex = 9;
-            rangeYInput.TextAlign = HorizontalAlignment.Right;
             //
             // minLapTimeLabel
             //
@@ -281,7 +276,6 @@ namespace App
             minLapTimeInput.Name = "minLapTimeInput";
             minLapTimeInput.Size = new Size(140, 20);
             minLapTimeInput.TabIndex = 4;
-            minLapTimeInput.TextAlign = HorizontalAlignment.Right;
             //
             // okButton
             //

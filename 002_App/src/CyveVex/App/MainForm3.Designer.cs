@@ -727,7 +727,6 @@ namespace App
             numericTop.Size = new Size(80, 20);
             numericTop.TabIndex = 16;
             numericTop.Maximum = new decimal(65535);
-            numericTop.TextAlign = HorizontalAlignment.Right;
             numericTop.ValueChanged += new EventHandler(GuardedRefresh);
             //
             // labelMarginA
@@ -746,7 +745,6 @@ namespace App
             leftNumeric.Size = new Size(80, 20);
             leftNumeric.TabIndex = 18;
             leftNumeric.Maximum = new decimal(65535);
-            leftNumeric.TextAlign = HorizontalAlignment.Right;
             leftNumeric.ValueChanged += new EventHandler(CheckGateAndRefresh);
             //
             // labelTop
@@ -765,7 +763,6 @@ namespace App
             numericBottom.Size = new Size(80, 20);
             numericBottom.TabIndex = 20;
             numericBottom.Maximum = new decimal(65535);
-            numericBottom.TextAlign = HorizontalAlignment.Right;
             numericBottom.ValueChanged += new EventHandler(GuardedRefresh);
             //
             // labelMarginB
@@ -784,7 +781,6 @@ namespace App
             bottomNumeric.Size = new Size(80, 20);
             bottomNumeric.TabIndex = 22;
             bottomNumeric.Maximum = new decimal(65535);
-            bottomNumeric.TextAlign = HorizontalAlignment.Right;
             bottomNumeric.ValueChanged += new EventHandler(CheckGateAndRefresh);
             //
             // labelMarginD
@@ -856,7 +852,6 @@ namespace App
             numericFrameIndex.TabIndex = 28;
             numericFrameIndex.Maximum = new decimal(100000);
             numericFrameIndex.Minimum = new decimal(-100000);
-            numericFrameIndex.TextAlign = HorizontalAlignment.Right;
             numericFrameIndex.ValueChanged += new EventHandler(HandleTimerTick);
             //
             // labelFrameIndex
@@ -1307,7 +1302,6 @@ namespace App
             numericPaletteDepth.TabIndex = 73;
             numericPaletteDepth.Maximum = new decimal(8);
             numericPaletteDepth.Minimum = new decimal(1);
-            numericPaletteDepth.TextAlign = HorizontalAlignment.Right;
             numericPaletteDepth.Value = new decimal(8);
             numericPaletteDepth.ValueChanged += new EventHandler(CheckGateAndRefresh);
             //
@@ -1337,7 +1331,6 @@ namespace App
             numericPaletteSize.Size = new Size(70, 20);
             numericPaletteSize.TabIndex = 76;
             numericPaletteSize.Maximum = new decimal(256);
-            numericPaletteSize.TextAlign = HorizontalAlignment.Right;
             numericPaletteSize.ValueChanged += new EventHandler(GuardedRefresh);
             //
             // buttonResetPalette
@@ -1444,7 +1437,6 @@ namespace App
             numericQuality.DecimalPlaces = 1;
             numericQuality.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             numericQuality.Maximum = new decimal(4);
-            numericQuality.TextAlign = HorizontalAlignment.Right;
             numericQuality.ValueChanged += new EventHandler(AccumulateIfAllowed);
             numericQuality.MouseDown += new MouseEventHandler(TrackMouseHold);
             //
@@ -1530,7 +1522,6 @@ namespace App
             numericUpDown6.TabIndex = 95;
             numericUpDown6.Maximum = new decimal(1000);
             numericUpDown6.Minimum = new decimal(1);
-            numericUpDown6.TextAlign = HorizontalAlignment.Right;
             numericUpDown6.Value = new decimal(100);
             numericUpDown6.ValueChanged += new EventHandler(CheckGateAndRefresh);
             //
@@ -1564,7 +1555,6 @@ namespace App
             zoomNumeric.TabIndex = 98;
             zoomNumeric.Maximum = new decimal(400);
             zoomNumeric.Minimum = new decimal(10);
-            zoomNumeric.TextAlign = HorizontalAlignment.Right;
             zoomNumeric.Value = new decimal(100);
             zoomNumeric.ValueChanged += new EventHandler(ApplyIncrementToTotal);
             //
@@ -1688,7 +1678,6 @@ namespace App
             numericUpDown5.Size = new Size(70, 20);
             numericUpDown5.TabIndex = 110;
             numericUpDown5.Maximum = new decimal(255);
-            numericUpDown5.TextAlign = HorizontalAlignment.Right;
             numericUpDown5.ValueChanged += new EventHandler(AdvanceProgressWithBonus);
             //
             // label41
@@ -1786,7 +1775,6 @@ namespace App
             numericUpDown3.TabIndex = 117;
             numericUpDown3.Maximum = new decimal(1000);
             numericUpDown3.Minimum = new decimal(1);
-            numericUpDown3.TextAlign = HorizontalAlignment.Right;
             numericUpDown3.Value = new decimal(1);
             numericUpDown3.ValueChanged += new EventHandler(ExportRecord);
             //
@@ -1825,7 +1813,6 @@ namespace App
             numericUpDown1.Size = new Size(70, 20);
             numericUpDown1.TabIndex = 121;
             numericUpDown1.Maximum = new decimal(1000);
-            numericUpDown1.TextAlign = HorizontalAlignment.Right;
             numericUpDown1.ValueChanged += new EventHandler(GuardedRefresh);
             //
             // label19
@@ -1844,7 +1831,6 @@ namespace App
             numericUpDown2.Size = new Size(70, 20);
             numericUpDown2.TabIndex = 123;
             numericUpDown2.Maximum = new decimal(1000);
-            numericUpDown2.TextAlign = HorizontalAlignment.Right;
             numericUpDown2.ValueChanged += new EventHandler(GuardedRefresh);
             //
             // label20
@@ -1923,7 +1909,6 @@ namespace App
             numericUpDown4.DecimalPlaces = 1;
             numericUpDown4.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             numericUpDown4.Maximum = new decimal(10);
-            numericUpDown4.TextAlign = HorizontalAlignment.Right;
             numericUpDown4.ValueChanged += new EventHandler(GuardedRefresh);
             //
             // label4

@@ -466,7 +466,7 @@ namespace App
             headerLabel.TextAlign = ContentAlignment.MiddleLeft;
             pageNumberInput.Location = new Point(96, 8);
             pageNumberInput.Size = new Size(90, 20);
-            pageNumberInput.TextAlign = HorizontalAlignment.Right;
+            pageNumberInput.TextAlign = HorizontalAlignment.Left;
             totalLabel.Font = Font;
             totalLabel.Location = new Point(8, 36);
             totalLabel.Size = new Size(80, 24);
@@ -503,7 +503,7 @@ namespace App
             box.Font = Font;
             box.Location = new Point(96, top);
             box.Size = new Size(90, 20);
-            box.TextAlign = HorizontalAlignment.Right;
+            box.TextAlign = HorizontalAlignment.Left;
         }
 
         private void PlaceButton(Button button, string text, Point location, Size size)
