@@ -343,6 +343,7 @@ namespace App.Tests
                         Ui.Click(d, "OK");
                     });
                     Ui.Click(f, "Lap timing...");
+                    Ui.Field<ComboBox>(f, "comboSource4").SelectedItem = "Speed";
                     Ui.Click(f, "OK");
                 });
                 Ui.Menu(main, "Input Media", "Properties");
@@ -351,6 +352,7 @@ namespace App.Tests
                 Assert.Equal(1, line.Flags & 1);
                 Assert.Equal(50.5, line.Height, 6);
                 Assert.Equal(180f, line.Size);
+                Assert.Equal(3, line.Source4);
             }, DataLog());
         }
 
@@ -370,6 +372,39 @@ namespace App.Tests
                 Assert.Equal(0, Placement(id).Flags & 1);
                 Assert.Equal(0.0, Placement(id).Height);
             }, DataLog());
+        }
+
+        [Fact]
+        public void CropOfAnObjectWithoutVideoWorksInPercentAndKeepsNothing()
+        {
+            Ui.Start(main =>
+            {
+                Ui.Field<ListView>(main, "pageListView").Items[0].Selected = true;
+                Ui.Menu(main, "Display Objects", "Properties");
+                OptionsForm3 panel = Application.OpenForms.OfType<OptionsForm3>().Single();
+                string units = null, hint = null, kept = null;
+                decimal[] less = null;
+                bool canKeep = true;
+                Ui.Answer<MainForm11>(f =>
+                {
+                    units = Ui.Field<Label>(f, "sizeLabel").Text;
+                    hint = Ui.Field<Label>(f, "hintLabel").Text;
+                    Ui.Field<NumericUpDown>(f, "leftInput").Value = 10;
+                    Ui.Field<NumericUpDown>(f, "bottomUpDown").Value = 10;
+                    Ui.Click(f, "Crop less");
+                    less = Margins(f);
+                    kept = Ui.Field<TextBox>(f, "searchBox").Text;
+                    canKeep = Ui.Field<Button>(f, "resetButton").Enabled;
+                    Ui.Click(f, "Cancel");
+                });
+                Ui.Click(panel, "Crop video...");
+                Assert.Equal("Margins (percent of the frame)", units);
+                Assert.Contains("There is no video to crop", hint);
+                Assert.Equal(new[] { 7.5m, 7.5m, 0m, 0m }, less);
+                Assert.Equal("85.00 x 100.00", kept);
+                Assert.False(canKeep);
+                Assert.False(main.IsLocked);
+            }, ObjectFile());
         }
     }
 }
