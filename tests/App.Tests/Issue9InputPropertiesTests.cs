@@ -343,7 +343,7 @@ namespace App.Tests
                         Ui.Click(d, "OK");
                     });
                     Ui.Click(f, "Lap timing...");
-                    Ui.Field<ComboBox>(f, "comboSource4").SelectedItem = "Speed";
+                    Ui.Field<ComboBox>(f, "comboSource4").SelectedItem = "Heading";
                     Ui.Click(f, "OK");
                 });
                 Ui.Menu(main, "Input Media", "Properties");
@@ -352,7 +352,7 @@ namespace App.Tests
                 Assert.Equal(1, line.Flags & 1);
                 Assert.Equal(50.5, line.Height, 6);
                 Assert.Equal(180f, line.Size);
-                Assert.Equal(3, line.Source4);
+                Assert.Equal(4, line.Source4);
             }, DataLog());
         }
 
