@@ -58,15 +58,27 @@ namespace App.Tests
             {
                 EditorForm2 editor = OpenEditor(main);
                 ClickRow(editor, 2, 1);
-                string title = null;
+                string title = null, typed = null;
                 Ui.Answer<InputDialog>(d =>
                 {
                     title = d.Text;
-                    Ui.Field<TextBox>(d, "inputTextBox").Text = "12.5";
+                    TextBox box = Ui.Field<TextBox>(d, "inputTextBox");
+                    box.Text = "";
+                    // typed key by key through the prompt's filter: the letter is refused, the decimal point taken
+                    foreach (char key in "12x.5")
+                    {
+                        var e = new KeyPressEventArgs(key);
+                        box.SelectionStart = box.Text.Length;
+                        Ui.Call(d, "OnInputKeyPress", box, e);
+                        if (e.KeyChar != '\0')
+                            box.AppendText(e.KeyChar.ToString());
+                    }
+                    typed = box.Text;
                     Ui.Click(d, "OK");
                 });
                 Ui.Click(editor, "Add");
                 Assert.Equal("Add Keyframe at Time", title);
+                Assert.Equal("12.5", typed);
                 Assert.Equal(new[] { 12.5f }, Times(2));
                 Assert.Empty(Times(1));
                 Assert.Equal(12.5f, main.CurrentValue);

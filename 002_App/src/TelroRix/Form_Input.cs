@@ -96,7 +96,7 @@ namespace App {
                     return;
                 }
             } else if (inputKind == InputKind.Decimal) {
-                if (!Char.IsDigit(keyChar) && keyChar != 8 && keyChar != 45 && (keyChar != 46 || caret != 0)) {
+                if (!Char.IsDigit(keyChar) && keyChar != 8 && keyChar != 46 && (keyChar != 45 || caret != 0)) {
                     e.KeyChar = (char) 0;
                     return;
                 }
