@@ -406,5 +406,25 @@ namespace App.Tests
                 Assert.False(main.IsLocked);
             }, ObjectFile());
         }
+
+        [Fact]
+        public void PropertiesMarginsThatLeaveNoPictureAreSetBackToHalfTheFrame()
+        {
+            Ui.Start(main =>
+            {
+                uint id = Selected(main);
+                decimal[] shown = null;
+                Ui.Answer<MainForm3>(f =>
+                {
+                    Ui.Field<NumericUpDown>(f, "numericTop").Value = 1500;
+                    Ui.Field<NumericUpDown>(f, "leftNumeric").Value = 600;
+                    Ui.Click(f, "OK");
+                    shown = new[] { "numericTop", "leftNumeric" }.Select(n => Ui.Field<NumericUpDown>(f, n).Value).ToArray();
+                });
+                Ui.Menu(main, "Input Media", "Properties");
+                Assert.Equal(new[] { 959m, 959m }, shown);
+                Assert.Equal(new[] { 959, 0, 959, 0 }, Record(id).Data);
+            }, Video());
+        }
     }
 }
