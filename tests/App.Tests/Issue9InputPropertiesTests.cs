@@ -426,5 +426,30 @@ namespace App.Tests
                 Assert.Equal(new[] { 959, 0, 959, 0 }, Record(id).Data);
             }, Video());
         }
+
+        [Fact]
+        public void ShowChangesInTheMainWindowStoresThemWhileTheWindowIsOpen()
+        {
+            Ui.Start(main =>
+            {
+                uint id = Selected(main);
+                double live = 0, withoutLive = 0;
+                Ui.Answer<MainForm3>(f =>
+                {
+                    Ui.Field<NumericUpDown>(f, "numericTop").Value = 30;
+                    Ui.Call(f, "OnLimitTimerTick", null, EventArgs.Empty);
+                    withoutLive = Record(id).Data[0];
+                    Ui.Field<CheckBox>(f, "stateCheckBox").Checked = true;
+                    Ui.Field<NumericUpDown>(f, "numericTop").Value = 40;
+                    Ui.Call(f, "OnLimitTimerTick", null, EventArgs.Empty);
+                    live = Record(id).Data[0];
+                    Ui.Click(f, "Cancel");
+                });
+                Ui.Menu(main, "Input Media", "Properties");
+                Assert.Equal(0, withoutLive);
+                Assert.Equal(40, live);
+                Assert.Equal(0, Record(id).Data[0]);
+            }, Video());
+        }
     }
 }
