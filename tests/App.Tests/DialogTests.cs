@@ -21,43 +21,55 @@ namespace App.Tests
         [Fact]
         public void InputDialogHandsBackTheTypedValue()
         {
-            using (var dialog = new InputDialog())
+            // On the tests' UI thread, where the program runs.
+            Ui.Run(() =>
             {
-                dialog.ShowPrompt("Name", "Title", "", "first", InputDialog.InputKind.Text);
-                dialog.Show();
-                Field<TextBox>(dialog, "inputTextBox").Text = "Lap 3";
-                Assert.Equal("Lap 3", dialog.GetInput());
-                Assert.Equal("Title", dialog.Text);
-            }
+                using (var dialog = new InputDialog())
+                {
+                    dialog.ShowPrompt("Name", "Title", "", "first", InputDialog.InputKind.Text);
+                    dialog.Show();
+                    Field<TextBox>(dialog, "inputTextBox").Text = "Lap 3";
+                    Assert.Equal("Lap 3", dialog.GetInput());
+                    Assert.Equal("Title", dialog.Text);
+                }
+            });
         }
 
         [Fact]
         public void InputDialogRefusesWhatItsKindRefuses()
         {
-            using (var dialog = new InputDialog())
+            // On the tests' UI thread, where the program runs.
+            Ui.Run(() =>
             {
-                dialog.ShowPrompt("Count", "Title", "a note", "", InputDialog.InputKind.Integer);
-                Assert.Equal('7', Typed(dialog, '7'));
-                Assert.Equal('\0', Typed(dialog, 'x'));
-                dialog.ShowPrompt("Time", "Title", "", "", InputDialog.InputKind.Decimal);
-                Assert.Equal('-', Typed(dialog, '-'));
-                Assert.Equal('\0', Typed(dialog, 'q'));
-                dialog.ShowPrompt("Key", "Title", "", "", InputDialog.InputKind.Text);
-                Assert.Equal('q', Typed(dialog, 'q'));
-            }
+                using (var dialog = new InputDialog())
+                {
+                    dialog.ShowPrompt("Count", "Title", "a note", "", InputDialog.InputKind.Integer);
+                    Assert.Equal('7', Typed(dialog, '7'));
+                    Assert.Equal('\0', Typed(dialog, 'x'));
+                    dialog.ShowPrompt("Time", "Title", "", "", InputDialog.InputKind.Decimal);
+                    Assert.Equal('-', Typed(dialog, '-'));
+                    Assert.Equal('\0', Typed(dialog, 'q'));
+                    dialog.ShowPrompt("Key", "Title", "", "", InputDialog.InputKind.Text);
+                    Assert.Equal('q', Typed(dialog, 'q'));
+                }
+            });
         }
 
         [Fact]
         public void TextViewerShowsEveryLineOfTheReport()
         {
-            using (var viewer = new TextViewerForm())
+            // On the tests' UI thread, where the program runs.
+            Ui.Run(() =>
             {
-                viewer.ShowText("Errors", "a.mp4: failed\nb.csv: failed", "Report");
-                viewer.Show();
-                var box = Field<TextBox>(viewer, "textBox");
-                Assert.Equal(new[] { "a.mp4: failed", "b.csv: failed" }, box.Lines);
-                Assert.Equal("Report", viewer.Text);
-            }
+                using (var viewer = new TextViewerForm())
+                {
+                    viewer.ShowText("Errors", "a.mp4: failed\nb.csv: failed", "Report");
+                    viewer.Show();
+                    var box = Field<TextBox>(viewer, "textBox");
+                    Assert.Equal(new[] { "a.mp4: failed", "b.csv: failed" }, box.Lines);
+                    Assert.Equal("Report", viewer.Text);
+                }
+            });
         }
     }
 }

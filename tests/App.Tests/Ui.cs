@@ -61,6 +61,8 @@ namespace App.Tests
                 // A test ran out of time: close what waits, so that its job ends and the next test starts clean.
                 foreach (Form open in OpenForms().Where(f => f.Visible && f.Modal))
                     open.Close();
+                if (!OpenForms().Any(f => f.Visible && f.Modal))
+                    Application.ExitThread();
                 return;
             }
             KeyValuePair<Func<Form, bool>, Action<Form>> first;
