@@ -37,6 +37,9 @@ public partial class NativeMethods
                 return;
             int batch = Math.Max(1, job.Frames / 40) << (int)Math.Min(2u, job.Priority - 1);
             job.Done = Math.Min(job.Frames, job.Done + batch);
+            AppHost.ShowFrame(new[] { "Frame " + job.Done + " of " + job.Frames, "Time " + Time(job.Start + job.Done / job.FrameRate) }
+                .Concat(job.Description.Where(line => line.StartsWith("input\t", StringComparison.Ordinal) || line.StartsWith("object\t", StringComparison.Ordinal))
+                    .Select(line => line.Replace('\t', ' '))));
             if (job.Done < job.Frames)
                 return;
             job.Running = false;

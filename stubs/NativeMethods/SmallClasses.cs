@@ -32,6 +32,30 @@ public partial class NativeMethods
             previewHeight = height;
         }
 
+        // A render's current frame into the attached preview (a picture box): the lines on a black card.
+        internal static void ShowFrame(IEnumerable<string> lines)
+        {
+            var box = previewWindow == IntPtr.Zero ? null : Control.FromHandle(previewWindow) as PictureBox;
+            if (box == null || box.IsDisposed || previewWidth == 0 || previewHeight == 0)
+                return;
+            var bitmap = new Bitmap((int)previewWidth, (int)previewHeight);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (var font = new Font(FontFamily.GenericSansSerif, 9f))
+            {
+                g.Clear(Color.Black);
+                float y = 6;
+                foreach (string line in lines)
+                {
+                    g.DrawString(line, font, Brushes.White, 6, y);
+                    y += font.GetHeight(g) + 2;
+                }
+            }
+            Image old = box.Image;
+            box.Image = bitmap;
+            if (old != null)
+                old.Dispose();
+        }
+
         public static void SetShowMode(uint mode) => showMode = mode;
         public static void SetViewMode(uint mode) => viewMode = mode;
 
