@@ -187,11 +187,15 @@ public partial class NativeMethods
             Fourth
         }
 
-        internal static readonly string[] RenderFormats = { "MP4 video (H.264)", "AVI video", "MOV video", "PNG image sequence" };
+        internal static readonly string[] RenderFormats = { "MP4 video", "AVI video", "MOV video", "PNG image sequence" };
+        internal static readonly string[] Codecs = { "MPEG-4 ASP", "H.265 (HEVC)", "H.264 (AVC)", "ProRes 422 HQ" };
 
-        // Starts a render of start..end seconds (frame rate 0 = the project's). 0 = started, negative = refused.
-        public static int ExportImages(string path, uint format, uint height, uint width, float quality, float scale, uint colorMode,
-            uint bitrate, uint frameRate, uint keyInterval, uint audioSource, float start, float end, uint flags)
+        // Starts a render of start..end seconds into path: format (0 MP4, 1 AVI, 2 MOV), frame size (0 = the layout's),
+        // frame rate (0 = the project's), key frame interval (seconds), codec (Codecs), audio sampling (Hz), video and
+        // audio bitrates (kbit/s), quality (0 = from the bitrate), flags (1 = objects moved into the frame).
+        // 0 = started, negative = refused.
+        public static int ExportImages(string path, uint format, uint height, uint width, float frameRate, float keyInterval, uint codec,
+            uint audioRate, uint videoKbps, uint audioKbps, uint quality, float start, float end, uint flags)
         {
             if (string.IsNullOrEmpty(path))
                 return Logger.Fail(-3, "Render", "No output file.");
@@ -212,8 +216,10 @@ public partial class NativeMethods
             job.Description.Add("frame rate\t" + Number(job.FrameRate));
             job.Description.Add("range\t" + Time(start) + " - " + Time(end));
             job.Description.Add("frames\t" + job.Frames);
-            job.Description.Add(Fields("settings", "quality " + Number(quality), "scale " + Number(scale), "colour " + colorMode, "bitrate " + bitrate,
-                "key interval " + keyInterval, "audio " + audioSource, "flags " + flags));
+            job.Description.Add(Fields("video", codec < Codecs.Length ? Codecs[codec] : "codec " + codec, videoKbps + " kbit/s",
+                "key frame every " + Number(keyInterval) + " s", quality == 0 ? "quality from the bitrate" : "quality " + quality));
+            job.Description.Add(Fields("audio", audioRate + " Hz", audioKbps + " kbit/s"));
+            job.Description.Add(Fields("flags", flags));
             foreach (DeviceApi2.Input x in DeviceApi2.Inputs.Where(x => x.State == DeviceApi2.StateActive))
                 job.Description.Add(Fields("input", x.Name, DeviceApi2.TypeNames[x.Kind], x.Path));
             foreach (Appearance.Gauge g in Appearance.Objects.Where(g => (g.Flags & Appearance.FlagHidden) == 0))
