@@ -179,6 +179,37 @@ namespace App.Tests
             Assert.Contains("frames\t900", lines);
         }
 
+        // Laps: the lap boxes list the data log's laps; the range runs from the start of the first lap chosen to
+        // the end of the last one.
+        [Fact]
+        public void LapRangeRendersTheChosenLaps()
+        {
+            string output = NewPath("laps.mp4");
+            string[] laps = null;
+            Start(main =>
+            {
+                // the data log's lap markers, as the lap window sets them
+                foreach (float time in new[] { 10f, 25f, 40f })
+                    NativeMethods.Logger.Add(NativeMethods.Logger.Laps, 1, time, 0, 0);
+                Ui.Answer<MainForm12>(f =>
+                {
+                    Pick(F<ComboBox>(f, "formatComboBox"), "30 fps");
+                    F<RadioButton>(f, "fitRadio").Checked = true;
+                    ComboBox from = F<ComboBox>(f, "orientationComboBox"), to = F<ComboBox>(f, "paperComboBox");
+                    laps = from.Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                    from.SelectedIndex = 1;
+                    to.SelectedIndex = 1;
+                    Later(() => Ui.Click(f, "Render..."));
+                });
+                SaveAs("Save Video As...", output);
+                Ui.AnswerMessage("OK");
+                Ui.Menu(main, "File", "Render Video");
+            }, DataLog());
+
+            Assert.Equal(new[] { "Lap 0 - 10", "Lap 1 - 15", "Lap 2 - 15", "Lap 3 (partial lap)" }, laps);
+            Assert.Contains("range\t0:10.000 - 0:25.000", Lines(output));
+        }
+
         [Fact]
         public void RenderVideoRefusesAnEmptyProjectAndABadRange()
         {
