@@ -179,6 +179,30 @@ namespace App.Tests
             Assert.Contains("frames\t900", lines);
         }
 
+        // A project with unsaved changes: Render Video offers to save it first (Yes saves it, then the dialog opens).
+        [Fact]
+        public void RenderVideoOffersToSaveAModifiedProjectFirst()
+        {
+            string project = NewPath("before-render.rr3");
+            string asked = null;
+            bool dialog = false;
+            Start(main =>
+            {
+                main.IsLocked = true;
+                Ui.AnswerMessage("Yes", text => asked = text);
+                SaveAs("Save Project As...", project);
+                Ui.Answer<MainForm12>(f => { dialog = true; Ui.Click(f, "Cancel"); });
+                Ui.Menu(main, "File", "Render Video");
+                Assert.False(main.IsLocked);
+            }, DataLog());
+
+            Assert.Contains("Save the project before rendering video?", asked);
+            Assert.True(dialog);
+            string[] lines = Lines(project);
+            Assert.StartsWith("AppProject", lines[0]);
+            Assert.Contains(lines, l => l.StartsWith("input\t3\tissue14-lap\t"));
+        }
+
         // Laps: the lap boxes list the data log's laps; the range runs from the start of the first lap chosen to
         // the end of the last one.
         [Fact]
