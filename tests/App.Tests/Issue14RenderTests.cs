@@ -168,10 +168,12 @@ namespace App.Tests
                     Later(() => Ui.Click(f, "Render..."));
                 });
                 SaveAs("Save Video As...", output);
-                Ui.AnswerMessage("OK");
+                // "Close the program when finished": no message at the end, the engine is told to exit
+                Ui.Answer<ProgressForm>(p => F<CheckBox>(p, "m_shuffle").Checked = true);
                 Ui.Menu(main, "File", "Render Video");
             }, DataLog());
 
+            Assert.True(NativeMethods.ExitWhenDone);
             Assert.Contains("register the program to render all of it", note);
             Assert.True(NativeMethods.FileStore.GetValue(0) > 30);
             string[] lines = Lines(output);
@@ -267,7 +269,7 @@ namespace App.Tests
             Assert.Contains("must come after its start", backwards);
         }
 
-        // Progress: Pause holds the render, keep-awake is kept in the registry and told to the system, Cancel stops
+        // Progress: the preview shows the frames, Pause holds the render, keep-awake is kept in the registry and told to the system, Cancel stops
         // the render and no output file is written.
         [Fact]
         public void CancelStopsTheRender()
@@ -275,6 +277,7 @@ namespace App.Tests
             string output = NewPath("cancelled.mp4");
             int heldAt = -1, later = -1;
             uint awake = 0;
+            bool preview = false;
             Start(main =>
             {
                 Ui.Answer<MainForm12>(f =>
@@ -295,6 +298,7 @@ namespace App.Tests
                     while (DateTime.Now < wait)
                         Application.DoEvents();
                     later = NativeMethods.Render.Job.Done;
+                    preview = F<PictureBox>(p, "m_box").Image != null;
                     awake = KeepAwakeState();
                     Ui.Click(p, "Cancel");
                 });
@@ -302,6 +306,8 @@ namespace App.Tests
                 Ui.Menu(main, "File", "Render Video");
             }, DataLog());
 
+            Assert.True(preview);
+            Assert.True(heldAt > 0);
             Assert.Equal(heldAt, later);
             Assert.True(NativeMethods.Render.Job.Cancelled);
             Assert.Equal(0u, NativeMethods.Render.GetState());
