@@ -237,9 +237,9 @@ namespace App.Tests
         }
 
         [Fact]
-        public void RenderVideoRefusesAnEmptyProjectAndABadRange()
+        public void RenderVideoRefusesAnEmptyProjectABadRangeAndARangePastTheLimit()
         {
-            string empty = null, late = null, backwards = null;
+            string empty = null, late = null, backwards = null, limited = null;
             Start(main =>
             {
                 Ui.AnswerMessage("OK", text => empty = text);
@@ -256,10 +256,16 @@ namespace App.Tests
                     F<CheckBox>(f, "heightCheckBox").Checked = true;
                     F<TextBox>(f, "heightTextBox").Text = "0:02";
                     Ui.Click(f, "Render...");
+                    // unregistered: the end is cut to 0:30, before this start, and the engine refuses the range
+                    F<TextBox>(f, "prefixTextBox").Text = "0:40";
+                    F<TextBox>(f, "heightTextBox").Text = "0:50";
+                    Ui.Click(f, "Render...");
                     Ui.Click(f, "Cancel");
                 }));
                 Ui.AnswerMessage("OK", text => late = text);
                 Ui.AnswerMessage("OK", text => backwards = text);
+                SaveAs("Save Video As...", NewPath("refused.mp4"));
+                Ui.AnswerMessage("OK", text => limited = text);
                 Ui.Menu(main, "File", "Render Video");
                 Assert.Equal(0u, NativeMethods.Render.GetState());
             }, DataLog());
@@ -267,6 +273,7 @@ namespace App.Tests
             Assert.Contains("The project is empty", empty);
             Assert.Contains("at or after the end of the project", late);
             Assert.Contains("must come after its start", backwards);
+            Assert.Contains("Render: The end of the range must come after its start.", limited);
         }
 
         // Progress: the preview shows the frames, Pause holds the render, keep-awake is kept in the registry and told to the system, Cancel stops
