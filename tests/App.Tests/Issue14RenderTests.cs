@@ -130,11 +130,15 @@ namespace App.Tests
                     Pick(F<ComboBox>(f, "lengthComboBox"), "YouTube: HD 720p, 60 frames");
                     Later(() => Ui.Click(f, "Render..."));
                 });
+                // Render keeps the settings; the save dialog is cancelled and so is the settings dialog
                 CancelSave("Save Video As...");
                 Ui.Answer<MainForm12>(f => Ui.Click(f, "Cancel"));
                 Ui.Menu(main, "File", "Render Video");
-                // the save dialog was cancelled: the settings dialog stayed open until Cancel
+            }, DataLog());
 
+            // the next start of the program
+            Start(main =>
+            {
                 Ui.Answer<MainForm12>(f =>
                 {
                     Assert.True(F<RadioButton>(f, "movRadio").Checked);
