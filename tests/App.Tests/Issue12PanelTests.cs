@@ -1,0 +1,201 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Xunit;
+
+namespace App.Tests
+{
+    // The display-object panels of the properties inspector: OptionsForm (text style and data channel), OptionsForm2
+    // (gauge mode and timer), ColorOptionsForm (colours, mirror) with its advanced style editor OptionsForm6, and
+    // MainForm4 (the dial gauge panel). Each is reached as a user reaches it: a sample object file opened in the
+    // main window, the object selected in the list, Display Objects > Properties.
+    public class Issue12PanelTests
+    {
+        static string Sample(string name) =>
+            Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainForm8).Assembly.CodeBase).LocalPath), "data", "Samples", name + ".rro");
+
+        // Opens the sample, selects its object and opens the inspector; returns the object's id and the panel.
+        static T Inspect<T>(MainForm8 main, string sample, out uint id) where T : Form
+        {
+            main.OpenFile(Sample(sample));
+            ListView list = Ui.Field<ListView>(main, "pageListView");
+            ListViewItem item = list.Items[list.Items.Count - 1];
+            item.Selected = true;
+            id = NativeMethods.Appearance.FindId(item.Text);
+            main.IsLocked = false;
+            Ui.Menu(main, "Display Objects", "Properties");
+            MdiHostForm host = Application.OpenForms.OfType<MdiHostForm>().FirstOrDefault();
+            Assert.True(host != null && host.Visible, "the properties inspector is not open");
+            T panel = host.MdiChildren.OfType<T>().FirstOrDefault(f => f.Visible);
+            Assert.True(panel != null, typeof(T).Name + " is not shown for " + sample + ": " +
+                string.Join(", ", host.MdiChildren.Where(f => f.Visible).Select(f => f.GetType().Name)));
+            return panel;
+        }
+
+        static S Config<S>(uint id) =>
+            (S)Marshal.PtrToStructure(NativeMethods.Appearance.GetConfigPointer(id), typeof(S));
+
+        // Answers the next colour dialog with one of its base colours other than the current one.
+        static void AnswerColor(System.Drawing.Color current) =>
+            Ui.Answer(f => f.GetType().Name == "DialogForm", f =>
+            {
+                Control other = Ui.Controls(f).Where(x => x.GetType().Name == "SmallColorControl").First(x =>
+                {
+                    var color = (System.Drawing.Color)x.GetType().GetProperty("InternalColor").GetValue(x);
+                    return color.ToArgb() != current.ToArgb() && color.ToArgb() != System.Drawing.Color.White.ToArgb();
+                });
+                Ui.Call(f, "InvokeOnClick", other, EventArgs.Empty);
+                Ui.Click(f, "OK");
+            });
+
+        static ColorOptionsForm.ColorStyle Style(uint id)
+        {
+            ColorOptionsForm.ColorStyle style;
+            Assert.True(ColorOptionsForm.ReadStyle(id, out style));
+            return style;
+        }
+
+        [Fact]
+        public void TextPanelWritesFontStyleAndDataChannelToTheObject()
+        {
+            Ui.Start(main =>
+            {
+                OptionsForm panel = Inspect<OptionsForm>(main, "Label - Speed Value", out uint id);
+                Ui.Field<CheckBox>(panel, "boldCheck").Checked = true;
+                Ui.Field<CheckBox>(panel, "italicCheck").Checked = true;
+                ComboBox channel = Ui.Field<ComboBox>(panel, "primaryCombo");
+                channel.SelectedItem = "(Not Selected)";
+
+                OptionsForm.DeviceConfig config = Config<OptionsForm.DeviceConfig>(id);
+                Assert.Equal(0x03, config.TextStyle & 0x07);
+                Assert.Equal("(Not Selected)", new string(config.PrimaryName).TrimEnd('\0'));
+                Assert.True(main.IsLocked);
+
+                channel.SelectedItem = "(Default)";
+                Assert.Equal('\0', Config<OptionsForm.DeviceConfig>(id).PrimaryName[0]);
+            });
+        }
+
+        [Fact]
+        public void GaugePanelWritesModeAndTimerChannelToTheObject()
+        {
+            Ui.Start(main =>
+            {
+                OptionsForm2 panel = Inspect<OptionsForm2>(main, "Lap Timer - Current Lap", out uint id);
+                ComboBox mode = Ui.Field<ComboBox>(panel, "statusCombo");
+                mode.SelectedIndex = 2;
+                Ui.Field<CheckBox>(panel, "autoCheck").Checked = true;
+
+                OptionsForm2.NativeBlock block = Config<OptionsForm2.NativeBlock>(id);
+                Assert.Equal(2, (block.SecondByte >> 4) & 0x07);
+                Assert.Equal(1, block.NinthByte);
+                Assert.True(main.IsLocked);
+                Assert.True(Ui.Field<NumericUpDown>(panel, "limitInput").Enabled, "the period of a statistic mode is editable");
+            });
+        }
+
+        [Fact]
+        public void GaugePanelKeepsTheEditionControlsHiddenForAnUnregisteredCopy()
+        {
+            Ui.Start(main =>
+            {
+                OptionsForm2 panel = Inspect<OptionsForm2>(main, "Lap Timer - Current Lap", out uint id);
+                foreach (string name in new[] { "pageCountLabel", "pageCountInput", "pageSizeLabel", "depthEnabledCheck", "depthBox", "opacityEnabledCheck", "opacityBox" })
+                    Assert.False(Ui.Field<Control>(panel, name).Visible, name + " is shown to an unregistered copy");
+            });
+        }
+
+        [Fact]
+        public void ColourPanelWritesMirrorAndColourToTheObject()
+        {
+            Ui.Start(main =>
+            {
+                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Video - Picture in Picture", out uint id);
+                Ui.Field<CheckBox>(panel, "languageCheck").Checked = true;
+                Assert.True(main.IsLocked);
+                byte mirrored = Style(id).ByteD;
+                Assert.NotEqual(0, mirrored);
+
+                Ui.Field<CheckBox>(panel, "languageCheck").Checked = false;
+                Assert.NotEqual(mirrored, Style(id).ByteD);
+            });
+        }
+
+        [Fact]
+        public void AdvancedStyleEditorOkKeepsTheChangeAndCancelRevertsIt()
+        {
+            Ui.Start(main =>
+            {
+                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Video - Picture in Picture", out uint id);
+                ushort before = Style(id).ShortA;
+                ushort edited = (ushort)(before == 50 ? 60 : 50);
+
+                Ui.Answer<OptionsForm6>(editor =>
+                {
+                    Ui.Field<NumericUpDown>(editor, "cacheNumeric").Value = edited;
+                    Assert.Equal(edited, Style(id).ShortA);
+                    Ui.Click(editor, "Cancel");
+                });
+                Ui.Click(panel, "Advanced Options...");
+                Assert.Equal(before, Style(id).ShortA);
+
+                Ui.Answer<OptionsForm6>(editor =>
+                {
+                    Ui.Field<NumericUpDown>(editor, "cacheNumeric").Value = edited;
+                    Ui.Click(editor, "OK");
+                });
+                Ui.Click(panel, "Advanced Options...");
+                Assert.Equal(edited, Style(id).ShortA);
+                Assert.True(main.IsLocked);
+            });
+        }
+
+        [Fact]
+        public void DialPanelHandlersEachWriteTheirPropertyToTheObject()
+        {
+            Ui.Start(main =>
+            {
+                MainForm4 panel = Inspect<MainForm4>(main, "Image - Logo Placeholder", out uint id);
+                Func<byte[]> bytes = () =>
+                {
+                    int size = Marshal.SizeOf(typeof(MainForm4.LegacyRecord));
+                    byte[] b = new byte[size];
+                    Marshal.Copy(NativeMethods.Appearance.GetConfigPointer(id), b, 0, size);
+                    return b;
+                };
+                var all = Ui.Controls(panel).Where(c => (c is CheckBox || c is NumericUpDown || c is ComboBox || c is PictureBox || c is TextBox && !(c.Parent is NumericUpDown))).ToList();
+                foreach (Control c in all.Where(c => c.Enabled))
+                {
+                    byte[] before = bytes();
+                    main.IsLocked = false;
+                    if (c is CheckBox)
+                        ((CheckBox)c).Checked = !((CheckBox)c).Checked;
+                    else if (c is ComboBox)
+                    {
+                        ComboBox box = (ComboBox)c;
+                        box.SelectedIndex = box.SelectedIndex == box.Items.Count - 1 ? 0 : box.Items.Count - 1;
+                    }
+                    else if (c is PictureBox)
+                    {
+                        AnswerColor(c.BackColor);
+                        Ui.Call(panel, "InvokeOnClick", c, EventArgs.Empty);
+                    }
+                    else if (c is NumericUpDown)
+                    {
+                        NumericUpDown n = (NumericUpDown)c;
+                        n.Value = n.Value < n.Maximum ? Math.Min(n.Maximum, n.Value + 1) : n.Value - 1;
+                    }
+                    else
+                    {
+                        c.Text = c.Text + "x";
+                        Ui.Call(panel, "OnNavigationKeyDown", c, new KeyEventArgs(Keys.Enter));
+                    }
+                    Assert.True(main.IsLocked, c.Name + " did not mark the project modified");
+                    Assert.False(before.SequenceEqual(bytes()), c.Name + " did not change the object");
+                }
+            });
+        }
+    }
+}
