@@ -79,6 +79,23 @@ namespace App.Tests
         }
 
         [Fact]
+        public void TextPanelBackgroundOffTurnsItsColourOffAndDisablesThePadding()
+        {
+            Ui.Start(main =>
+            {
+                OptionsForm panel = Inspect<OptionsForm>(main, "Label - Speed Value", out uint id);
+                CheckBox background = Ui.Field<CheckBox>(panel, "hiddenCheck");
+                background.Checked = false;
+                Assert.False(Ui.Field<NumericUpDown>(panel, "heightUpDown").Enabled);
+                Assert.NotEqual(0u, Config<OptionsForm.DeviceConfig>(id).SecondColor & 0x01000000);
+
+                background.Checked = true;
+                Assert.True(Ui.Field<NumericUpDown>(panel, "heightUpDown").Enabled);
+                Assert.Equal(0u, Config<OptionsForm.DeviceConfig>(id).SecondColor & 0x01000000);
+            });
+        }
+
+        [Fact]
         public void GaugePanelWritesModeAndTimerChannelToTheObject()
         {
             Ui.Start(main =>
@@ -92,7 +109,24 @@ namespace App.Tests
                 Assert.Equal(2, (block.SecondByte >> 4) & 0x07);
                 Assert.Equal(1, block.NinthByte);
                 Assert.True(main.IsLocked);
-                Assert.True(Ui.Field<NumericUpDown>(panel, "limitInput").Enabled, "the period of a statistic mode is editable");
+            });
+        }
+
+        [Fact]
+        public void GaugePanelModeDecidesWhetherPeriodAndTimeRangeApply()
+        {
+            Ui.Start(main =>
+            {
+                OptionsForm2 panel = Inspect<OptionsForm2>(main, "Lap Timer - Current Lap", out uint id);
+                ComboBox mode = Ui.Field<ComboBox>(panel, "statusCombo");
+                mode.SelectedItem = "Highest value";
+                Assert.True(Ui.Field<NumericUpDown>(panel, "limitInput").Enabled);
+                Assert.True(Ui.Field<CheckBox>(panel, "lockModeCheck").Enabled);
+
+                mode.SelectedItem = "Current value";
+                Assert.False(Ui.Field<NumericUpDown>(panel, "limitInput").Enabled, "the current value has no period");
+                Assert.False(Ui.Field<CheckBox>(panel, "lockModeCheck").Enabled, "the current value has no time range");
+                Assert.Equal(0, (Config<OptionsForm2.NativeBlock>(id).SecondByte >> 4) & 0x07);
             });
         }
 
@@ -114,12 +148,34 @@ namespace App.Tests
             {
                 ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Video - Picture in Picture", out uint id);
                 Ui.Field<CheckBox>(panel, "languageCheck").Checked = true;
+                Assert.Equal(2, Style(id).ByteD & 2);
                 Assert.True(main.IsLocked);
-                byte mirrored = Style(id).ByteD;
-                Assert.NotEqual(0, mirrored);
+
+                PictureBox swatch = Ui.Field<PictureBox>(panel, "iconPictureA");
+                AnswerColor(swatch.BackColor);
+                Ui.Call(panel, "InvokeOnClick", swatch, EventArgs.Empty);
+                Assert.Equal((uint)swatch.BackColor.ToArgb() & 0xFFFFFF, Style(id).WordA & 0xFFFFFF);
 
                 Ui.Field<CheckBox>(panel, "languageCheck").Checked = false;
-                Assert.NotEqual(mirrored, Style(id).ByteD);
+                Assert.Equal(0, Style(id).ByteD & 2);
+            });
+        }
+
+        [Fact]
+        public void ColourPanelShowsTheControlsOfTheChosenGaugeStyle()
+        {
+            Ui.Start(main =>
+            {
+                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Video - Picture in Picture", out uint id);
+                ComboBox style = Ui.Field<ComboBox>(panel, "languageComboBox");
+                style.SelectedIndex = 2;
+                Assert.Equal(2, (Style(id).ByteD >> 4) & 7);
+                Assert.True(Ui.Field<NumericUpDown>(panel, "volumeUpDown").Visible, "the sweep gauge has an arc width");
+                Assert.True(Ui.Field<CheckBox>(panel, "shadowCheck").Visible, "the sweep gauge has a fill colour");
+
+                style.SelectedIndex = 0;
+                Assert.False(Ui.Field<NumericUpDown>(panel, "volumeUpDown").Visible);
+                Assert.False(Ui.Field<CheckBox>(panel, "shadowCheck").Visible);
             });
         }
 
