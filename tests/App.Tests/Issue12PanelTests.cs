@@ -24,7 +24,7 @@ namespace App.Tests
             ListViewItem item = list.Items[list.Items.Count - 1];
             item.Selected = true;
             id = NativeMethods.Appearance.FindId(item.Text);
-            main.IsLocked = false;
+            main.IsLocked = false;  // as saved: the panel change alone marks the project modified
             Ui.Menu(main, "Display Objects", "Properties");
             MdiHostForm host = Application.OpenForms.OfType<MdiHostForm>().FirstOrDefault();
             Assert.True(host != null && host.Visible, "the properties inspector is not open");
@@ -138,6 +138,12 @@ namespace App.Tests
                 OptionsForm2 panel = Inspect<OptionsForm2>(main, "Lap Timer - Current Lap", out uint id);
                 foreach (string name in new[] { "pageCountLabel", "pageCountInput", "pageSizeLabel", "depthEnabledCheck", "depthBox", "opacityEnabledCheck", "opacityBox" })
                     Assert.False(Ui.Field<Control>(panel, name).Visible, name + " is shown to an unregistered copy");
+
+                // The timer's own decimals (hidden) follow the value's decimals in this copy: one more than they are.
+                Ui.Field<NumericUpDown>(panel, "minPagesInput").Value = 0;
+                OptionsForm2.NativeBlock block = Config<OptionsForm2.NativeBlock>(id);
+                Assert.Equal(0, block.FourthByte);
+                Assert.Equal(1, block.EighthByte);
             });
         }
 
@@ -225,7 +231,7 @@ namespace App.Tests
                 foreach (Control c in all.Where(c => c.Enabled))
                 {
                     byte[] before = bytes();
-                    main.IsLocked = false;
+                    main.IsLocked = false;  // as saved before each change
                     if (c is CheckBox)
                         ((CheckBox)c).Checked = !((CheckBox)c).Checked;
                     else if (c is ComboBox)
