@@ -50,6 +50,16 @@ namespace App.Tests
                 Ui.Click(f, "OK");
             });
 
+        // Answers the next file dialog with the path, as its Save or Open button does.
+        static void AnswerFile(FileDialog dialog, string path) =>
+            Ui.Answer(f => f.GetType().Name == "DialogForm", f =>
+            {
+                const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+                try { typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(dialog, new object[] { f, EventArgs.Empty }); }
+                catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
+            });
+
         static ColorOptionsForm.ColorStyle Style(uint id)
         {
             ColorOptionsForm.ColorStyle style;
@@ -212,6 +222,47 @@ namespace App.Tests
                 Assert.Equal(edited, Style(id).ShortA);
                 Assert.True(main.IsLocked);
             });
+        }
+
+        [Fact]
+        public void AdvancedStyleEditorSavesAStyleFileAndLoadsItBack()
+        {
+            string file = Path.Combine(Ui.Home, "issue12.gaugestyle");
+            string message = null;
+            Exception failure = null;
+            Ui.Start(main =>
+            {
+                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Video - Picture in Picture", out uint id);
+                // The editor's own buttons run from its window (not from inside the answer), as a click does.
+                Ui.Answer<OptionsForm6>(editor => editor.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        NumericUpDown length = Ui.Field<NumericUpDown>(editor, "cacheNumeric");
+                        length.Value = 77;
+                        AnswerFile(Ui.Field<FileDialog>(editor, "saveDialog"), file);
+                        Ui.Click(editor, "Save Style...");
+                        length.Value = 33;
+                        AnswerFile(Ui.Field<FileDialog>(editor, "openDialog"), file);
+                        Ui.Click(editor, "Load Style...");
+                        Assert.Equal(77, length.Value);
+
+                        AnswerFile(Ui.Field<FileDialog>(editor, "openDialog"), Sample("Video - Picture in Picture"));
+                        Ui.AnswerMessage("OK", text => message = text);
+                        Ui.Click(editor, "Load Style...");
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                    Ui.Click(editor, "OK");
+                })));
+                Ui.Click(panel, "Advanced Options...");
+                Assert.Null(failure);
+                Assert.Equal(77, Style(id).ShortA);
+            });
+            Assert.True(File.Exists(file));
+            Assert.Contains("not a gauge style", message);
         }
 
         [Fact]
