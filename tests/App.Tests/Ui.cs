@@ -22,6 +22,7 @@ namespace App.Tests
             new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
         static Exception failure;
         static volatile bool abort;
+        static Form[] busy;
         public static readonly string Home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
         static Ui()
@@ -65,6 +66,10 @@ namespace App.Tests
                     Application.ExitThread();
                 return;
             }
+            // One answer at a time: while one runs, the next waits, unless the running one waits in a window it
+            // opened itself.
+            if (busy != null && !OpenForms().Any(f => f.Visible && f.Modal && !busy.Contains(f)))
+                return;
             KeyValuePair<Func<Form, bool>, Action<Form>> first;
             lock (responders)
             {
@@ -80,6 +85,8 @@ namespace App.Tests
             // Posted rather than run in the timer's tick, so that a window the answer opens is answered in turn.
             form.BeginInvoke(new Action(() =>
             {
+                Form[] outer = busy;
+                busy = OpenForms().Where(f => f.Visible && f.Modal).ToArray();
                 try
                 {
                     first.Value(form);
@@ -88,6 +95,10 @@ namespace App.Tests
                 {
                     failure = failure ?? ex;
                     form.Close();
+                }
+                finally
+                {
+                    busy = outer;
                 }
             }));
         }
@@ -113,10 +124,12 @@ namespace App.Tests
                 abort = true;
                 done.WaitOne(30000);
                 abort = false;
+                busy = null;
                 lock (responders)
                     responders.Clear();
+                Exception cause = failure;
                 failure = null;
-                throw new TimeoutException("the UI did not finish (a window waits for an answer: " + waiting + ")");
+                throw new TimeoutException("the UI did not finish (a window waits for an answer: " + waiting + ")", cause);
             }
             lock (responders)
                 responders.Clear();
