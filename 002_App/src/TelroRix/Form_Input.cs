@@ -170,14 +170,14 @@ namespace App {
             inputTextBox.KeyDown += OnInputKeyDown;
             inputTextBox.KeyPress += OnInputKeyPress;
             okButton.DialogResult = DialogResult.OK;
-            okButton.Location = new Point(0, 5);
+            okButton.Location = new Point(0, 25);
             okButton.Name = "okButton";
             okButton.Size = new Size(75, 23);
             okButton.TabIndex = 1;
             okButton.Text = "OK";
             okButton.UseVisualStyleBackColor = true;
             cancelButton.DialogResult = DialogResult.Cancel;
-            cancelButton.Location = new Point(125, 5);
+            cancelButton.Location = new Point(125, 25);
             cancelButton.Name = "cancelButton";
             cancelButton.Size = new Size(75, 23);
             cancelButton.TabIndex = 2;
