@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 
 namespace App.Tests
@@ -23,7 +22,8 @@ namespace App.Tests
 
         const string Log = "time,speed,rpm\n0,10,1000\n1,20,2000\n2,30,3000\n";
 
-        // Answers the program's open-file dialog with these files (typed into its file name box, then Open).
+        // Answers the program's open-file dialog with these files (typed into its file name box, then Open). Mono's dialog
+        // hangs at Open when the folder it shows holds a .png, so no test here puts an image where the dialog opens.
         static void AnswerOpen(MainForm8 main, params string[] paths)
         {
             var dialog = Ui.Field<OpenFileDialog>(main, "openFileDialog");
