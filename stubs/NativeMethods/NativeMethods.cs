@@ -548,7 +548,8 @@ public partial class NativeMethods
     private static uint recoveryMode;
     private static string recoveryNote = "";
 
-    internal static string RecoveryPath => System.IO.Path.Combine(System.IO.Path.GetTempPath(), "App-recovery.txt");
+    // The copy of the user's unsaved project that a session left behind (in the user's home folder).
+    internal static string RecoveryPath => System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".App-recovery.txt");
 
     public static int GetUpdateState()
     {
