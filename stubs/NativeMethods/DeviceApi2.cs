@@ -46,6 +46,8 @@ public partial class NativeMethods
             public IntPtr NamePtr;
             public IntPtr NamePointer;
             public IntPtr NameHandle;
+            // the compare player's sync values: Speed = the input's end (s, read only), Brightness = its skipped start,
+            // Contrast = its start in the project, Gamma = its playback speed
             public double Speed;
             public double Brightness;
             public double Contrast;
@@ -123,7 +125,7 @@ public partial class NativeMethods
             public int Value;
             public uint Link;
             public float StartOffset, SyncOffset;
-            public double Speed = 1, Brightness, Contrast = 1, Gamma = 1;
+            public double Speed = 1, Brightness, Contrast, Gamma = 1;
             public int Width = 1920, Height = 1080;
             public double Rate = 30;
             public byte CropFlags;
@@ -160,7 +162,7 @@ public partial class NativeMethods
                 Kind = (byte)x.Kind, Type = x.Kind, Status = x.State, State = x.State, ParentIndex = (int)x.Group,
                 Group = (byte)x.Group, Source = (byte)x.Source, Value = x.Value, Name = Buffer(x.Name, 260),
                 NamePtr = name, NamePointer = name, NameHandle = name,
-                Speed = x.Speed, Brightness = x.Brightness, Contrast = x.Contrast, Gamma = x.Gamma,
+                Speed = GetEndTime((uint)(Inputs.IndexOf(x) + 1), 0), Brightness = x.Brightness, Contrast = x.Contrast, Gamma = x.Gamma,
                 StartOffset = x.StartOffset, SyncOffset = x.SyncOffset,
                 Width = x.Width, Height = x.Height, Rate = x.Rate, Flags = x.CropFlags, Mode = x.CropMode, Index = x.CropIndex,
                 Data = (int[])x.Crop.Clone()
@@ -226,7 +228,6 @@ public partial class NativeMethods
             x.Group = Find(r.Group) != null && r.Group != id ? r.Group : 0u;
             x.Source = r.Source;
             x.Value = r.Value;
-            x.Speed = r.Speed;
             x.Brightness = r.Brightness;
             x.Contrast = r.Contrast;
             x.Gamma = r.Gamma;

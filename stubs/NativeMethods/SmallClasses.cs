@@ -166,7 +166,13 @@ public partial class NativeMethods
             return 0;
         }
 
-        public static void Release(uint handle) => players.Remove(handle);
+        // Draws the player's frame into its window again (the window's Paint); the player stays open until Close.
+        public static void Release(uint handle)
+        {
+            if (!players.ContainsKey(handle))
+                Logger.Fail(-1, "Player", "No player " + handle);
+        }
+
         public static void Close(uint handle) => players.Remove(handle);
     }
 
