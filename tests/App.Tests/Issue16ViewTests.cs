@@ -42,9 +42,12 @@ namespace App.Tests
             Ui.Start(main =>
             {
                 TrackBar timeline = Ui.Field<TrackBar>(main, "scaleTrackBar");
+                bool redrawn = false;
+                Ui.Field<PictureBox>(main, "pictureBox1").Invalidated += (s, e) => redrawn = true;
                 timeline.Value = timeline.Maximum / 4;
                 Ui.Call(main, "TryRefresh", timeline, EventArgs.Empty);
                 Assert.Equal(main.Limit / 4, main.CurrentValue, 3);
+                Assert.True(redrawn);
                 Assert.Equal(timeline.Maximum / 4, timeline.Value);
             });
         }

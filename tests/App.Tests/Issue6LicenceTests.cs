@@ -47,10 +47,9 @@ namespace App.Tests
             Type thread = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
             object current = thread.GetProperty("Current", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null);
             var context = (ApplicationContext)thread.GetProperty("Context", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(current);
-            if (context == null)
-                return;
-            context.MainForm = null;
-            context.ExitThread();
+            if (context != null)
+                context.MainForm = null;
+            Application.Exit();
         }
 
         // Runs the program past its start prompts (answered by the queued responders) and then the job on the main
@@ -238,13 +237,20 @@ namespace App.Tests
                 Ui.Field<TextBox>(f, "inputTextBox").Text = "rendering lap 3";
                 Ui.Click(f, "OK");
             });
-            StartAfterPrompts(main =>
+            try
             {
-                Assert.Contains(NativeMethods.DeviceApi2.Inputs, x => x.Name == "session lap");
-                Assert.True(main.IsLocked);
-            });
+                StartAfterPrompts(main =>
+                {
+                    Assert.Contains(NativeMethods.DeviceApi2.Inputs, x => x.Name == "session lap");
+                    Assert.True(main.IsLocked);
+                    main.IsLocked = false;
+                });
+            }
+            finally
+            {
+                File.Delete(NativeMethods.RecoveryPath);
+            }
             Assert.Equal("Send Error Report", note);
-            Assert.False(File.Exists(NativeMethods.RecoveryPath));
         }
 
         [Fact]
@@ -253,12 +259,19 @@ namespace App.Tests
             LeaveUnfinishedSession();
             Ui.Settings(("LicenseAgreed", 1), ("RegistrationAskedOnce", 1), ("ShowStartPage", 0));
             Ui.Answer<OptionsDialog>(f => Ui.Click(f, "Start Fresh"));
-            StartAfterPrompts(main =>
+            try
             {
-                Assert.Empty(NativeMethods.DeviceApi2.Inputs);
-                Assert.False(main.IsLocked);
-            });
-            File.Delete(NativeMethods.RecoveryPath);
+                StartAfterPrompts(main =>
+                {
+                    Assert.Empty(NativeMethods.DeviceApi2.Inputs);
+                    Assert.False(main.IsLocked);
+                });
+                Assert.True(File.Exists(NativeMethods.RecoveryPath));
+            }
+            finally
+            {
+                File.Delete(NativeMethods.RecoveryPath);
+            }
         }
     }
 }

@@ -36,6 +36,7 @@ namespace App
             if (previewPanel != null && !previewPanel.IsDisposed)
             {
                 previewPanel.Invalidate(inputsChanged);
+                pictureBox1.Invalidate();
             }
         }
     }
