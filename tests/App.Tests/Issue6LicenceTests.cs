@@ -178,17 +178,21 @@ namespace App.Tests
         [Fact]
         public void ActivationRefusesEmptyAndFilledDetailsAlikeAndOffersToBuy()
         {
-            Ui.Start(main =>
+            string offer = null, empty = null, noCode = null;
+            bool stillOpen = false;
+            Ui.Answer<LoginForm>(f => Later(f, () =>
             {
-                using (var login = new LoginForm(main))
-                {
-                    login.Show();
-                    Assert.Contains("buy a licence", Ui.Field<Button>(login, "_purchaseButton").Text);
-                    Assert.Contains("Activation is not available", Refusal(login, "", ""));
-                    Assert.Contains("Activation is not available", Refusal(login, "A. Driver", ""));
-                    Assert.True(login.Visible);
-                }
-            });
+                offer = Ui.Field<Button>(f, "_purchaseButton").Text;
+                empty = Refusal(f, "", "");
+                noCode = Refusal(f, "A. Driver", "");
+                stillOpen = f.Visible;
+                f.Close();
+            }));
+            Ui.Start(main => Ui.Click(main, "Register..."));
+            Assert.Contains("buy a licence", offer);
+            Assert.Contains("Activation is not available", empty);
+            Assert.Contains("Activation is not available", noCode);
+            Assert.True(stillOpen);
         }
 
         [Fact]
