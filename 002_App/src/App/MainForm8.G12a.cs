@@ -38,6 +38,7 @@ namespace App
             if (previewPanel != null && !previewPanel.IsDisposed)
             {
                 previewPanel.Invalidate(inputsChanged);
+                pictureBox1.Invalidate();
             }
         }
     }
