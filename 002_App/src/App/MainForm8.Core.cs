@@ -315,6 +315,26 @@ namespace App
 
         // Every 250 ms once the start-up is over: the status bar shows the project and the timeline's position, the
         // controls follow the project's state, and the licence's limits are checked again once a day.
+        // Application.Exit while the window loads (the agreement declined, the registration switch) ends the program
+        // on Windows; Mono leaves Application.Run waiting for the window that is gone, so its loop is let go of here.
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            Type loop = typeof(Application).GetNestedType("MWFThread", System.Reflection.BindingFlags.NonPublic);
+            if (!IsDisposed || loop == null)
+            {
+                return;
+            }
+            const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+            object current = loop.GetProperty("Current", any | System.Reflection.BindingFlags.Static).GetValue(null, null);
+            ApplicationContext context = (ApplicationContext)loop.GetProperty("Context", any | System.Reflection.BindingFlags.Instance).GetValue(current, null);
+            if (context != null)
+            {
+                context.MainForm = null;
+            }
+            Application.Exit();
+        }
+
         private void OnRefreshTimerTick(object sender, EventArgs e)
         {
             // Mono leaves the window disabled after a dialog that hides itself (on Windows, Hide ends ShowDialog and
