@@ -38,6 +38,10 @@ namespace App
                     SelectItem(depthBox, dpiX.ToString(CultureInfo.InvariantCulture), true);
                     SelectItem(formatComboBox, (currentDepth / 1000.0).ToString("0.##") + " fps", false);
                 }
+                if (depthBox.Text.Contains(" x "))
+                {
+                    sizeLabel.Text = "pixels";
+                }
 
                 encodingComboBox.SelectedIndex = (uint)colorMode < (uint)encodingComboBox.Items.Count ? (int)(uint)colorMode : -1;
                 SelectItem(limitBox, currentLimit.ToString(CultureInfo.InvariantCulture) + " Hz", false);
