@@ -164,7 +164,7 @@ namespace App.Tests
                 Ui.Answer<RangeDialog>(d =>
                 {
                     Ui.Field<TextBox>(d, "startTextBox").Text = "7";
-                    Nested(f => f.GetType().Name == "MessageBoxForm", f =>
+                    Ui.Nested(f => f.GetType().Name == "MessageBoxForm", f =>
                     {
                         question = (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
                         Ui.Click(f, "Yes");
@@ -256,19 +256,5 @@ namespace App.Tests
             }, Objects());
         }
 
-        static void Nested(Func<Form, bool> match, Action<Form> answer)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => f.Visible && match(f));
-                if (form == null)
-                    return;
-                timer.Stop();
-                timer.Dispose();
-                answer(form);
-            };
-            timer.Start();
-        }
     }
 }

@@ -33,27 +33,6 @@ namespace App.Tests
             list.Items[0].Selected = true;
         }
 
-        // Answers the next file dialog (Mono's own form) with the path.
-        static void AnswerFile(string path) =>
-            Ui.Answer(f => f.GetType().Name == "DialogForm", f =>
-            {
-                ComboBox name = Ui.Controls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                name.Text = path;
-                Button ok = Ui.Controls(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
-                ok.PerformClick();
-            });
-
-        // A moment for the main window's refresh timer (it gives the window back after a dialog that hid itself).
-        static void Idle()
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(600);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         static void ContextItem(MainForm8 main, string menu, string text)
         {
             ToolStripItem item = Ui.Field<ContextMenuStrip>(main, menu).Items.OfType<ToolStripItem>()
@@ -71,7 +50,7 @@ namespace App.Tests
             {
                 AddInputs(main, DataLog(folder));
                 Ui.AnswerMessage("OK", t => warning = t);
-                AnswerFile(target);
+                Ui.AnswerFile(target);
                 Ui.AnswerMessage("OK");
                 ContextItem(main, "contextMenuStrip3", "Export Data as CSV");
             });
@@ -98,7 +77,7 @@ namespace App.Tests
                 Assert.False(File.Exists(target));
 
                 Ui.Answer<InputDialog>(d => { Ui.Field<TextBox>(d, "inputTextBox").Text = "2"; Ui.Click(d, "OK"); });
-                AnswerFile(target);
+                Ui.AnswerFile(target);
                 ContextItem(main, "contextMenuStrip3", "Export Data at a Rate");
             });
             Assert.Equal(new[] { "0", "0.5", "1" }, File.ReadAllLines(target).Skip(1).Select(l => l.Split(',')[0]).ToArray());
@@ -112,7 +91,7 @@ namespace App.Tests
             Ui.Start(main =>
             {
                 AddInputs(main, DataLog(folder));
-                AnswerFile(target);
+                Ui.AnswerFile(target);
                 ContextItem(main, "contextMenuStrip3", "Save Still Image");
             });
             using (var image = Image.FromFile(target))
@@ -129,18 +108,18 @@ namespace App.Tests
             string copied = null, moved = null;
             Ui.Start(main =>
             {
-                AnswerFile(picture);
+                Ui.AnswerFile(picture);
                 Ui.Answer<ChoiceDialog>(d => Ui.Click(d, "Cancel"));
                 Ui.Menu(main, "File", "Import into Library");
                 Assert.True(File.Exists(picture));
 
-                AnswerFile(picture);
+                Ui.AnswerFile(picture);
                 Ui.Answer<ChoiceDialog>(d => Ui.Click(d, "Copy to the Library"));
                 Ui.AnswerMessage("OK", t => copied = t);
                 Ui.Menu(main, "File", "Import into Library");
                 Assert.True(File.Exists(picture));
 
-                AnswerFile(picture);
+                Ui.AnswerFile(picture);
                 Ui.Answer<ChoiceDialog>(d => Ui.Click(d, "Move to the Library"));
                 Ui.AnswerMessage("OK", t => moved = t);
                 Ui.Menu(main, "File", "Import into Library");
@@ -183,10 +162,10 @@ namespace App.Tests
                         item.Checked = true;
                     Ui.Click(f, "Export...");
                 });
-                AnswerFile(template);
+                Ui.AnswerFile(template);
                 Ui.Click(main, "Template...");
                 Assert.True(File.Exists(template));
-                Idle();
+                Ui.Idle();
 
                 // A new project from the start page: the modified project is not kept, the template is picked.
                 Ui.AnswerMessage("No");
@@ -198,7 +177,7 @@ namespace App.Tests
                 Ui.Answer<MainForm5>(slots =>
                 {
                     shown = Ui.Field<Control>(slots, "templateLabel").Text;
-                    AnswerFile(log);
+                    Ui.AnswerFile(log);
                     Ui.Call(slots, "BrowseButton1_Click", slots, EventArgs.Empty);
                     Ui.Click(slots, "OK");
                 });

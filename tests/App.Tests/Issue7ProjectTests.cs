@@ -11,30 +11,6 @@ namespace App.Tests
     // dialog's name box and pressing its Open or Save button, so the program reads the name from the dialog.
     public class Issue7ProjectTests
     {
-        // The program with the job on its main window. The forms the window owns (Project Settings stays, hidden,
-        // between uses) go with it as they do on Windows, where a disposed form disposes the forms it owns.
-        static void Start(Action<MainForm8> job, params string[] args) =>
-            Ui.Start(main =>
-            {
-                try { job(main); }
-                finally
-                {
-                    foreach (Form owned in main.OwnedForms)
-                        owned.Dispose();
-                }
-            }, args);
-
-        // A moment between two clicks: the main window's refresh timer brings its commands up to date.
-        static void Idle()
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(400);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         // A setting as the program reads it. Mono writes its registry file from a timer thread a moment after a
         // change, and a read that meets that write sees no values: the read is tried again for a while.
         static string Setting(string name, string expected)
@@ -118,7 +94,7 @@ namespace App.Tests
         [Fact]
         public void SaveAsWritesTheProjectFileAndShowsItsName()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 string folder = Build(main);
                 string path = Path.Combine(folder, "race.rr3");
@@ -140,7 +116,7 @@ namespace App.Tests
         [Fact]
         public void SaveAsksForANameOnlyTheFirstTimeThenWritesTheOpenFile()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 string folder = Build(main);
                 string path = Path.Combine(folder, "first.rr3");
@@ -161,7 +137,7 @@ namespace App.Tests
         [Fact]
         public void NewProjectAsksToSaveAModifiedProjectThenEmptiesIt()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 Build(main);
                 string asked = null;
@@ -181,7 +157,7 @@ namespace App.Tests
         [Fact]
         public void NewProjectCancelKeepsTheProjectYesSavesItFirstAndAnUnchangedOneIsNotAsked()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 string folder = Build(main);
                 string path = Path.Combine(folder, "kept.rr3");
@@ -211,7 +187,7 @@ namespace App.Tests
         [Fact]
         public void OpenBringsBackTheSavedProjectWithItsListsAndSettings()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 string folder = Build(main);
                 Settings(main, f =>
@@ -252,7 +228,7 @@ namespace App.Tests
         [Fact]
         public void OpenOfAFileThatIsNotAProjectIsReportedAndACancelledOpenChangesNothing()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 string folder = Build(main);
                 string path = Path.Combine(folder, "notes.rr3");
@@ -277,7 +253,7 @@ namespace App.Tests
         [Fact]
         public void RevertGoesBackToTheSavedCopyAfterAsking()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 string folder = Build(main);
                 SetNotes(main, "saved notes");
@@ -303,7 +279,7 @@ namespace App.Tests
         [Fact]
         public void RevertOfAProjectNeverSavedSaysThereIsNoSavedCopy()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 Build(main);
                 string said = null;
@@ -317,17 +293,17 @@ namespace App.Tests
         [Fact]
         public void UndoTakesBackTheLastChangesOneByOne()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 Build(main);
                 SetNotes(main, "first");
                 SetNotes(main, "second");
 
-                Idle();
+                Ui.Idle();
                 Ui.Menu(main, "Edit", "Undo");
                 Assert.Equal("first", Notes);
                 Assert.True(main.IsLocked);
-                Idle();
+                Ui.Idle();
                 Ui.Menu(main, "Edit", "Undo");
                 Assert.Equal("", Notes);
                 Assert.Equal(new[] { "lap", "clip" }, Inputs(main));
@@ -339,7 +315,7 @@ namespace App.Tests
         public void ProjectNamedOnTheCommandLineOpensAtStartAndAnyOtherFileIsAdded()
         {
             string folder = null, path = null;
-            Start(main =>
+            Ui.Start(main =>
             {
                 folder = Build(main);
                 path = Path.Combine(folder, "start.rr3");
@@ -347,18 +323,18 @@ namespace App.Tests
                 Ui.Menu(main, "File", "Save Project As");
             });
 
-            Start(main =>
+            Ui.Start(main =>
             {
                 Assert.Equal(new[] { "lap", "clip" }, Inputs(main));
                 Assert.Equal(new[] { "Speed" }, Objects(main));
                 Assert.Equal(path, main.FilePath);
                 Assert.StartsWith("start - ", main.Text);
                 Assert.False(main.IsLocked);
-                Idle();
+                Ui.Idle();
                 Assert.EndsWith(" / 1:30.000", Ui.Field<Label>(main, "label2").Text);
             }, path);
 
-            Start(main =>
+            Ui.Start(main =>
             {
                 Assert.Equal(new[] { "lap" }, Inputs(main));
                 Assert.Equal("", main.FilePath);
@@ -368,7 +344,7 @@ namespace App.Tests
         [Fact]
         public void ProjectSettingsOkStoresNotesLengthAndUnits()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 Build(main);
                 main.IsLocked = false;
@@ -393,7 +369,7 @@ namespace App.Tests
         [Fact]
         public void ProjectSettingsCancelLeavesTheProjectAsItWas()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 Build(main);
                 SetNotes(main, "kept");
@@ -418,7 +394,7 @@ namespace App.Tests
         [Fact]
         public void ProjectLengthIsTakenFromTheChosenInputOrElseTheLongestInput()
         {
-            Start(main =>
+            Ui.Start(main =>
             {
                 Build(main);
                 Assert.Equal(90f, NativeMethods.FileStore.GetValue(0));

@@ -37,25 +37,8 @@ namespace App.Tests
         static uint Selected(MainForm8 main) =>
             NativeMethods.DeviceApi2.ParseId(Ui.Field<ListView>(main, "listView").SelectedItems[0].Text);
 
-        // Answers a window opened from inside an answered dialog (the harness's own timer waits in that answer):
-        // a timer of its own finds the next visible form that matches and runs the answer on it.
-        static void Nested(Func<Form, bool> match, Action<Form> answer)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => f.Visible && match(f));
-                if (form == null)
-                    return;
-                timer.Stop();
-                timer.Dispose();
-                answer(form);
-            };
-            timer.Start();
-        }
-
         static void NestedMessage(string button, Action<string> seen) =>
-            Nested(f => f.GetType().Name == "MessageBoxForm", f =>
+            Ui.Nested(f => f.GetType().Name == "MessageBoxForm", f =>
             {
                 seen((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
                 Ui.Click(f, button);
@@ -63,14 +46,7 @@ namespace App.Tests
 
         // Answers Mono's file dialog: types the path and clicks Open or Save.
         static void AnswerFile(string path) =>
-            Nested(f => f.GetType().Name == "DialogForm" && Ui.Controls(f).OfType<ComboBox>().Any(), f =>
-            {
-                ComboBox name = Ui.Controls(f).OfType<ComboBox>()
-                    .First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
-                name.Text = path;
-                Button accept = Ui.Controls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
-                accept.PerformClick();
-            });
+            Ui.Nested(f => f.GetType().Name == "DialogForm" && Ui.Controls(f).OfType<ComboBox>().Any(), f => Ui.TypeFile(f, path));
 
         [Fact]
         public void PropertiesOkStoresTheSettingsOnTheInputAndMarksTheProjectModified()
@@ -337,7 +313,7 @@ namespace App.Tests
                 Ui.Answer<MainForm3>(f =>
                 {
                     dataPage = Ui.Field<TabControl>(f, "tabControl").TabPages.Cast<TabPage>().Any(t => t.Text == "Data");
-                    Nested(d => d is MainForm14, d =>
+                    Ui.Nested(d => d is MainForm14, d =>
                     {
                         SetLine((MainForm14)d, 50.5m, 2.25m, 180m, 60m);
                         Ui.Click(d, "OK");

@@ -242,6 +242,43 @@ namespace App.Tests
             }
         }
 
+        // A moment for the program's timers (the main window's refresh timer brings its commands up to date).
+        public static void Idle()
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(600);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        // Answers the next visible form that matches, outside the queue (for a window opened while an answer runs).
+        public static void Nested(Func<Form, bool> match, Action<Form> answer)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                answer(form);
+            };
+            timer.Start();
+        }
+
+        // Answers the next file dialog (Mono's own form): the path typed into its name box, then Open or Save.
+        public static void AnswerFile(string path) =>
+            Answer(f => f.GetType().Name == "DialogForm" && Controls(f).OfType<ComboBox>().Any(), f => TypeFile(f, path));
+
+        public static void TypeFile(Form dialog, string path)
+        {
+            Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = path;
+            Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+        }
+
         // Clicks the button of a form whose text (without '&') is the given one.
         public static void Click(Form form, string text)
         {

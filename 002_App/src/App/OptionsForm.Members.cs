@@ -198,8 +198,8 @@ namespace App
         }
 
         // Offers the shared colour dialog on the swatch's colour; on OK shows the new colour and hands it back
-        // as a colour word that is on.
-        private static bool PickColor(PictureBox swatch, out uint color)
+        // as a colour word that is on (the gauge panel OptionsForm2 uses it too).
+        internal static bool PickColor(PictureBox swatch, out uint color)
         {
             color = 0;
             NativeMethods.SharedColorDialog.Color = swatch.BackColor;

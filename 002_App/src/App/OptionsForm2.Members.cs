@@ -389,7 +389,7 @@ namespace App
         private void OnStatusColorClick(object sender, EventArgs e)
         {
             uint color;
-            if (PickColor(statusPicture, out color))
+            if (OptionsForm.PickColor(statusPicture, out color))
             {
                 currentState.FirstUInt = color;
                 ApplySettings();
@@ -399,7 +399,7 @@ namespace App
         private void OnInfoColorClick(object sender, EventArgs e)
         {
             uint color;
-            if (PickColor(infoPicture, out color))
+            if (OptionsForm.PickColor(infoPicture, out color))
             {
                 currentState.SecondUInt = color;
                 CheckQuietly(optionTwoCheck);
@@ -410,7 +410,7 @@ namespace App
         private void OnHelpColorClick(object sender, EventArgs e)
         {
             uint color;
-            if (PickColor(helpPicture, out color))
+            if (OptionsForm.PickColor(helpPicture, out color))
             {
                 currentState.ThirdUInt = color;
                 CheckQuietly(autoSaveCheck);
@@ -421,7 +421,7 @@ namespace App
         private void OnWarningColorClick(object sender, EventArgs e)
         {
             uint color;
-            if (PickColor(warningPicture, out color))
+            if (OptionsForm.PickColor(warningPicture, out color))
             {
                 currentState.FourthUInt = color;
                 CheckQuietly(compressCheck);
@@ -432,28 +432,12 @@ namespace App
         private void OnCleanupColorClick(object sender, EventArgs e)
         {
             uint color;
-            if (PickColor(cleanupPicture, out color))
+            if (OptionsForm.PickColor(cleanupPicture, out color))
             {
                 currentState.SeventhUInt = color;
                 CheckQuietly(cleanupCheck);
                 ApplySettings();
             }
-        }
-
-        // Offers the shared colour dialog on the swatch's colour; on OK shows it and hands back a colour word that is on.
-        private static bool PickColor(PictureBox swatch, out uint color)
-        {
-            color = 0;
-            NativeMethods.SharedColorDialog.Color = swatch.BackColor;
-            if (NativeMethods.SharedColorDialog.ShowDialog() != DialogResult.OK)
-            {
-                return false;
-            }
-            Color picked = NativeMethods.SharedColorDialog.Color;
-            swatch.BackColor = Color.FromArgb(255, picked);
-            swatch.Refresh();
-            color = (uint)picked.ToArgb() & RgbMask;
-            return true;
         }
 
         private void CheckQuietly(CheckBox box)
