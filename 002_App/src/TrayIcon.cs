@@ -63,7 +63,7 @@ namespace App
             ShowIcon = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
-            TopMost = true;
+            TopMost = false;
             ResumeLayout(false);
         }
     }
