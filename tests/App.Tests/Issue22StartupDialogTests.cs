@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,6 +20,31 @@ namespace App.Tests
             });
             Ui.Start(main => { }, Path.Combine(Ui.Home, "missing.rrp"));
             Assert.False(splashOnTop);
+        }
+
+        [Fact]
+        public void KeyframeTimePromptShowsItsWholeTextAndTheTypedTime()
+        {
+            string objects = Path.Combine(Ui.Home, "issue22.rro");
+            File.WriteAllText(objects, "AppObjects\t1\nobject\t5\tSpeed dial\t\t0\t0\t0\t0\t0\t0\t0\t300\t300\t\t\n");
+            bool wholePrompt = false, boxInPanel = false;
+            Ui.Start(main =>
+            {
+                Ui.Click(main, "Keyframes");
+                EditorForm2 editor = Application.OpenForms.OfType<EditorForm2>().Single(f => f.Visible);
+                Ui.Call(editor, "pictureBox_MouseDown", Ui.Field<PictureBox>(editor, "pictureBox"), new MouseEventArgs(MouseButtons.Left, 1, 1, 5, 0));
+                Ui.Answer<InputDialog>(d =>
+                {
+                    Label label = Ui.Field<Label>(d, "promptLabel");
+                    TextBox box = Ui.Field<TextBox>(d, "inputTextBox");
+                    wholePrompt = label.Height >= TextRenderer.MeasureText(label.Text, label.Font, new Size(label.Width, 0), TextFormatFlags.WordBreak).Height;
+                    boxInPanel = box.Left >= 0 && box.Right <= box.Parent.ClientSize.Width;
+                    Ui.Click(d, "Cancel");
+                });
+                Ui.Click(editor, "Add");
+            }, objects);
+            Assert.True(wholePrompt, "the prompt is cut");
+            Assert.True(boxInPanel, "the text box reaches past its panel");
         }
     }
 }

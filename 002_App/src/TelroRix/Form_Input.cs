@@ -40,6 +40,7 @@ namespace App {
                 inputTextBox.TextAlign = HorizontalAlignment.Right;
             }
             promptLabel.Text = prompt;
+            promptLabel.Height = promptLabel.GetPreferredSize(promptLabel.MaximumSize).Height;
             int center = (promptLabel.Left + promptLabel.Width)/2;
             buttonPanel.Left = center - buttonPanel.Width/2;
             if (buttonPanel.Left < 0) {
@@ -66,6 +67,7 @@ namespace App {
             } else {
                 inputTextBox.Width = 500;
             }
+            inputTextBox.Width = Math.Min(inputTextBox.Width, buttonPanel.Width);
             center = buttonPanel.Width/2;
             inputTextBox.Left = center - inputTextBox.Width/2;
             if (inputTextBox.Left < 0) {
