@@ -46,5 +46,26 @@ namespace App.Tests
             Assert.True(wholePrompt, "the prompt is cut");
             Assert.True(boxInPanel, "the text box reaches past its panel");
         }
+
+        [Fact]
+        public void ErrorListAfterAddingFilesStartsBelowItsCaption()
+        {
+            string[] files = { Path.Combine(Ui.Home, "a.doc"), Path.Combine(Ui.Home, "b.doc") };
+            foreach (string file in files)
+                File.WriteAllText(file, "not an input");
+            Rectangle caption = Rectangle.Empty, text = Rectangle.Empty, buttons = Rectangle.Empty;
+            Ui.Start(main =>
+            {
+                Ui.Answer<TextViewerForm>(f =>
+                {
+                    caption = Ui.Field<Label>(f, "captionLabel").Bounds;
+                    text = Ui.Field<TextBox>(f, "textBox").Bounds;
+                    buttons = Ui.Field<Panel>(f, "buttonPanel").Bounds;
+                    f.Close();
+                });
+                main.ProcessFiles(files);
+            });
+            Assert.True(text.Top >= caption.Bottom && text.Bottom <= buttons.Top, caption + " " + text + " " + buttons);
+        }
     }
 }

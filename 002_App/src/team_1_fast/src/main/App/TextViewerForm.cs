@@ -48,11 +48,11 @@ namespace App
             //
             // textBox
             //
-            textBox.Location = new Point(0, 0);
+            textBox.Location = new Point(0, 40);
             textBox.Multiline = true;
             textBox.ReadOnly = true;
             textBox.ScrollBars = ScrollBars.Vertical;
-            textBox.Size = new Size(694, 400);
+            textBox.Size = new Size(694, 360);
             textBox.TabIndex = 0;
             //
             // okButton
