@@ -67,5 +67,16 @@ namespace App.Tests
             });
             Assert.True(text.Top >= caption.Bottom && text.Bottom <= buttons.Top, caption + " " + text + " " + buttons);
         }
+
+        // The local pages the Help items and buttons hand to Program.RestartProcess, which opens a name ending in
+        // ".htm" (string 157959) from the program's folder.
+        [Fact]
+        public void EveryLocalHelpPageIsBesideTheProgramUnderANameThatResolvesThere()
+        {
+            string folder = Path.GetDirectoryName(typeof(MainForm8).Assembly.Location);
+            var pages = new[] { 60107, 71352, 18534, 53205, 11713, 42724, 40410, 132830, 132859 }.Select(StringTable.Get)
+                .Concat(new[] { "help/templates.htm" });
+            Assert.All(pages, page => Assert.True(page.EndsWith(StringTable.Get(157959)) && File.Exists(Path.Combine(folder, page)), page));
+        }
     }
 }
