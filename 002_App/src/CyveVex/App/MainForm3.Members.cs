@@ -329,6 +329,8 @@ namespace App
         // The pages this kind of input has: picture inputs (video, image) crop, colour and frame; data logs their columns.
         private void ShowPages()
         {
+            // the focus leaves the pages first: on Mono, taking away the page that holds it throws
+            ActiveControl = tabControl;
             tabControl.TabPages.Clear();
             if (isLoaded || isDirty)
             {
