@@ -20,6 +20,9 @@ namespace App.Tests
 
         static string Video() => NewFile("onboard.mp4", "video");
 
+        static void AnswerFile(string path) =>
+            Ui.Nested(f => f.GetType().Name == "DialogForm" && Ui.Controls(f).OfType<ComboBox>().Any(), f => Ui.TypeFile(f, path));
+
         [Fact]
         public void LapTimingOkWithTheFocusOnItsButtonKeepsThePropertiesOpen()
         {
@@ -39,6 +42,38 @@ namespace App.Tests
                 Ui.Menu(main, "Input Media", "Properties");
                 Assert.Equal(new[] { "Data", "Channels" }, pages);
             }, log);
+        }
+
+        [Fact]
+        public void SaveSettingsWritesTheCropAndPictureShownAndLoadBringsThemBack()
+        {
+            string file = Path.Combine(Ui.Home, "issue19-crop.inputsettings");
+            Ui.Start(main =>
+            {
+                decimal top = -1;
+                int flip = -1;
+                Ui.Answer<MainForm3>(f =>
+                {
+                    Ui.Field<NumericUpDown>(f, "numericTop").Value = 100;
+                    Ui.Field<ComboBox>(f, "comboFormat").SelectedIndex = 2;
+                    AnswerFile(file);
+                    Ui.Click(f, "Save settings...");
+                    Ui.Click(f, "Cancel");
+                });
+                Ui.Menu(main, "Input Media", "Properties");
+                Assert.Contains("crop\t100,0,0,0", File.ReadAllLines(file));
+                Ui.Answer<MainForm3>(f =>
+                {
+                    AnswerFile(file);
+                    Ui.Click(f, "Load settings...");
+                    top = Ui.Field<NumericUpDown>(f, "numericTop").Value;
+                    flip = Ui.Field<ComboBox>(f, "comboFormat").SelectedIndex;
+                    Ui.Click(f, "Cancel");
+                });
+                Ui.Menu(main, "Input Media", "Properties");
+                Assert.Equal(100m, top);
+                Assert.Equal(2, flip);
+            }, Video());
         }
     }
 }

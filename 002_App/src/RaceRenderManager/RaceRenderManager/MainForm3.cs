@@ -96,6 +96,7 @@ namespace App
 				return;
 			}
 			this.SerializeSettings();
+			this.ApplySettings();
 			int num = NativeMethods.DeviceApi2.GetPlacement(this.frameWidth, ref this.placement);
 			if (NativeMethods.DeviceApi2.SaveFile(this.frameWidth, JadeIslandHolder.Invoke(this.saveFileDialog)) != 0)
 			{
