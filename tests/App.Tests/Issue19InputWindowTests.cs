@@ -75,5 +75,30 @@ namespace App.Tests
                 Assert.Equal(2, flip);
             }, Video());
         }
+
+        [Fact]
+        public void UnregisteredCopyHidesTheCaptionsAndResetButtonsOfTheHiddenSettings()
+        {
+            Ui.Start(main =>
+            {
+                string[] shown = null;
+                Ui.Answer<MainForm3>(f =>
+                {
+                    TabControl tabs = Ui.Field<TabControl>(f, "tabControl");
+                    shown = new[] { "tabPicture", "tabColour" }.SelectMany(page =>
+                    {
+                        tabs.SelectedTab = Ui.Field<TabPage>(f, page);
+                        return Ui.Controls(tabs.SelectedTab).Where(c => c.Visible && (c is Button || c is Label)).Select(c => c.Text).ToArray();
+                    }).ToArray();
+                    Ui.Click(f, "Cancel");
+                });
+                Ui.Menu(main, "Input Media", "Properties");
+                Assert.DoesNotContain("Speed:", shown);
+                Assert.DoesNotContain("Normal", shown);
+                Assert.DoesNotContain("Transition:", shown);
+                Assert.Equal(2, shown.Count(t => t == "Reset"));
+                Assert.Contains("Frame rate:", shown);
+            }, Video());
+        }
     }
 }

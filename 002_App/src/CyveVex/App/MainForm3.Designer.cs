@@ -8,6 +8,8 @@ namespace App
     // The input properties dialog: its controls and their layout (the fields declared in CyveVex/App/MainForm3.cs,
     // the tab pages and the further controls declared here). Several fields name one control: the class's files
     // call the same control by different names (e.g. scrollOffset, scrollLevel and scrollFourth are hScrollBar1).
+    // What an unregistered copy hides (ApplyVisibility) takes its caption and Reset button with it: the frame offset,
+    // speed and transition sit in panelLeft, each colour's Reset button in the label that shows its value.
     public sealed partial class MainForm3 : Form
     {
         private TabControl tabControl;
@@ -477,23 +479,23 @@ namespace App
             tabColour.Controls.Add(labelRedValue);
             tabColour.Controls.Add(scrollRed);
             tabColour.Controls.Add(labelGreenValue);
-            tabColour.Controls.Add(button3);
+            labelGreenValue.Controls.Add(button3);
             tabColour.Controls.Add(labelBlue);
             tabColour.Controls.Add(scrollGreen);
             tabColour.Controls.Add(labelAlpha);
-            tabColour.Controls.Add(button5);
+            labelAlpha.Controls.Add(button5);
             tabColour.Controls.Add(labelAlphaValue);
             tabColour.Controls.Add(scrollBlue);
             tabColour.Controls.Add(labelBlueValue);
-            tabColour.Controls.Add(button4);
+            labelBlueValue.Controls.Add(button4);
             tabColour.Controls.Add(label17);
             tabColour.Controls.Add(hScrollBar1);
             tabColour.Controls.Add(label16);
-            tabColour.Controls.Add(button6);
+            label16.Controls.Add(button6);
             tabColour.Controls.Add(labelSaturation);
             tabColour.Controls.Add(scrollHue);
             tabColour.Controls.Add(labelHue);
-            tabColour.Controls.Add(button7);
+            labelHue.Controls.Add(button7);
             tabColour.Controls.Add(checkBoxSaturation);
             tabColour.Controls.Add(labelBrightness);
             tabColour.Controls.Add(pictureBoxColor);
@@ -813,20 +815,20 @@ namespace App
             //
             // groupBoxTiming
             //
-            groupBoxTiming.Controls.Add(labelPreview);
-            groupBoxTiming.Controls.Add(numericFrameIndex);
-            groupBoxTiming.Controls.Add(labelFrameIndex);
-            groupBoxTiming.Controls.Add(button1);
-            groupBoxTiming.Controls.Add(checkBoxVisible);
-            groupBoxTiming.Controls.Add(labelSpeedValue);
-            groupBoxTiming.Controls.Add(scrollSpeed);
-            groupBoxTiming.Controls.Add(labelSpeed);
-            groupBoxTiming.Controls.Add(button2);
+            panelLeft.Controls.Add(labelPreview);
+            panelLeft.Controls.Add(numericFrameIndex);
+            panelLeft.Controls.Add(labelFrameIndex);
+            panelLeft.Controls.Add(button1);
+            panelLeft.Controls.Add(checkBoxVisible);
+            panelLeft.Controls.Add(labelSpeedValue);
+            panelLeft.Controls.Add(scrollSpeed);
+            panelLeft.Controls.Add(labelSpeed);
+            panelLeft.Controls.Add(button2);
             groupBoxTiming.Controls.Add(label1);
             groupBoxTiming.Controls.Add(textBox1);
             groupBoxTiming.Controls.Add(label2);
             groupBoxTiming.Controls.Add(checkBox1);
-            groupBoxTiming.Controls.Add(labelEffect);
+            panelLeft.Controls.Add(labelEffect);
             groupBoxTiming.Controls.Add(panelLeft);
             groupBoxTiming.Location = new Point(416, 8);
             groupBoxTiming.Name = "groupBoxTiming";
@@ -837,7 +839,7 @@ namespace App
             //
             // labelPreview
             //
-            labelPreview.Location = new Point(12, 24);
+            labelPreview.Location = new Point(6, 2);
             labelPreview.Name = "labelPreview";
             labelPreview.Size = new Size(110, 20);
             labelPreview.TabIndex = 27;
@@ -846,7 +848,7 @@ namespace App
             //
             // numericFrameIndex
             //
-            numericFrameIndex.Location = new Point(126, 24);
+            numericFrameIndex.Location = new Point(120, 2);
             numericFrameIndex.Name = "numericFrameIndex";
             numericFrameIndex.Size = new Size(90, 20);
             numericFrameIndex.TabIndex = 28;
@@ -856,7 +858,7 @@ namespace App
             //
             // labelFrameIndex
             //
-            labelFrameIndex.Location = new Point(222, 24);
+            labelFrameIndex.Location = new Point(216, 2);
             labelFrameIndex.Name = "labelFrameIndex";
             labelFrameIndex.Size = new Size(70, 20);
             labelFrameIndex.TabIndex = 29;
@@ -865,7 +867,7 @@ namespace App
             //
             // button1
             //
-            button1.Location = new Point(298, 22);
+            button1.Location = new Point(292, 0);
             button1.Name = "button1";
             button1.Size = new Size(74, 24);
             button1.TabIndex = 30;
@@ -875,7 +877,7 @@ namespace App
             //
             // checkBoxVisible
             //
-            checkBoxVisible.Location = new Point(126, 50);
+            checkBoxVisible.Location = new Point(120, 28);
             checkBoxVisible.Name = "checkBoxVisible";
             checkBoxVisible.Size = new Size(200, 20);
             checkBoxVisible.TabIndex = 31;
@@ -885,7 +887,7 @@ namespace App
             //
             // labelSpeedValue
             //
-            labelSpeedValue.Location = new Point(12, 82);
+            labelSpeedValue.Location = new Point(6, 60);
             labelSpeedValue.Name = "labelSpeedValue";
             labelSpeedValue.Size = new Size(110, 20);
             labelSpeedValue.TabIndex = 32;
@@ -894,7 +896,7 @@ namespace App
             //
             // scrollSpeed
             //
-            scrollSpeed.Location = new Point(126, 84);
+            scrollSpeed.Location = new Point(120, 62);
             scrollSpeed.Name = "scrollSpeed";
             scrollSpeed.Size = new Size(166, 17);
             scrollSpeed.TabIndex = 33;
@@ -906,7 +908,7 @@ namespace App
             //
             // labelSpeed
             //
-            labelSpeed.Location = new Point(126, 104);
+            labelSpeed.Location = new Point(120, 82);
             labelSpeed.Name = "labelSpeed";
             labelSpeed.Size = new Size(166, 18);
             labelSpeed.TabIndex = 34;
@@ -914,7 +916,7 @@ namespace App
             //
             // button2
             //
-            button2.Location = new Point(298, 80);
+            button2.Location = new Point(292, 58);
             button2.Name = "button2";
             button2.Size = new Size(74, 24);
             button2.TabIndex = 35;
@@ -924,7 +926,7 @@ namespace App
             //
             // label1
             //
-            label1.Location = new Point(12, 134);
+            label1.Location = new Point(12, 24);
             label1.Name = "label1";
             label1.Size = new Size(110, 20);
             label1.TabIndex = 36;
@@ -933,7 +935,7 @@ namespace App
             //
             // textBox1
             //
-            textBox1.Location = new Point(126, 134);
+            textBox1.Location = new Point(126, 24);
             textBox1.Name = "textBox1";
             textBox1.Size = new Size(60, 20);
             textBox1.TabIndex = 37;
@@ -945,7 +947,7 @@ namespace App
             //
             // label2
             //
-            label2.Location = new Point(192, 134);
+            label2.Location = new Point(192, 24);
             label2.Name = "label2";
             label2.Size = new Size(184, 20);
             label2.TabIndex = 38;
@@ -954,7 +956,7 @@ namespace App
             //
             // checkBox1
             //
-            checkBox1.Location = new Point(126, 160);
+            checkBox1.Location = new Point(126, 50);
             checkBox1.Name = "checkBox1";
             checkBox1.Size = new Size(250, 20);
             checkBox1.TabIndex = 39;
@@ -964,7 +966,7 @@ namespace App
             //
             // labelEffect
             //
-            labelEffect.Location = new Point(12, 196);
+            labelEffect.Location = new Point(6, 114);
             labelEffect.Name = "labelEffect";
             labelEffect.Size = new Size(110, 20);
             labelEffect.TabIndex = 40;
@@ -978,14 +980,14 @@ namespace App
             panelLeft.Controls.Add(radioButtonSlide);
             panelLeft.Controls.Add(radioButtonZoom);
             panelLeft.Controls.Add(radioButtonRotate);
-            panelLeft.Location = new Point(126, 194);
+            panelLeft.Location = new Point(6, 80);
             panelLeft.Name = "panelLeft";
-            panelLeft.Size = new Size(250, 76);
+            panelLeft.Size = new Size(372, 184);
             panelLeft.TabIndex = 41;
             //
             // radioButtonNone
             //
-            radioButtonNone.Location = new Point(0, 2);
+            radioButtonNone.Location = new Point(120, 112);
             radioButtonNone.Name = "radioButtonNone";
             radioButtonNone.Size = new Size(110, 20);
             radioButtonNone.TabIndex = 42;
@@ -996,7 +998,7 @@ namespace App
             //
             // radioButtonFade
             //
-            radioButtonFade.Location = new Point(0, 26);
+            radioButtonFade.Location = new Point(120, 136);
             radioButtonFade.Name = "radioButtonFade";
             radioButtonFade.Size = new Size(110, 20);
             radioButtonFade.TabIndex = 43;
@@ -1006,7 +1008,7 @@ namespace App
             //
             // radioButtonSlide
             //
-            radioButtonSlide.Location = new Point(0, 50);
+            radioButtonSlide.Location = new Point(120, 160);
             radioButtonSlide.Name = "radioButtonSlide";
             radioButtonSlide.Size = new Size(110, 20);
             radioButtonSlide.TabIndex = 44;
@@ -1016,7 +1018,7 @@ namespace App
             //
             // radioButtonZoom
             //
-            radioButtonZoom.Location = new Point(124, 2);
+            radioButtonZoom.Location = new Point(244, 112);
             radioButtonZoom.Name = "radioButtonZoom";
             radioButtonZoom.Size = new Size(110, 20);
             radioButtonZoom.TabIndex = 45;
@@ -1026,7 +1028,7 @@ namespace App
             //
             // radioButtonRotate
             //
-            radioButtonRotate.Location = new Point(124, 26);
+            radioButtonRotate.Location = new Point(244, 136);
             radioButtonRotate.Name = "radioButtonRotate";
             radioButtonRotate.Size = new Size(110, 20);
             radioButtonRotate.TabIndex = 46;
@@ -1065,16 +1067,16 @@ namespace App
             //
             // labelGreenValue
             //
-            labelGreenValue.Location = new Point(434, 44);
+            labelGreenValue.Location = new Point(434, 42);
             labelGreenValue.Name = "labelGreenValue";
-            labelGreenValue.Size = new Size(80, 20);
+            labelGreenValue.Size = new Size(160, 24);
             labelGreenValue.TabIndex = 50;
             labelGreenValue.Text = "100%";
             labelGreenValue.TextAlign = ContentAlignment.MiddleLeft;
             //
             // button3
             //
-            button3.Location = new Point(520, 42);
+            button3.Location = new Point(86, 0);
             button3.Name = "button3";
             button3.Size = new Size(74, 24);
             button3.TabIndex = 51;
@@ -1105,16 +1107,16 @@ namespace App
             //
             // labelAlpha
             //
-            labelAlpha.Location = new Point(434, 76);
+            labelAlpha.Location = new Point(434, 74);
             labelAlpha.Name = "labelAlpha";
-            labelAlpha.Size = new Size(80, 20);
+            labelAlpha.Size = new Size(160, 24);
             labelAlpha.TabIndex = 54;
             labelAlpha.Text = "100%";
             labelAlpha.TextAlign = ContentAlignment.MiddleLeft;
             //
             // button5
             //
-            button5.Location = new Point(520, 74);
+            button5.Location = new Point(86, 0);
             button5.Name = "button5";
             button5.Size = new Size(74, 24);
             button5.TabIndex = 55;
@@ -1145,16 +1147,16 @@ namespace App
             //
             // labelBlueValue
             //
-            labelBlueValue.Location = new Point(434, 108);
+            labelBlueValue.Location = new Point(434, 106);
             labelBlueValue.Name = "labelBlueValue";
-            labelBlueValue.Size = new Size(80, 20);
+            labelBlueValue.Size = new Size(160, 24);
             labelBlueValue.TabIndex = 58;
             labelBlueValue.Text = "100%";
             labelBlueValue.TextAlign = ContentAlignment.MiddleLeft;
             //
             // button4
             //
-            button4.Location = new Point(520, 106);
+            button4.Location = new Point(86, 0);
             button4.Name = "button4";
             button4.Size = new Size(74, 24);
             button4.TabIndex = 59;
@@ -1185,16 +1187,16 @@ namespace App
             //
             // label16
             //
-            label16.Location = new Point(434, 140);
+            label16.Location = new Point(434, 138);
             label16.Name = "label16";
-            label16.Size = new Size(80, 20);
+            label16.Size = new Size(160, 24);
             label16.TabIndex = 62;
             label16.Text = "0";
             label16.TextAlign = ContentAlignment.MiddleLeft;
             //
             // button6
             //
-            button6.Location = new Point(520, 138);
+            button6.Location = new Point(86, 0);
             button6.Name = "button6";
             button6.Size = new Size(74, 24);
             button6.TabIndex = 63;
@@ -1225,16 +1227,16 @@ namespace App
             //
             // labelHue
             //
-            labelHue.Location = new Point(434, 172);
+            labelHue.Location = new Point(434, 170);
             labelHue.Name = "labelHue";
-            labelHue.Size = new Size(80, 20);
+            labelHue.Size = new Size(160, 24);
             labelHue.TabIndex = 66;
             labelHue.Text = "0%";
             labelHue.TextAlign = ContentAlignment.MiddleLeft;
             //
             // button7
             //
-            button7.Location = new Point(520, 170);
+            button7.Location = new Point(86, 0);
             button7.Name = "button7";
             button7.Size = new Size(74, 24);
             button7.TabIndex = 67;
