@@ -100,5 +100,26 @@ namespace App.Tests
                 Assert.Contains("Frame rate:", shown);
             }, Video());
         }
+
+        [Fact]
+        public void InputOptionsRenameShowsTheNewNameInTheListAtOnce()
+        {
+            Ui.Start(main =>
+            {
+                string title = null;
+                Ui.Answer<MainForm>(f =>
+                {
+                    Ui.Field<TextBox>(f, "nameBox").Text = "Front camera";
+                    Ui.Click(f, "OK");
+                });
+                Ui.Menu(main, "Input Media", "Input Options");
+                ListView list = Ui.Field<ListView>(main, "listView");
+                Assert.Equal(new[] { "Front camera" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                list.Items[0].Selected = true;
+                Ui.Answer<MainForm3>(f => { title = f.Text; Ui.Click(f, "Cancel"); });
+                Ui.Menu(main, "Input Media", "Properties");
+                Assert.Equal("Input Properties - Front camera", title);
+            }, Video());
+        }
     }
 }

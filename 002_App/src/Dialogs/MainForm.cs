@@ -78,6 +78,7 @@ namespace App
                     return;
                 }
                 originalName = name;
+                ((MainForm8)Owner).LoadItems2(0);
             }
             IntPtr pointer = NativeMethods.DeviceApi2.GetRecord(inputId);
             if (pointer == IntPtr.Zero)
