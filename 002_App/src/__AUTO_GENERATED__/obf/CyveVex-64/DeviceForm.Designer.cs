@@ -166,7 +166,7 @@ namespace App
             altDeviceCombo.Size = new Size(190, 21);
             altDeviceCombo.TabIndex = 4;
             tooltips.SetToolTip(altDeviceCombo, "Another input, for Link and Copy Timing");
-            altDeviceCombo.SelectedIndexChanged += new EventHandler(HandleSelectionChanged);
+            altDeviceCombo.SelectedIndexChanged += new EventHandler(OnLinkedChosen);
 
             SetButton(altDeviceButton, "altDeviceButton", "Link", 266, 105, 72, 5, "Link the input to the one chosen beside, with the project's sync offset");
             altDeviceButton.Click += new EventHandler(OnLinkClick);

@@ -173,6 +173,15 @@ namespace App
             ShowInput();
         }
 
+        // The input chosen under "Linked to", for Link and Copy Timing.
+        private void OnLinkedChosen(object sender, EventArgs e)
+        {
+            if (!filling)
+            {
+                altDeviceId = altDeviceCombo.SelectedIndex > 0 ? NativeMethods.DeviceApi2.FindByName(altDeviceCombo.SelectedItem.ToString()) : 0;
+            }
+        }
+
         private void OnPreviousClick(object sender, EventArgs e)
         {
             if (comboSort.SelectedIndex > 0)
