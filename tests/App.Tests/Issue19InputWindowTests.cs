@@ -20,6 +20,9 @@ namespace App.Tests
 
         static string Video() => NewFile("onboard.mp4", "video");
 
+        static NativeMethods.DeviceApi2.DeviceRecord Record(string name) =>
+            (NativeMethods.DeviceApi2.DeviceRecord)Marshal.PtrToStructure(NativeMethods.DeviceApi2.GetRecord(NativeMethods.DeviceApi2.FindByName(name)), typeof(NativeMethods.DeviceApi2.DeviceRecord));
+
         static void AnswerFile(string path) =>
             Ui.Nested(f => f.GetType().Name == "DialogForm" && Ui.Controls(f).OfType<ComboBox>().Any(), f => Ui.TypeFile(f, path));
 
@@ -120,6 +123,23 @@ namespace App.Tests
                 Ui.Menu(main, "Input Media", "Properties");
                 Assert.Equal("Input Properties - Front camera", title);
             }, Video());
+        }
+
+        [Fact]
+        public void DevicesCopyTimingTakesTheLinkedInputsOffsetsAndMarksTheProject()
+        {
+            string project = NewFile("two.rr3", "AppProject\t1\ninput\t0\tonboard\t" + Video() + "\t1\n" +
+                "input\t0\trear\t" + NewFile("rear.mp4", "video") + "\t1\t0\t0\t0\t0\t4\n");
+            Ui.Start(main =>
+            {
+                Ui.Click(main, "Devices...");
+                DeviceForm devices = Application.OpenForms.OfType<DeviceForm>().Single();
+                Ui.Field<ComboBox>(devices, "comboSort").SelectedItem = "onboard";
+                Ui.Field<ComboBox>(devices, "altDeviceCombo").SelectedItem = "rear";
+                Ui.Click(devices, "Copy Timing");
+                Assert.Equal(4f, Record("onboard").StartOffset);
+                Assert.StartsWith("*", main.Text);
+            }, project);
         }
     }
 }

@@ -144,11 +144,13 @@ namespace App
             return (NativeMethods.DeviceApi2.DeviceRecord)Marshal.PtrToStructure(pointer, typeof(NativeMethods.DeviceApi2.DeviceRecord));
         }
 
-        // The project's inputs changed here: the main window's lists follow (and call ReloadOptions back).
+        // The project's inputs changed here: the project is modified and the main window's lists follow (and call
+        // ReloadOptions back).
         private void InputsChanged()
         {
             if (presenter != null && !presenter.IsDisposed)
             {
+                presenter.IsLocked = true;
                 presenter.LoadItems2(0);
                 presenter.UpdateDisplay(false, true);
             }
