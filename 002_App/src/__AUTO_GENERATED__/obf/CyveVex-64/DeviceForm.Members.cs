@@ -144,11 +144,13 @@ namespace App
             return (NativeMethods.DeviceApi2.DeviceRecord)Marshal.PtrToStructure(pointer, typeof(NativeMethods.DeviceApi2.DeviceRecord));
         }
 
-        // The project's inputs changed here: the main window's lists follow (and call ReloadOptions back).
+        // The project's inputs changed here: the project is modified and the main window's lists follow (and call
+        // ReloadOptions back).
         private void InputsChanged()
         {
             if (presenter != null && !presenter.IsDisposed)
             {
+                presenter.IsLocked = true;
                 presenter.LoadItems2(0);
                 presenter.UpdateDisplay(false, true);
             }
@@ -171,6 +173,15 @@ namespace App
             int index = comboSort.SelectedIndex;
             deviceId = index >= 0 ? pageIds[index] : 0;
             ShowInput();
+        }
+
+        // The input chosen under "Linked to", for Link and Copy Timing.
+        private void OnLinkedChosen(object sender, EventArgs e)
+        {
+            if (!filling)
+            {
+                altDeviceId = altDeviceCombo.SelectedIndex > 0 ? NativeMethods.DeviceApi2.FindByName(altDeviceCombo.SelectedItem.ToString()) : 0;
+            }
         }
 
         private void OnPreviousClick(object sender, EventArgs e)
