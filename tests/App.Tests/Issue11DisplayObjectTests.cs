@@ -317,18 +317,18 @@ namespace App.Tests
                 {
                     ("Engine sound", new[] { P }),
                     ("Dashboard", new[] { P, "SecondaryPanelForm", Place }),
-                    ("Dashboard tachometer", new[] { P, "MainForm2", Place }),
+                    ("Dashboard tachometer", new[] { P, "MainForm2", "ColorOptionsForm", "MainForm4", Place }),
                     ("Gear", new[] { P, "SettingsForm3", Place }),
                     ("G-force meter", new[] { P, Place, "ValueEditorForm" }),
                     ("Brake bar", new[] { P, Place, "ValueEditorForm" }),
                     ("Speed trace", new[] { P, "SettingsForm2", Place }),
-                    ("Logo", new[] { P, "MainForm4", Place }),
+                    ("Logo", new[] { P, Place }),
                     ("Driver name", new[] { P, "SettingsForm3", Place }),
                     ("Speed label", new[] { P, "SettingsForm3", "OptionsForm", Place }),
                     ("Lap timer", new[] { P, "SettingsForm3", "OptionsForm2", Place }),
                     ("Panel", new[] { P, "ExtraPanelForm", Place }),
                     ("Track map", new[] { P, "OptionsForm5", Place }),
-                    ("Second camera", new[] { P, "ColorOptionsForm", Place }),
+                    ("Second camera", new[] { P, Place }),
                 };
                 foreach (var (name, panels) in expected)
                 {

@@ -162,7 +162,7 @@ namespace App.Tests
         {
             Ui.Start(main =>
             {
-                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Video - Picture in Picture", out uint id);
+                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Gauge - Speedometer", out uint id);
                 Ui.Field<CheckBox>(panel, "languageCheck").Checked = true;
                 Assert.Equal(2, Style(id).ByteD & 2);
                 Assert.True(main.IsLocked);
@@ -182,7 +182,7 @@ namespace App.Tests
         {
             Ui.Start(main =>
             {
-                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Video - Picture in Picture", out uint id);
+                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Gauge - Speedometer", out uint id);
                 ComboBox style = Ui.Field<ComboBox>(panel, "languageComboBox");
                 style.SelectedIndex = 2;
                 Assert.Equal(2, (Style(id).ByteD >> 4) & 7);
@@ -200,7 +200,7 @@ namespace App.Tests
         {
             Ui.Start(main =>
             {
-                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Video - Picture in Picture", out uint id);
+                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Gauge - Speedometer", out uint id);
                 ushort before = Style(id).ShortA;
                 ushort edited = (ushort)(before == 50 ? 60 : 50);
 
@@ -232,7 +232,7 @@ namespace App.Tests
             Exception failure = null;
             Ui.Start(main =>
             {
-                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Video - Picture in Picture", out uint id);
+                ColorOptionsForm panel = Inspect<ColorOptionsForm>(main, "Gauge - Speedometer", out uint id);
                 // The editor's own buttons run from its window (not from inside the answer), as a click does.
                 Ui.Answer<OptionsForm6>(editor => editor.BeginInvoke(new Action(() =>
                 {
@@ -270,7 +270,7 @@ namespace App.Tests
         {
             Ui.Start(main =>
             {
-                MainForm4 panel = Inspect<MainForm4>(main, "Image - Logo Placeholder", out uint id);
+                MainForm4 panel = Inspect<MainForm4>(main, "Gauge - Speedometer", out uint id);
                 Func<byte[]> bytes = () =>
                 {
                     int size = Marshal.SizeOf(typeof(MainForm4.LegacyRecord));

@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Xunit;
+
+namespace App.Tests
+{
+    // Display objects in the properties inspector: each kind gets the panels that edit it, a position typed in the first
+    // panel stays, the preview and the open inspector follow each change, and only a change marks the project modified.
+    public class Issue20DisplayObjectPanelTests
+    {
+        // Adds the shipped sample objects the way the program adds files dropped on it.
+        static void Add(MainForm8 main, params string[] samples) =>
+            main.ProcessFiles(samples.Select(s => Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainForm8).Assembly.CodeBase).LocalPath), "data", "Samples", s + ".rro")).ToArray());
+
+        // Selects the object in the list; the open inspector follows the selection.
+        static void Select(MainForm8 main, string name)
+        {
+            ListView list = Ui.Field<ListView>(main, "pageListView");
+            list.SelectedItems.Clear();
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == name).Selected = true;
+        }
+
+        static MdiHostForm Inspect(MainForm8 main, string name)
+        {
+            Select(main, name);
+            Ui.Menu(main, "Display Objects", "Properties");
+            return Application.OpenForms.OfType<MdiHostForm>().Single();
+        }
+
+        static string[] Panels(MdiHostForm host) =>
+            host.MdiChildren.Where(p => p.Visible).Select(p => p.GetType().Name).OrderBy(n => n).ToArray();
+
+        static T Panel<T>(MdiHostForm host) where T : Form => host.MdiChildren.OfType<T>().Single(p => p.Visible);
+
+        static NativeMethods.Appearance.ColorScheme Scheme(string name) =>
+            (NativeMethods.Appearance.ColorScheme)Marshal.PtrToStructure(NativeMethods.Appearance.GetScheme(NativeMethods.Appearance.FindId(name)), typeof(NativeMethods.Appearance.ColorScheme));
+
+        [Fact]
+        public void OpenInspectorShowsTheDialGaugeItsDialAndStylePanelsAndTheVideoAndImageNeither()
+        {
+            Ui.Start(main =>
+            {
+                Add(main, "Video - Picture in Picture", "Image - Logo Placeholder", "Gauge - Speedometer");
+                MdiHostForm host = Inspect(main, "Second camera");
+                Assert.Equal(new[] { "OptionsForm3", "PrimaryPanelForm" }, Panels(host));
+                Select(main, "Speedometer");
+                Assert.Equal(new[] { "ColorOptionsForm", "MainForm2", "MainForm4", "OptionsForm3", "PrimaryPanelForm" }, Panels(host));
+                Select(main, "Logo");
+                Assert.Equal(new[] { "OptionsForm3", "PrimaryPanelForm" }, Panels(host));
+                main.IsLocked = false;
+            });
+        }
+    }
+}
