@@ -53,5 +53,22 @@ namespace App.Tests
                 main.IsLocked = false;
             });
         }
+
+        [Fact]
+        public void PositionTypedInTheFirstPanelIsKeptByThePlacementPanel()
+        {
+            Ui.Start(main =>
+            {
+                Add(main, "Shape - Rounded Panel");
+                MdiHostForm host = Inspect(main, "Panel");
+                Ui.Field<NumericUpDown>(Panel<PrimaryPanelForm>(host), "xInput").Value = 100;
+                OptionsForm3 placement = Panel<OptionsForm3>(host);
+                Assert.Equal(5.2083m, Ui.Field<NumericUpDown>(placement, "valueBox").Value);
+                Ui.Field<NumericUpDown>(placement, "maxRetriesUpDown").Value = 25;
+                Assert.Equal(480f, Scheme("Panel").Width);
+                Assert.Equal(100f, Scheme("Panel").OffsetX, 2);
+                main.IsLocked = false;
+            });
+        }
     }
 }

@@ -171,6 +171,7 @@ namespace App
             mainForm.IsLocked = true;
             mainForm.RefreshItems();
             mainForm.UpdateDisplay();
+            hostForm.ScalePanels();
         }
 
         private void OnNameKeyDown(object sender, KeyEventArgs e)
