@@ -45,6 +45,7 @@ namespace App {
             }
 
             IsLocked = Constants.GetInt32( 93872 ) != 0;
+            UpdateDisplay();
             ShowPanel();
             if ( MainForm8.SharedState.LastReceipt != null )
                 if ( !MainForm8.SharedState.LastReceipt.IsDisposed )

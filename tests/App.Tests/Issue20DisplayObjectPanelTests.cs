@@ -70,5 +70,30 @@ namespace App.Tests
                 main.IsLocked = false;
             });
         }
+
+        [Fact]
+        public void PreviewAndOpenInspectorFollowCentreRenameAndViewOptions()
+        {
+            Ui.Start(main =>
+            {
+                Add(main, "Shape - Rounded Panel");
+                MdiHostForm host = Inspect(main, "Panel");
+                Ui.Menu(main, "Display Objects", "Centre Horizontally");
+                Assert.Equal(750m, Ui.Field<NumericUpDown>(Panel<PrimaryPanelForm>(host), "xInput").Value);
+
+                int redrawn = 0;
+                Ui.Field<PictureBox>(main, "pictureBox1").Invalidated += (s, e) => redrawn++;
+                Ui.Call(main, "HandleLabelEdit", Ui.Field<ListView>(main, "pageListView"), new LabelEditEventArgs(0, "Backdrop"));
+                Assert.True(redrawn > 0, "the rename did not redraw the preview");
+                foreach (string option in new[] { "Show Input Video", "Show Display Objects", "Show Safe Area Guides", "Show Grid", "Smooth Preview Scaling" })
+                {
+                    redrawn = 0;
+                    Ui.Menu(main, "View", option);
+                    Assert.True(redrawn > 0, option + " did not redraw the preview");
+                    Ui.Menu(main, "View", option);  // back as it was, for the tests after this one
+                }
+                main.IsLocked = false;
+            });
+        }
     }
 }

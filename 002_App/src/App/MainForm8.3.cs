@@ -160,6 +160,7 @@ namespace App
 			if (!InstanceHolder793.Invoke(this.italicItem)) this.menuFlags &= (UInt32)Constants.GetInt(97404);
 			NativeMethods.SetViewFlags(this.menuFlags);
 			Program.WriteIntSetting(StringTable.Get(128918), (Int32)this.menuFlags & Constants.GetInt(97408));
+			this.UpdateDisplay();
 		}
 
 		private void OnAboutClick(Object sender, EventArgs e)

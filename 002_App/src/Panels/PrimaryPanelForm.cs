@@ -140,6 +140,7 @@ namespace App
             shownName = name;
             mainForm.IsLocked = true;
             mainForm.RunSearch(objectId);
+            mainForm.UpdateDisplay();
             hostForm.ScalePanels();
         }
 

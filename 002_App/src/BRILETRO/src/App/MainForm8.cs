@@ -137,6 +137,8 @@ namespace App
 			NativeMethods.Appearance.Invalidate(id);
 			this.IsLocked = Constants.GetInt(96960) != 0;
 			this.UpdateDisplay();
+			if (SharedState.LastReceipt != null && !SharedState.LastReceipt.IsDisposed && SharedState.LastReceipt.Visible)
+				SharedState.LastReceipt.ApplyDpi(id);
 		}
 
 		private void ApplyTextStyle(object sender, EventArgs e)
