@@ -95,5 +95,26 @@ namespace App.Tests
                 main.IsLocked = false;
             });
         }
+
+        [Fact]
+        public void LeavingATextBoxMarksTheProjectModifiedOnlyAfterAChange()
+        {
+            Ui.Start(main =>
+            {
+                Add(main, "Gauge - Brake Bar", "G-Force - Friction Circle");
+                MdiHostForm host = Inspect(main, "Brake bar");
+                ComboBox channel = Ui.Field<ComboBox>(Panel<ValueEditorForm>(host), "channelCombo");
+                channel.Focus();
+                main.IsLocked = false;  // as saved
+                Select(main, "G-force meter");
+                Assert.False(main.IsLocked);
+
+                TextBox units = Ui.Field<TextBox>(Panel<ValueEditorForm>(host), "unitsBox");
+                units.Text = "g";
+                Ui.Call(units, "OnLeave", EventArgs.Empty);
+                Assert.True(main.IsLocked);
+                main.IsLocked = false;
+            });
+        }
     }
 }

@@ -140,7 +140,13 @@ namespace App
             Write();
         }
 
-        // Text boxes are written when left or when Enter is pressed.
+        // Text boxes are written when left with a changed text or when Enter is pressed.
+        private void OnTextLeave(object sender, EventArgs e)
+        {
+            if (channelCombo.Text.Trim() != NativeMethods.ToText(range.Channel) || unitsBox.Text.Trim() != NativeMethods.ToText(range.Units))
+                Write();
+        }
+
         private void OnTextKeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode != Keys.Enter)
@@ -186,7 +192,7 @@ namespace App
             channelCombo.TabIndex = 0;
             toolTip.SetToolTip(channelCombo, "The data log column the gauge shows");
             channelCombo.SelectedIndexChanged += new EventHandler(OnSettingChanged);
-            channelCombo.Leave += new EventHandler(OnSettingChanged);
+            channelCombo.Leave += new EventHandler(OnTextLeave);
             channelCombo.KeyDown += new KeyEventHandler(OnTextKeyDown);
             // rangeLabel
             rangeLabel.Location = new Point(8, 39);
@@ -245,7 +251,7 @@ namespace App
             unitsBox.Size = new Size(96, 20);
             unitsBox.TabIndex = 5;
             toolTip.SetToolTip(unitsBox, "Units shown beside the value; press Enter to apply");
-            unitsBox.Leave += new EventHandler(OnSettingChanged);
+            unitsBox.Leave += new EventHandler(OnTextLeave);
             unitsBox.KeyDown += new KeyEventHandler(OnTextKeyDown);
             // decimalsLabel
             decimalsLabel.Location = new Point(8, 123);
