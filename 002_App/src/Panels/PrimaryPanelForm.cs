@@ -140,6 +140,7 @@ namespace App
             shownName = name;
             mainForm.IsLocked = true;
             mainForm.RunSearch(objectId);
+            mainForm.UpdateDisplay();
             hostForm.ScalePanels();
         }
 
@@ -171,6 +172,7 @@ namespace App
             mainForm.IsLocked = true;
             mainForm.RefreshItems();
             mainForm.UpdateDisplay();
+            hostForm.ScalePanels();
         }
 
         private void OnNameKeyDown(object sender, KeyEventArgs e)
