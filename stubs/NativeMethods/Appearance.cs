@@ -60,6 +60,7 @@ public partial class NativeMethods
             public float X, Y, Width = 320, Height = 180;
             public byte[] Config;
             public byte[] Settings;
+            public byte[] Colors;
         }
 
         internal static readonly List<Gauge> Objects = new List<Gauge>();
@@ -218,7 +219,18 @@ public partial class NativeMethods
             return g == null ? IntPtr.Zero : NativeBytes(g.Config);
         }
 
-        public static int Apply(uint id, IntPtr block)
+        public static int Apply(uint id, IntPtr block) => Keep(id, block, (g, bytes) => g.Config = bytes);
+
+        // The colour block of a dial gauge (its colour panel), kept apart from the config block its dial panel writes.
+        public static IntPtr GetColorPointer(uint id)
+        {
+            Gauge g = Find(id);
+            return g == null ? IntPtr.Zero : NativeBytes(g.Colors);
+        }
+
+        public static int ApplyColors(uint id, IntPtr block) => Keep(id, block, (g, bytes) => g.Colors = bytes);
+
+        private static int Keep(uint id, IntPtr block, Action<Gauge, byte[]> store)
         {
             Gauge g = Find(id);
             if (g == null)
@@ -226,7 +238,7 @@ public partial class NativeMethods
             byte[] bytes = ReadCallerBlock(block);
             if (bytes == null)
                 return Logger.Fail(-2, "Objects", "Settings block not made by ToPointer/StructureToPointer.");
-            g.Config = bytes;
+            store(g, bytes);
             FileStore.Changed();
             return 0;
         }
@@ -255,7 +267,8 @@ public partial class NativeMethods
         {
             return Fields("object", g.Type, g.Name, g.Alias, g.Parent, g.Device, g.Flags, g.Depth, g.Kind,
                 Number(g.X), Number(g.Y), Number(g.Width), Number(g.Height),
-                g.Config == null ? "" : System.Convert.ToBase64String(g.Config), g.Settings == null ? "" : System.Convert.ToBase64String(g.Settings));
+                g.Config == null ? "" : System.Convert.ToBase64String(g.Config), g.Settings == null ? "" : System.Convert.ToBase64String(g.Settings),
+                g.Colors == null ? "" : System.Convert.ToBase64String(g.Colors));
         }
 
         internal static Gauge FromLine(string[] f)
@@ -273,6 +286,8 @@ public partial class NativeMethods
                 g.Config = System.Convert.FromBase64String(at(13));
             if (at(14).Length > 0)
                 g.Settings = System.Convert.FromBase64String(at(14));
+            if (at(15).Length > 0)
+                g.Colors = System.Convert.FromBase64String(at(15));
             return g;
         }
 

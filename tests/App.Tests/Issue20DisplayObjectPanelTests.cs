@@ -55,6 +55,27 @@ namespace App.Tests
         }
 
         [Fact]
+        public void DialGaugeColourAndDialPanelsEachKeepTheirSettingsThroughSaveAndOpen()
+        {
+            Ui.Start(main =>
+            {
+                Add(main, "Gauge - Speedometer");
+                MdiHostForm host = Inspect(main, "Speedometer");
+                Ui.Field<NumericUpDown>(Panel<MainForm2>(host), "hueInput").Value = 40;
+                Ui.Field<NumericUpDown>(Panel<MainForm4>(host), "numericTimeout").Value = 65;
+                string path = Path.Combine(Ui.Home, "dial.rr3");
+                Ui.AnswerFile(path);
+                Ui.Menu(main, "File", "Save Project As");
+                Ui.Menu(main, "File", "New Blank Project");
+                Ui.AnswerFile(path);
+                Ui.Menu(main, "File", "Open Project");
+                host = Inspect(main, "Speedometer");
+                Assert.Equal(40m, Ui.Field<NumericUpDown>(Panel<MainForm2>(host), "hueInput").Value);
+                Assert.Equal(65m, Ui.Field<NumericUpDown>(Panel<MainForm4>(host), "numericTimeout").Value);
+            });
+        }
+
+        [Fact]
         public void PositionTypedInTheFirstPanelIsKeptByThePlacementPanel()
         {
             Ui.Start(main =>

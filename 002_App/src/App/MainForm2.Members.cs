@@ -7,7 +7,8 @@ namespace App
 {
     // The colour panel of a dial gauge in the properties inspector: the gauge's eight colours, a hue shift and
     // saturation over all of them, and its digital readout (units text, number format, glow colour, brightness).
-    // The settings are the object's settings block (Appearance.GetConfigPointer / Apply).
+    // The settings are the object's colour block (Appearance.GetColorPointer / ApplyColors), apart from the config block
+    // of the dial panel (MainForm4).
     public sealed partial class MainForm2 : Form
     {
         // The settings block as the engine keeps it.
@@ -68,7 +69,7 @@ namespace App
         public void ApplyDpi(uint id)
         {
             objectId = id;
-            IntPtr block = NativeMethods.Appearance.GetConfigPointer(id);
+            IntPtr block = NativeMethods.Appearance.GetColorPointer(id);
             if (block == IntPtr.Zero)
             {
                 NativeMethods.Logger.ReportError();
@@ -104,7 +105,7 @@ namespace App
             deviceState.ReadoutShown = autoApplyBox.Checked ? 1 : 0;
             NativeMethods.FileStore.Prepare();
             IntPtr block = NativeMethods.ToPointer(deviceState);
-            int result = NativeMethods.Appearance.Apply(objectId, block);
+            int result = NativeMethods.Appearance.ApplyColors(objectId, block);
             Marshal.FreeHGlobal(block);
             if (result != 0)
             {
