@@ -88,10 +88,12 @@ namespace App.Tests
                 Ui.Answer<MainForm3>(f =>
                 {
                     TabControl tabs = Ui.Field<TabControl>(f, "tabControl");
-                    shown = new[] { "tabPicture", "tabColour" }.SelectMany(page =>
+                    // the Frame tab once for each fit (Stretch, Keep the shape, Zoom): each shows other settings
+                    shown = new[] { "tabPicture", "tabColour", "tabFrame", "tabFrame", "tabFrame" }.SelectMany((page, i) =>
                     {
                         tabs.SelectedTab = Ui.Field<TabPage>(f, page);
-                        return Ui.Controls(tabs.SelectedTab).Where(c => c.Visible && (c is Button || c is Label)).Select(c => c.Text).ToArray();
+                        Ui.Field<ComboBox>(f, "comboStyle").SelectedIndex = Math.Max(0, i - 2);
+                        return Ui.Controls(tabs.SelectedTab).Where(c => c.Visible && (c is Button || c is Label || c is GroupBox)).Select(c => c.Text).ToArray();
                     }).ToArray();
                     Ui.Click(f, "Cancel");
                 });
@@ -101,6 +103,9 @@ namespace App.Tests
                 Assert.DoesNotContain("Transition:", shown);
                 Assert.Equal(2, shown.Count(t => t == "Reset"));
                 Assert.Contains("Frame rate:", shown);
+                Assert.DoesNotContain("Scaling quality", shown);
+                Assert.DoesNotContain("Quality:", shown);
+                Assert.Contains("Size (%):", shown);
             }, Video());
         }
 

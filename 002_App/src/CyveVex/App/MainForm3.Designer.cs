@@ -9,7 +9,8 @@ namespace App
     // the tab pages and the further controls declared here). Several fields name one control: the class's files
     // call the same control by different names (e.g. scrollOffset, scrollLevel and scrollFourth are hScrollBar1).
     // What an unregistered copy hides (ApplyVisibility) takes its caption and Reset button with it: the frame offset,
-    // speed and transition sit in panelLeft, each colour's Reset button in the label that shows its value.
+    // speed and transition sit in panelLeft, each colour's Reset button in the label that shows its value, the scaling
+    // quality's group in panelFooter.
     public sealed partial class MainForm3 : Form
     {
         private TabControl tabControl;
@@ -516,7 +517,7 @@ namespace App
             //
             // tabFrame
             //
-            tabFrame.Controls.Add(groupBoxOutput);
+            tabFrame.Controls.Add(panelFooter);
             tabFrame.Controls.Add(labelFormat);
             tabFrame.Controls.Add(comboFormat);
             tabFrame.Controls.Add(label47);
@@ -1348,8 +1349,14 @@ namespace App
             // groupBoxOutput
             //
             groupBoxOutput.Controls.Add(labelQuality);
-            groupBoxOutput.Controls.Add(panelFooter);
-            groupBoxOutput.Location = new Point(8, 8);
+            groupBoxOutput.Controls.Add(radioButtonPng);
+            groupBoxOutput.Controls.Add(radioButtonQualityLow);
+            groupBoxOutput.Controls.Add(radioButtonQualityHigh);
+            groupBoxOutput.Controls.Add(radioButtonQualityBest);
+            groupBoxOutput.Controls.Add(radioButtonQualityMedium);
+            groupBoxOutput.Controls.Add(numericQuality);
+            groupBoxOutput.Controls.Add(buttonResetQuality);
+            groupBoxOutput.Location = new Point(0, 0);
             groupBoxOutput.Name = "groupBoxOutput";
             groupBoxOutput.Size = new Size(392, 150);
             groupBoxOutput.TabIndex = 78;
@@ -1367,21 +1374,15 @@ namespace App
             //
             // panelFooter
             //
-            panelFooter.Controls.Add(radioButtonPng);
-            panelFooter.Controls.Add(radioButtonQualityLow);
-            panelFooter.Controls.Add(radioButtonQualityHigh);
-            panelFooter.Controls.Add(radioButtonQualityBest);
-            panelFooter.Controls.Add(radioButtonQualityMedium);
-            panelFooter.Controls.Add(numericQuality);
-            panelFooter.Controls.Add(buttonResetQuality);
-            panelFooter.Location = new Point(100, 20);
+            panelFooter.Controls.Add(groupBoxOutput);
+            panelFooter.Location = new Point(8, 8);
             panelFooter.Name = "panelFooter";
-            panelFooter.Size = new Size(280, 120);
+            panelFooter.Size = new Size(392, 150);
             panelFooter.TabIndex = 80;
             //
             // radioButtonPng
             //
-            radioButtonPng.Location = new Point(0, 2);
+            radioButtonPng.Location = new Point(100, 22);
             radioButtonPng.Name = "radioButtonPng";
             radioButtonPng.Size = new Size(120, 20);
             radioButtonPng.TabIndex = 81;
@@ -1392,7 +1393,7 @@ namespace App
             //
             // radioButtonQualityLow
             //
-            radioButtonQualityLow.Location = new Point(0, 26);
+            radioButtonQualityLow.Location = new Point(100, 46);
             radioButtonQualityLow.Name = "radioButtonQualityLow";
             radioButtonQualityLow.Size = new Size(120, 20);
             radioButtonQualityLow.TabIndex = 82;
@@ -1402,7 +1403,7 @@ namespace App
             //
             // radioButtonQualityHigh
             //
-            radioButtonQualityHigh.Location = new Point(0, 50);
+            radioButtonQualityHigh.Location = new Point(100, 70);
             radioButtonQualityHigh.Name = "radioButtonQualityHigh";
             radioButtonQualityHigh.Size = new Size(120, 20);
             radioButtonQualityHigh.TabIndex = 83;
@@ -1412,7 +1413,7 @@ namespace App
             //
             // radioButtonQualityBest
             //
-            radioButtonQualityBest.Location = new Point(0, 74);
+            radioButtonQualityBest.Location = new Point(100, 94);
             radioButtonQualityBest.Name = "radioButtonQualityBest";
             radioButtonQualityBest.Size = new Size(120, 20);
             radioButtonQualityBest.TabIndex = 84;
@@ -1422,7 +1423,7 @@ namespace App
             //
             // radioButtonQualityMedium
             //
-            radioButtonQualityMedium.Location = new Point(140, 2);
+            radioButtonQualityMedium.Location = new Point(240, 22);
             radioButtonQualityMedium.Name = "radioButtonQualityMedium";
             radioButtonQualityMedium.Size = new Size(120, 20);
             radioButtonQualityMedium.TabIndex = 85;
@@ -1432,7 +1433,7 @@ namespace App
             //
             // numericQuality
             //
-            numericQuality.Location = new Point(140, 26);
+            numericQuality.Location = new Point(240, 46);
             numericQuality.Name = "numericQuality";
             numericQuality.Size = new Size(80, 20);
             numericQuality.TabIndex = 86;
@@ -1444,7 +1445,7 @@ namespace App
             //
             // buttonResetQuality
             //
-            buttonResetQuality.Location = new Point(140, 52);
+            buttonResetQuality.Location = new Point(240, 72);
             buttonResetQuality.Name = "buttonResetQuality";
             buttonResetQuality.Size = new Size(80, 24);
             buttonResetQuality.TabIndex = 87;
