@@ -85,6 +85,7 @@ namespace App.Tests
             Ui.Start(main =>
             {
                 string[] shown = null;
+                bool transparent = true;
                 Ui.Answer<MainForm3>(f =>
                 {
                     TabControl tabs = Ui.Field<TabControl>(f, "tabControl");
@@ -95,6 +96,8 @@ namespace App.Tests
                         Ui.Field<ComboBox>(f, "comboStyle").SelectedIndex = Math.Max(0, i - 2);
                         return Ui.Controls(tabs.SelectedTab).Where(c => c.Visible && (c is Button || c is Label || c is GroupBox)).Select(c => c.Text).ToArray();
                     }).ToArray();
+                    Ui.Click(f, "Fully transparent");
+                    transparent = Ui.Field<CheckBox>(f, "checkBoxAlphaMode").Checked;
                     Ui.Click(f, "Cancel");
                 });
                 Ui.Menu(main, "Input Media", "Properties");
@@ -105,7 +108,10 @@ namespace App.Tests
                 Assert.Contains("Frame rate:", shown);
                 Assert.DoesNotContain("Scaling quality", shown);
                 Assert.DoesNotContain("Quality:", shown);
+                Assert.DoesNotContain("Background:", shown);
+                Assert.DoesNotContain("Fully transparent", shown);
                 Assert.Contains("Size (%):", shown);
+                Assert.False(transparent);
             }, Video());
         }
 

@@ -10,7 +10,7 @@ namespace App
     // call the same control by different names (e.g. scrollOffset, scrollLevel and scrollFourth are hScrollBar1).
     // What an unregistered copy hides (ApplyVisibility) takes its caption and Reset button with it: the frame offset,
     // speed and transition sit in panelLeft, each colour's Reset button in the label that shows its value, the scaling
-    // quality's group in panelFooter.
+    // quality's group in panelFooter, the background colour and its Fully transparent button in label41 (its caption).
     public sealed partial class MainForm3 : Form
     {
         private TabControl tabControl;
@@ -231,7 +231,6 @@ namespace App
             zoomTrackBar = new TrackBar();
             label46 = new Label();
             panel1 = new Panel();
-            label45 = new Label();
             pictureBox1 = new PictureBox();
             panelBody = new Panel();
             checkBox6 = new CheckBox();
@@ -1614,21 +1613,22 @@ namespace App
             //
             // panel1
             //
-            panel1.Controls.Add(label45);
-            panel1.Controls.Add(pictureBox1);
+            panel1.Controls.Add(label41);
             panel1.Location = new Point(416, 172);
             panel1.Name = "panel1";
             panel1.Size = new Size(384, 28);
             panel1.TabIndex = 104;
             //
-            // label45
+            // label41
             //
-            label45.Location = new Point(0, 4);
-            label45.Name = "label45";
-            label45.Size = new Size(90, 20);
-            label45.TabIndex = 105;
-            label45.Text = "Background:";
-            label45.TextAlign = ContentAlignment.MiddleLeft;
+            label41.Controls.Add(pictureBox1);
+            label41.Controls.Add(buttonClearBackground);
+            label41.Location = new Point(0, 0);
+            label41.Name = "label41";
+            label41.Size = new Size(384, 28);
+            label41.TabIndex = 105;
+            label41.Text = "Background:";
+            label41.TextAlign = ContentAlignment.MiddleLeft;
             //
             // pictureBox1
             //
@@ -1647,8 +1647,6 @@ namespace App
             panelBody.Controls.Add(checkBox6);
             panelBody.Controls.Add(checkBox7);
             panelBody.Controls.Add(numericUpDown5);
-            panelBody.Controls.Add(label41);
-            panelBody.Controls.Add(buttonClearBackground);
             panelBody.Location = new Point(416, 204);
             panelBody.Name = "panelBody";
             panelBody.Size = new Size(384, 84);
@@ -1668,33 +1666,24 @@ namespace App
             //
             checkBox7.Location = new Point(0, 28);
             checkBox7.Name = "checkBox7";
-            checkBox7.Size = new Size(130, 20);
+            checkBox7.Size = new Size(230, 20);
             checkBox7.TabIndex = 109;
-            checkBox7.Text = "Partly, opacity:";
+            checkBox7.Text = "Partly, opacity (0 clear to 255 solid):";
             checkBox7.UseVisualStyleBackColor = true;
             checkBox7.CheckedChanged += new EventHandler(AdvanceProgress);
             //
             // numericUpDown5
             //
-            numericUpDown5.Location = new Point(136, 28);
+            numericUpDown5.Location = new Point(236, 28);
             numericUpDown5.Name = "numericUpDown5";
             numericUpDown5.Size = new Size(70, 20);
             numericUpDown5.TabIndex = 110;
             numericUpDown5.Maximum = new decimal(255);
             numericUpDown5.ValueChanged += new EventHandler(AdvanceProgressWithBonus);
             //
-            // label41
-            //
-            label41.Location = new Point(212, 28);
-            label41.Name = "label41";
-            label41.Size = new Size(170, 20);
-            label41.TabIndex = 111;
-            label41.Text = "(0 clear to 255 solid)";
-            label41.TextAlign = ContentAlignment.MiddleLeft;
-            //
             // buttonClearBackground
             //
-            buttonClearBackground.Location = new Point(0, 54);
+            buttonClearBackground.Location = new Point(140, 2);
             buttonClearBackground.Name = "buttonClearBackground";
             buttonClearBackground.Size = new Size(120, 24);
             buttonClearBackground.TabIndex = 112;
