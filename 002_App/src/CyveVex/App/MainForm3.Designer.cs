@@ -9,7 +9,8 @@ namespace App
     // the tab pages and the further controls declared here). Several fields name one control: the class's files
     // call the same control by different names (e.g. scrollOffset, scrollLevel and scrollFourth are hScrollBar1).
     // What an unregistered copy hides (ApplyVisibility) takes its caption and Reset button with it: the frame offset,
-    // speed and transition sit in panelLeft, each colour's Reset button in the label that shows its value.
+    // speed and transition sit in panelLeft, each colour's Reset button in the label that shows its value, the scaling
+    // quality's group in panelFooter, the background colour and its Fully transparent button in label41 (its caption).
     public sealed partial class MainForm3 : Form
     {
         private TabControl tabControl;
@@ -230,7 +231,6 @@ namespace App
             zoomTrackBar = new TrackBar();
             label46 = new Label();
             panel1 = new Panel();
-            label45 = new Label();
             pictureBox1 = new PictureBox();
             panelBody = new Panel();
             checkBox6 = new CheckBox();
@@ -516,7 +516,7 @@ namespace App
             //
             // tabFrame
             //
-            tabFrame.Controls.Add(groupBoxOutput);
+            tabFrame.Controls.Add(panelFooter);
             tabFrame.Controls.Add(labelFormat);
             tabFrame.Controls.Add(comboFormat);
             tabFrame.Controls.Add(label47);
@@ -1348,8 +1348,14 @@ namespace App
             // groupBoxOutput
             //
             groupBoxOutput.Controls.Add(labelQuality);
-            groupBoxOutput.Controls.Add(panelFooter);
-            groupBoxOutput.Location = new Point(8, 8);
+            groupBoxOutput.Controls.Add(radioButtonPng);
+            groupBoxOutput.Controls.Add(radioButtonQualityLow);
+            groupBoxOutput.Controls.Add(radioButtonQualityHigh);
+            groupBoxOutput.Controls.Add(radioButtonQualityBest);
+            groupBoxOutput.Controls.Add(radioButtonQualityMedium);
+            groupBoxOutput.Controls.Add(numericQuality);
+            groupBoxOutput.Controls.Add(buttonResetQuality);
+            groupBoxOutput.Location = new Point(0, 0);
             groupBoxOutput.Name = "groupBoxOutput";
             groupBoxOutput.Size = new Size(392, 150);
             groupBoxOutput.TabIndex = 78;
@@ -1367,21 +1373,15 @@ namespace App
             //
             // panelFooter
             //
-            panelFooter.Controls.Add(radioButtonPng);
-            panelFooter.Controls.Add(radioButtonQualityLow);
-            panelFooter.Controls.Add(radioButtonQualityHigh);
-            panelFooter.Controls.Add(radioButtonQualityBest);
-            panelFooter.Controls.Add(radioButtonQualityMedium);
-            panelFooter.Controls.Add(numericQuality);
-            panelFooter.Controls.Add(buttonResetQuality);
-            panelFooter.Location = new Point(100, 20);
+            panelFooter.Controls.Add(groupBoxOutput);
+            panelFooter.Location = new Point(8, 8);
             panelFooter.Name = "panelFooter";
-            panelFooter.Size = new Size(280, 120);
+            panelFooter.Size = new Size(392, 150);
             panelFooter.TabIndex = 80;
             //
             // radioButtonPng
             //
-            radioButtonPng.Location = new Point(0, 2);
+            radioButtonPng.Location = new Point(100, 22);
             radioButtonPng.Name = "radioButtonPng";
             radioButtonPng.Size = new Size(120, 20);
             radioButtonPng.TabIndex = 81;
@@ -1392,7 +1392,7 @@ namespace App
             //
             // radioButtonQualityLow
             //
-            radioButtonQualityLow.Location = new Point(0, 26);
+            radioButtonQualityLow.Location = new Point(100, 46);
             radioButtonQualityLow.Name = "radioButtonQualityLow";
             radioButtonQualityLow.Size = new Size(120, 20);
             radioButtonQualityLow.TabIndex = 82;
@@ -1402,7 +1402,7 @@ namespace App
             //
             // radioButtonQualityHigh
             //
-            radioButtonQualityHigh.Location = new Point(0, 50);
+            radioButtonQualityHigh.Location = new Point(100, 70);
             radioButtonQualityHigh.Name = "radioButtonQualityHigh";
             radioButtonQualityHigh.Size = new Size(120, 20);
             radioButtonQualityHigh.TabIndex = 83;
@@ -1412,7 +1412,7 @@ namespace App
             //
             // radioButtonQualityBest
             //
-            radioButtonQualityBest.Location = new Point(0, 74);
+            radioButtonQualityBest.Location = new Point(100, 94);
             radioButtonQualityBest.Name = "radioButtonQualityBest";
             radioButtonQualityBest.Size = new Size(120, 20);
             radioButtonQualityBest.TabIndex = 84;
@@ -1422,7 +1422,7 @@ namespace App
             //
             // radioButtonQualityMedium
             //
-            radioButtonQualityMedium.Location = new Point(140, 2);
+            radioButtonQualityMedium.Location = new Point(240, 22);
             radioButtonQualityMedium.Name = "radioButtonQualityMedium";
             radioButtonQualityMedium.Size = new Size(120, 20);
             radioButtonQualityMedium.TabIndex = 85;
@@ -1432,7 +1432,7 @@ namespace App
             //
             // numericQuality
             //
-            numericQuality.Location = new Point(140, 26);
+            numericQuality.Location = new Point(240, 46);
             numericQuality.Name = "numericQuality";
             numericQuality.Size = new Size(80, 20);
             numericQuality.TabIndex = 86;
@@ -1444,7 +1444,7 @@ namespace App
             //
             // buttonResetQuality
             //
-            buttonResetQuality.Location = new Point(140, 52);
+            buttonResetQuality.Location = new Point(240, 72);
             buttonResetQuality.Name = "buttonResetQuality";
             buttonResetQuality.Size = new Size(80, 24);
             buttonResetQuality.TabIndex = 87;
@@ -1613,21 +1613,22 @@ namespace App
             //
             // panel1
             //
-            panel1.Controls.Add(label45);
-            panel1.Controls.Add(pictureBox1);
+            panel1.Controls.Add(label41);
             panel1.Location = new Point(416, 172);
             panel1.Name = "panel1";
             panel1.Size = new Size(384, 28);
             panel1.TabIndex = 104;
             //
-            // label45
+            // label41
             //
-            label45.Location = new Point(0, 4);
-            label45.Name = "label45";
-            label45.Size = new Size(90, 20);
-            label45.TabIndex = 105;
-            label45.Text = "Background:";
-            label45.TextAlign = ContentAlignment.MiddleLeft;
+            label41.Controls.Add(pictureBox1);
+            label41.Controls.Add(buttonClearBackground);
+            label41.Location = new Point(0, 0);
+            label41.Name = "label41";
+            label41.Size = new Size(384, 28);
+            label41.TabIndex = 105;
+            label41.Text = "Background:";
+            label41.TextAlign = ContentAlignment.MiddleLeft;
             //
             // pictureBox1
             //
@@ -1646,8 +1647,6 @@ namespace App
             panelBody.Controls.Add(checkBox6);
             panelBody.Controls.Add(checkBox7);
             panelBody.Controls.Add(numericUpDown5);
-            panelBody.Controls.Add(label41);
-            panelBody.Controls.Add(buttonClearBackground);
             panelBody.Location = new Point(416, 204);
             panelBody.Name = "panelBody";
             panelBody.Size = new Size(384, 84);
@@ -1667,33 +1666,24 @@ namespace App
             //
             checkBox7.Location = new Point(0, 28);
             checkBox7.Name = "checkBox7";
-            checkBox7.Size = new Size(130, 20);
+            checkBox7.Size = new Size(230, 20);
             checkBox7.TabIndex = 109;
-            checkBox7.Text = "Partly, opacity:";
+            checkBox7.Text = "Partly, opacity (0 clear to 255 solid):";
             checkBox7.UseVisualStyleBackColor = true;
             checkBox7.CheckedChanged += new EventHandler(AdvanceProgress);
             //
             // numericUpDown5
             //
-            numericUpDown5.Location = new Point(136, 28);
+            numericUpDown5.Location = new Point(236, 28);
             numericUpDown5.Name = "numericUpDown5";
             numericUpDown5.Size = new Size(70, 20);
             numericUpDown5.TabIndex = 110;
             numericUpDown5.Maximum = new decimal(255);
             numericUpDown5.ValueChanged += new EventHandler(AdvanceProgressWithBonus);
             //
-            // label41
-            //
-            label41.Location = new Point(212, 28);
-            label41.Name = "label41";
-            label41.Size = new Size(170, 20);
-            label41.TabIndex = 111;
-            label41.Text = "(0 clear to 255 solid)";
-            label41.TextAlign = ContentAlignment.MiddleLeft;
-            //
             // buttonClearBackground
             //
-            buttonClearBackground.Location = new Point(0, 54);
+            buttonClearBackground.Location = new Point(140, 2);
             buttonClearBackground.Name = "buttonClearBackground";
             buttonClearBackground.Size = new Size(120, 24);
             buttonClearBackground.TabIndex = 112;
