@@ -61,10 +61,12 @@ public partial class NativeMethods
 
         internal static int UndoCount => undo.Count;
 
+        // A change: the project counts as modified, and the recovery copy holds it as it is now.
         internal static void Changed()
         {
             Modified = true;
             AppHost.Touch();
+            File.WriteAllText(RecoveryPath, Serialize(), new UTF8Encoding(false));
         }
 
         internal static void InputRemoved(uint id)
@@ -234,7 +236,8 @@ public partial class NativeMethods
             AppHost.Touch();
         }
 
-        // A new project: default settings, not modified, no undo.
+        // A new project: default settings, not modified, no undo; the unsaved changes it drops leave no recovery copy
+        // (a fresh start has none of its own: the last session's copy stays to be offered).
         public static void ClearAll()
         {
             Notes = "";
@@ -245,6 +248,8 @@ public partial class NativeMethods
             CurrentFormat = 0;
             Flags = 0;
             undo.Clear();
+            if (Modified)
+                File.Delete(RecoveryPath);
             Modified = false;
         }
 
@@ -381,6 +386,7 @@ public partial class NativeMethods
             {
                 File.WriteAllText(path, Serialize(), new UTF8Encoding(false));
                 Modified = false;
+                File.Delete(RecoveryPath);
                 return 0;
             }
             catch (Exception ex)

@@ -449,8 +449,15 @@ public partial class NativeMethods
     public static int Startup(uint options)
     {
         startupCode = 1;
+        Application.ApplicationExit += EndSession;
         Logger.Note(0, "Engine", "Engine ready (stand-in, options " + options + ")");
         return startupCode;
+    }
+
+    // The program ended normally (its message loop is over): no unsaved session is left to recover.
+    private static void EndSession(object sender, EventArgs e)
+    {
+        System.IO.File.Delete(RecoveryPath);
     }
 
     // Operating-system version: major << 8 | minor.
@@ -546,6 +553,8 @@ public partial class NativeMethods
     }
 
     // ---- crash/session recovery: the project as it was when the program last closed without saving ----
+    // FileStore writes the copy at each change and removes it when the project is saved or a new one is started;
+    // a normal end of the program removes it too.
     // GetUpdateState: 1 when a recovery copy exists, 0 otherwise. SubmitSelection records the user's choice,
     // Execute loads the copy (FileStore.Load status), or returns -1 when there is none.
     private static uint recoveryMode;

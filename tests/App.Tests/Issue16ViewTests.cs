@@ -8,7 +8,7 @@ namespace App.Tests
 {
     public class Issue16ViewTests
     {
-        static string DataLog(string name, int seconds)
+        internal static string DataLog(string name, int seconds)
         {
             string path = Path.Combine(Ui.Home, name + ".csv");
             File.WriteAllText(path, "Time,Speed\n" + string.Join("\n", Enumerable.Range(0, seconds + 1).Select(t => t + "," + (10 + t))) + "\n");

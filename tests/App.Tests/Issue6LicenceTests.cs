@@ -218,9 +218,8 @@ namespace App.Tests
                 File.WriteAllText(log, "Time,Speed\n0,10\n1,20\n2,30\n");
                 NativeMethods.FileStore.CloseAll();
                 Assert.NotEqual(0u, NativeMethods.DeviceApi2.ImportFile(log));
-                Directory.CreateDirectory(Path.GetDirectoryName(NativeMethods.RecoveryPath));
-                Assert.Equal(0, NativeMethods.FileStore.Save(NativeMethods.RecoveryPath));
                 NativeMethods.FileStore.CloseAll();
+                NativeMethods.FileStore.Release();
             });
         }
 
@@ -269,8 +268,8 @@ namespace App.Tests
                 {
                     Assert.Empty(NativeMethods.DeviceApi2.Inputs);
                     Assert.False(main.IsLocked);
+                    Assert.True(File.Exists(NativeMethods.RecoveryPath));
                 });
-                Assert.True(File.Exists(NativeMethods.RecoveryPath));
             }
             finally
             {
