@@ -47,7 +47,7 @@ public partial class NativeMethods
             public IntPtr NamePointer;
             public IntPtr NameHandle;
             // the compare player's sync values: Speed = the input's end (s, read only), Brightness = its skipped start,
-            // Contrast = its start in the project, Gamma = its playback speed
+            // Contrast = its start in the project, Gamma = its playback speed (the input's StartOffset, SyncOffset, Speed)
             public double Speed;
             public double Brightness;
             public double Contrast;
@@ -125,7 +125,7 @@ public partial class NativeMethods
             public int Value;
             public uint Link;
             public float StartOffset, SyncOffset;
-            public double Speed = 1, Brightness, Contrast, Gamma = 1;
+            public double Speed = 1;
             public int Width = 1920, Height = 1080;
             public double Rate = 30;
             public byte CropFlags;
@@ -170,7 +170,7 @@ public partial class NativeMethods
                 Kind = (byte)x.Kind, Type = x.Kind, Status = x.State, State = x.State, ParentIndex = (int)x.Group,
                 Group = (byte)x.Group, Source = (byte)x.Source, Value = x.Value, Name = Buffer(x.Name, 260),
                 NamePtr = name, NamePointer = name, NameHandle = name,
-                Speed = GetEndTime((uint)(Inputs.IndexOf(x) + 1), 0), Brightness = x.Brightness, Contrast = x.Contrast, Gamma = x.Gamma,
+                Speed = GetEndTime((uint)(Inputs.IndexOf(x) + 1), 0), Brightness = x.StartOffset, Contrast = x.SyncOffset, Gamma = x.Speed,
                 StartOffset = x.StartOffset, SyncOffset = x.SyncOffset,
                 Width = x.Width, Height = x.Height, Rate = x.Rate, Flags = x.CropFlags, Mode = x.CropMode, Index = x.CropIndex,
                 Data = (int[])x.Crop.Clone()
@@ -236,11 +236,11 @@ public partial class NativeMethods
             x.Group = Find(r.Group) != null && r.Group != id ? r.Group : 0u;
             x.Source = r.Source;
             x.Value = r.Value;
-            x.Brightness = r.Brightness;
-            x.Contrast = r.Contrast;
-            x.Gamma = r.Gamma;
-            x.StartOffset = r.StartOffset;
-            x.SyncOffset = r.SyncOffset;
+            // the sync comes as Brightness and Contrast from the compare player, as StartOffset and SyncOffset from the
+            // other callers: the one changed is kept
+            x.StartOffset = r.Brightness != x.StartOffset ? (float)r.Brightness : r.StartOffset;
+            x.SyncOffset = r.Contrast != x.SyncOffset ? (float)r.Contrast : r.SyncOffset;
+            x.Speed = r.Gamma;
             string name = Text(r.Name);
             if (name.Length > 0 && IdByName(name) == 0)
                 x.Name = name;
@@ -699,7 +699,7 @@ public partial class NativeMethods
             return 0;
         }
 
-        // Input settings file: "key<TAB>value" lines (offsets, speed, picture, crop, placement and picture settings as base64).
+        // Input settings file: "key<TAB>value" lines (offsets, speed, crop, placement and picture settings as base64).
         public static int SaveFile(uint id, string path)
         {
             Input x = Find(id);
@@ -711,7 +711,6 @@ public partial class NativeMethods
                 {
                     "AppInputSettings\t1", "name\t" + x.Name, "kind\t" + TypeNames[x.Kind],
                     "startOffset\t" + Number(x.StartOffset), "syncOffset\t" + Number(x.SyncOffset), "speed\t" + Number(x.Speed),
-                    "brightness\t" + Number(x.Brightness), "contrast\t" + Number(x.Contrast), "gamma\t" + Number(x.Gamma),
                     "crop\t" + string.Join(",", x.Crop.Select(c => c.ToString(CultureInfo.InvariantCulture)).ToArray()),
                     "placement\t" + System.Convert.ToBase64String(StructBytes(x.Placement)),
                     "layout\t" + System.Convert.ToBase64String(StructBytes(x.Layout))
@@ -745,9 +744,6 @@ public partial class NativeMethods
                         case "startOffset": x.StartOffset = (float)v; break;
                         case "syncOffset": x.SyncOffset = (float)v; break;
                         case "speed": x.Speed = v; break;
-                        case "brightness": x.Brightness = v; break;
-                        case "contrast": x.Contrast = v; break;
-                        case "gamma": x.Gamma = v; break;
                         case "crop":
                             string[] c = kv[1].Split(',');
                             for (int i = 0; i < c.Length && i < CropDataLength; i++)

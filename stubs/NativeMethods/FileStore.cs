@@ -273,7 +273,7 @@ public partial class NativeMethods
             foreach (DeviceApi2.Input x in DeviceApi2.Inputs)
             {
                 text.Append(Fields("input", x.Kind, x.Name, x.Path, x.State, x.Group, x.Source, x.Value, x.Link,
-                    Number(x.StartOffset), Number(x.SyncOffset), Number(x.Speed), Number(x.Brightness), Number(x.Contrast), Number(x.Gamma),
+                    Number(x.StartOffset), Number(x.SyncOffset), Number(x.Speed),
                     x.Width, x.Height, Number(x.Rate), x.CropFlags, x.CropMode, x.CropIndex, string.Join(",", x.Crop.Select(c => c.ToString()).ToArray()),
                     System.Convert.ToBase64String(StructBytes(x.Placement)), System.Convert.ToBase64String(StructBytes(x.Layout)))).Append('\n');
             }
@@ -319,14 +319,13 @@ public partial class NativeMethods
                         {
                             Kind = (uint)n(1), Name = at(2), Path = at(3), State = (int)n(4), Group = (uint)n(5), Source = (uint)n(6),
                             Value = (int)n(7), Link = (uint)n(8), StartOffset = (float)n(9), SyncOffset = (float)n(10), Speed = n(11),
-                            Brightness = n(12), Contrast = n(13), Gamma = n(14), Width = (int)n(15), Height = (int)n(16), Rate = n(17),
-                            CropFlags = (byte)n(18), CropMode = (int)n(19), CropIndex = (int)n(20)
+                            Width = (int)n(12), Height = (int)n(13), Rate = n(14), CropFlags = (byte)n(15), CropMode = (int)n(16), CropIndex = (int)n(17)
                         };
-                        string[] crop = at(21).Split(',');
+                        string[] crop = at(18).Split(',');
                         for (int i = 0; i < crop.Length && i < x.Crop.Length; i++)
                             x.Crop[i] = (int)ParseNumber(crop[i]);
-                        x.Placement = BytesStruct<DeviceApi2.WindowInfo>(at(22));
-                        x.Layout = BytesStruct<DeviceApi2.PanelLayout>(at(23));
+                        x.Placement = BytesStruct<DeviceApi2.WindowInfo>(at(19));
+                        x.Layout = BytesStruct<DeviceApi2.PanelLayout>(at(20));
                         if (x.Kind > DeviceApi2.KindDataGroup)
                             continue;
                         if (warnings != null && !x.IsGroup)

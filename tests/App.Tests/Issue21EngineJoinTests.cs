@@ -12,6 +12,12 @@ namespace App.Tests
     {
         static string DataLog(string name, int seconds) => Issue16ViewTests.DataLog(name, seconds);
 
+        static MainForm6 Compare(MainForm8 main)
+        {
+            Ui.Click(main, "Compare...");
+            return Application.OpenForms.OfType<MainForm6>().Single(f => !f.IsDisposed);
+        }
+
         [Fact]
         public void AChangeLeavesARecoveryCopyThatSavingAndANormalCloseRemove()
         {
@@ -27,6 +33,36 @@ namespace App.Tests
                 Assert.True(File.Exists(copy));
             });
             Assert.False(File.Exists(copy));
+        }
+
+        [Fact]
+        public void SyncKeptInTheComparePlayerIsTheInputsSync()
+        {
+            Ui.Start(main =>
+            {
+                NativeMethods.FileStore.CloseAll();
+                main.OpenFile(DataLog("sync a", 40));
+                main.OpenFile(DataLog("sync b", 20));
+                MainForm6 player = Compare(main);
+                Ui.Field<RadioButton>(player, "actualSizeRadio").Checked = true;
+                Ui.Field<TextBox>(player, "commentTextBox").Text = "12";
+                Ui.Call(player, "OnInputLeave", player, EventArgs.Empty);
+                Ui.Field<TextBox>(player, "filterTextBox").Text = "2";
+                Ui.Call(player, "OnScaleLeave", player, EventArgs.Empty);
+                Ui.AnswerMessage("Yes");
+                player.Close();
+                NativeMethods.DeviceApi2.Input input = NativeMethods.DeviceApi2.Inputs.Single(x => x.Name == "sync a");
+                Assert.Equal(12f, input.SyncOffset);
+                Assert.Equal(2.0, input.Speed);
+                Ui.Field<ListView>(main, "listView").Items.Cast<ListViewItem>().First(i => i.Text == "sync a").Selected = true;
+                Ui.Answer<MainForm>(f =>
+                {
+                    Ui.Field<NumericUpDown>(f, "syncOffsetInput").Value = 5;
+                    Ui.Click(f, "OK");
+                });
+                Ui.Menu(main, "Input Media", "Input Options");
+                Assert.Equal("5", Ui.Field<TextBox>(Compare(main), "commentTextBox").Text);
+            });
         }
     }
 }
