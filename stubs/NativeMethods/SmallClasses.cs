@@ -71,8 +71,9 @@ public partial class NativeMethods
         // Before the user works elsewhere: the preview takes the pending changes.
         public static void Prepare() => pending = 0;
 
-        // Preview position (seconds): the start of the render range until something moves it.
+        // Preview position (seconds): the main window's current time, handed over as it brings the preview up to date.
         public static double GetPosition() => position;
+        public static void SetPosition(double seconds) => position = seconds;
 
         public static void ReadState()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -63,6 +64,20 @@ namespace App.Tests
                 Ui.Menu(main, "Input Media", "Input Options");
                 Assert.Equal("5", Ui.Field<TextBox>(Compare(main), "commentTextBox").Text);
             });
+        }
+
+        [Fact]
+        public void ComparePlayerOpensAtTheTimelinesPosition()
+        {
+            Ui.Start(main =>
+            {
+                TrackBar timeline = Ui.Field<TrackBar>(main, "scaleTrackBar");
+                timeline.Value = timeline.Maximum / 4;
+                Ui.Call(main, "TryRefresh", timeline, EventArgs.Empty);
+                float time = main.CurrentValue;
+                Assert.NotEqual(0f, time);
+                Assert.Equal(time.ToString(CultureInfo.InvariantCulture), Ui.Field<TextBox>(Compare(main), "pathTextBox").Text);
+            }, DataLog("position lap", 40));
         }
     }
 }

@@ -34,6 +34,7 @@ namespace App
                 }
                 isInitializing = old;
             }
+            NativeMethods.AppHost.SetPosition(CurrentValue);
             NativeMethods.AppHost.CommitPending();
             if (previewPanel != null && !previewPanel.IsDisposed)
             {
