@@ -449,6 +449,7 @@ public partial class NativeMethods
     public static int Startup(uint options)
     {
         startupCode = 1;
+        ExitWhenDone = false;
         Application.ApplicationExit += EndSession;
         Logger.Note(0, "Engine", "Engine ready (stand-in, options " + options + ")");
         return startupCode;

@@ -79,5 +79,23 @@ namespace App.Tests
                 Assert.Equal(time.ToString(CultureInfo.InvariantCulture), Ui.Field<TextBox>(Compare(main), "pathTextBox").Text);
             }, DataLog("position lap", 40));
         }
+
+        [Fact]
+        public void CloseWhenFinishedEndsTheProgramThroughItsSaveQuestion()
+        {
+            string asked = null;
+            Ui.Start(main =>
+            {
+                Ui.Answer<MainForm12>(f => f.BeginInvoke(new Action(() => Ui.Click(f, "Render..."))));
+                Ui.AnswerFile(Path.Combine(Ui.Home, "closing.mp4"));
+                Ui.Answer<ProgressForm>(p => Ui.Field<CheckBox>(p, "m_shuffle").Checked = true);
+                Ui.Menu(main, "File", "Render Video");
+                main.IsLocked = true;
+                Ui.AnswerMessage("Cancel", text => asked = text);
+                Ui.Idle();
+                Assert.True(main.Visible);
+            }, DataLog("closing lap", 10));
+            Assert.Contains("Save the changes you made to the open project?", asked);
+        }
     }
 }

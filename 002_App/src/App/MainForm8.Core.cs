@@ -343,6 +343,14 @@ namespace App
             {
                 Enabled = true;
             }
+            // A render finished with "Close the program when finished" ticked: the open window closes as when the
+            // user closes it (a modified project is offered to be saved first).
+            if (NativeMethods.ExitWhenDone && Enabled && !IsDisposed)
+            {
+                NativeMethods.ExitWhenDone = false;
+                Close();
+                return;
+            }
             if (!autoScroll || ScrollOffset > 0)
             {
                 return;
