@@ -61,10 +61,12 @@ public partial class NativeMethods
 
         internal static int UndoCount => undo.Count;
 
+        // A change: the project counts as modified, and the recovery copy holds it as it is now.
         internal static void Changed()
         {
             Modified = true;
             AppHost.Touch();
+            File.WriteAllText(RecoveryPath, Serialize(), new UTF8Encoding(false));
         }
 
         internal static void InputRemoved(uint id)
@@ -234,7 +236,8 @@ public partial class NativeMethods
             AppHost.Touch();
         }
 
-        // A new project: default settings, not modified, no undo.
+        // A new project: default settings, not modified, no undo; the unsaved changes it drops leave no recovery copy
+        // (a fresh start has none of its own: the last session's copy stays to be offered).
         public static void ClearAll()
         {
             Notes = "";
@@ -245,6 +248,8 @@ public partial class NativeMethods
             CurrentFormat = 0;
             Flags = 0;
             undo.Clear();
+            if (Modified)
+                File.Delete(RecoveryPath);
             Modified = false;
         }
 
@@ -268,7 +273,7 @@ public partial class NativeMethods
             foreach (DeviceApi2.Input x in DeviceApi2.Inputs)
             {
                 text.Append(Fields("input", x.Kind, x.Name, x.Path, x.State, x.Group, x.Source, x.Value, x.Link,
-                    Number(x.StartOffset), Number(x.SyncOffset), Number(x.Speed), Number(x.Brightness), Number(x.Contrast), Number(x.Gamma),
+                    Number(x.StartOffset), Number(x.SyncOffset), Number(x.Speed),
                     x.Width, x.Height, Number(x.Rate), x.CropFlags, x.CropMode, x.CropIndex, string.Join(",", x.Crop.Select(c => c.ToString()).ToArray()),
                     System.Convert.ToBase64String(StructBytes(x.Placement)), System.Convert.ToBase64String(StructBytes(x.Layout)))).Append('\n');
             }
@@ -314,14 +319,13 @@ public partial class NativeMethods
                         {
                             Kind = (uint)n(1), Name = at(2), Path = at(3), State = (int)n(4), Group = (uint)n(5), Source = (uint)n(6),
                             Value = (int)n(7), Link = (uint)n(8), StartOffset = (float)n(9), SyncOffset = (float)n(10), Speed = n(11),
-                            Brightness = n(12), Contrast = n(13), Gamma = n(14), Width = (int)n(15), Height = (int)n(16), Rate = n(17),
-                            CropFlags = (byte)n(18), CropMode = (int)n(19), CropIndex = (int)n(20)
+                            Width = (int)n(12), Height = (int)n(13), Rate = n(14), CropFlags = (byte)n(15), CropMode = (int)n(16), CropIndex = (int)n(17)
                         };
-                        string[] crop = at(21).Split(',');
+                        string[] crop = at(18).Split(',');
                         for (int i = 0; i < crop.Length && i < x.Crop.Length; i++)
                             x.Crop[i] = (int)ParseNumber(crop[i]);
-                        x.Placement = BytesStruct<DeviceApi2.WindowInfo>(at(22));
-                        x.Layout = BytesStruct<DeviceApi2.PanelLayout>(at(23));
+                        x.Placement = BytesStruct<DeviceApi2.WindowInfo>(at(19));
+                        x.Layout = BytesStruct<DeviceApi2.PanelLayout>(at(20));
                         if (x.Kind > DeviceApi2.KindDataGroup)
                             continue;
                         if (warnings != null && !x.IsGroup)
@@ -381,6 +385,7 @@ public partial class NativeMethods
             {
                 File.WriteAllText(path, Serialize(), new UTF8Encoding(false));
                 Modified = false;
+                File.Delete(RecoveryPath);
                 return 0;
             }
             catch (Exception ex)
