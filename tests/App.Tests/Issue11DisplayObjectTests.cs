@@ -13,8 +13,7 @@ namespace App.Tests
     {
         static string Built => Path.GetDirectoryName(new Uri(typeof(MainForm8).Assembly.CodeBase).LocalPath);
 
-        // The sample object files that ship with the program (data/Samples beside App.exe).
-        static string Sample(string name) => Path.Combine(Built, "data", "Samples", name + ".rro");
+        static string Sample(string name) => Ui.Sample(name);
 
         // Runs the job on the main window; the project is left unmodified so that closing it asks nothing.
         static void Job(Action<MainForm8> job, params string[] args) =>

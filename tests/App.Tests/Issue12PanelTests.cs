@@ -13,8 +13,7 @@ namespace App.Tests
     // main window, the object selected in the list, Display Objects > Properties.
     public class Issue12PanelTests
     {
-        static string Sample(string name) =>
-            Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainForm8).Assembly.CodeBase).LocalPath), "data", "Samples", name + ".rro");
+        static string Sample(string name) => Ui.Sample(name);
 
         // Opens the sample, selects its object and opens the inspector; returns the object's id and the panel.
         static T Inspect<T>(MainForm8 main, string sample, out uint id) where T : Form

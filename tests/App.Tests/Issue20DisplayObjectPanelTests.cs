@@ -13,7 +13,7 @@ namespace App.Tests
     {
         // Adds the shipped sample objects the way the program adds files dropped on it.
         static void Add(MainForm8 main, params string[] samples) =>
-            main.ProcessFiles(samples.Select(s => Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainForm8).Assembly.CodeBase).LocalPath), "data", "Samples", s + ".rro")).ToArray());
+            main.ProcessFiles(samples.Select(Ui.Sample).ToArray());
 
         // Selects the object in the list; the open inspector follows the selection.
         static void Select(MainForm8 main, string name)

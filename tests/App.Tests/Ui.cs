@@ -25,6 +25,10 @@ namespace App.Tests
         static Form[] busy;
         public static readonly string Home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
+        // A sample object file that ships with the program (data/Samples beside App.exe).
+        public static string Sample(string name) =>
+            Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainForm8).Assembly.CodeBase).LocalPath), "data", "Samples", name + ".rro");
+
         static Ui()
         {
             // The tests' home (test.runsettings) starts empty: no settings (Mono's registry) and no data folders.
