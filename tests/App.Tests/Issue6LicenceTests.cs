@@ -23,7 +23,7 @@ namespace App.Tests
                 timer.Tick += (s, e) =>
                 {
                     main = main ?? Application.OpenForms.OfType<MainForm8>().LastOrDefault(f => !f.IsDisposed);
-                    if (main == null || Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible))
+                    if (main == null || !main.IsDisposed && !Ui.HasBeenShown(main) || Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible))
                         return;
                     timer.Stop();
                     shown = !main.IsDisposed;
@@ -53,7 +53,7 @@ namespace App.Tests
         }
 
         // Runs the program past its start prompts (answered by the queued responders) and then the job on the main
-        // window. On Mono the window counts as visible while its Load runs the prompts.
+        // window. On Mono the window counts as visible while its Load runs the prompts: the job waits for Shown.
         static void StartAfterPrompts(Action<MainForm8> job)
         {
             Ui.Run(() =>
@@ -62,7 +62,7 @@ namespace App.Tests
                 var timer = new Timer { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {
-                    MainForm8 main = Application.OpenForms.OfType<MainForm8>().LastOrDefault(f => f.Visible && !f.IsDisposed);
+                    MainForm8 main = Application.OpenForms.OfType<MainForm8>().LastOrDefault(f => Ui.HasBeenShown(f) && !f.IsDisposed);
                     if (main == null || Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible))
                         return;
                     timer.Stop();

@@ -196,7 +196,7 @@ namespace App.Tests
 
         // Load (with its first-run dialogs and the file it opens) is over once Shown was raised; Mono keeps that in
         // a field of Form.
-        static bool HasBeenShown(Form form)
+        public static bool HasBeenShown(Form form)
         {
             FieldInfo field = typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance);
             return field == null || (bool)field.GetValue(form);
@@ -279,8 +279,24 @@ namespace App.Tests
 
         public static void TypeFile(Form dialog, string path)
         {
-            Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = path;
-            Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+            // Mono's file view draws image thumbnails on a thread that holds a lock while it waits for the window,
+            // and closing the dialog takes that lock: stop the thread, let its last call run, and hold the lock.
+            object view = Controls(dialog).First(c => c.GetType().Name == "MWFFileView");
+            object thumbs = view.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            object gate = thumbs?.GetType().GetField("lockobject", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(thumbs);
+            thumbs?.GetType().GetField("stopped", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(thumbs, true);
+            while (gate != null && !Monitor.TryEnter(gate, 10))
+                Application.DoEvents();
+            try
+            {
+                Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = path;
+                Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+            }
+            finally
+            {
+                if (gate != null)
+                    Monitor.Exit(gate);
+            }
         }
 
         // Clicks the button of a form whose text (without '&') is the given one.
