@@ -22,17 +22,9 @@ namespace App.Tests
 
         const string Log = "time,speed,rpm\n0,10,1000\n1,20,2000\n2,30,3000\n";
 
-        // Answers the program's open-file dialog with these files (typed into its file name box, then Open). Mono's dialog
-        // hangs at Open when the folder it shows holds a .png, so no test here puts an image where the dialog opens.
-        static void AnswerOpen(MainForm8 main, params string[] paths)
-        {
-            var dialog = Ui.Field<OpenFileDialog>(main, "openFileDialog");
-            Ui.Answer(f => f.GetType().Name == "DialogForm", f =>
-            {
-                Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = paths.Length == 1 ? paths[0] : string.Join(" ", paths.Select(p => "\"" + p + "\""));
-                Ui.Field<Button>(dialog, "openSaveButton").PerformClick();
-            });
-        }
+        // Answers the program's open-file dialog with these files (typed into its file name box, then Open).
+        static void AnswerOpen(MainForm8 main, params string[] paths) =>
+            Ui.AnswerFile(paths.Length == 1 ? paths[0] : string.Join(" ", paths.Select(p => "\"" + p + "\"")));
 
         // Adds files the way the user does: Input Media > Add Input Files.
         static void Add(MainForm8 main, params string[] paths)
