@@ -86,7 +86,7 @@ namespace App
             playbackTimer.Enabled = false;
         }
 
-        // Keeps the window's sync values (start offset, start in the project, speed) on the input.
+        // Keeps the window's sync values (start offset, start in the project, speed) on the input; the project is modified.
         private void LoadPreview()
         {
             IntPtr pointer = NativeMethods.DeviceApi2.GetRecord(canvasWidth);
@@ -102,6 +102,7 @@ namespace App
             NativeMethods.DeviceApi2.SetRecord(canvasWidth, ref record);
             if (owner != null && !owner.IsDisposed)
             {
+                owner.IsLocked = true;
                 owner.UpdateDisplay(false, true);
             }
         }
