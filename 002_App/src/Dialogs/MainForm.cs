@@ -176,7 +176,6 @@ namespace App
             startOffsetInput.Name = "startOffsetInput";
             startOffsetInput.Size = new Size(124, 20);
             startOffsetInput.TabIndex = 1;
-            startOffsetInput.TextAlign = HorizontalAlignment.Right;
             //
             // syncOffsetLabel
             //
@@ -197,7 +196,6 @@ namespace App
             syncOffsetInput.Name = "syncOffsetInput";
             syncOffsetInput.Size = new Size(124, 20);
             syncOffsetInput.TabIndex = 3;
-            syncOffsetInput.TextAlign = HorizontalAlignment.Right;
             //
             // okButton
             //
