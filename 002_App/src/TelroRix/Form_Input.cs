@@ -40,6 +40,8 @@ namespace App {
                 inputTextBox.TextAlign = HorizontalAlignment.Right;
             }
             promptLabel.Text = prompt;
+            ActiveControl = inputTextBox;
+            inputTextBox.SelectAll();
             promptLabel.Height = promptLabel.GetPreferredSize(promptLabel.MaximumSize).Height;
             int center = (promptLabel.Left + promptLabel.Width)/2;
             buttonPanel.Left = center - buttonPanel.Width/2;
