@@ -111,6 +111,8 @@ namespace App
             Rectangle screen = Screen.FromControl(host).WorkingArea;
             if (host.Bottom > screen.Bottom)
                 host.Top = Math.Max(screen.Top, screen.Bottom - host.Height);
+            if (host.Right > screen.Right)
+                host.Left = Math.Max(screen.Left, screen.Right - host.Width);
         }
 
         // Closes the gallery (when the project is closed or replaced).
