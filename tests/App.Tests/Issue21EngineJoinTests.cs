@@ -44,6 +44,7 @@ namespace App.Tests
                 NativeMethods.FileStore.CloseAll();
                 main.OpenFile(DataLog("sync a", 40));
                 main.OpenFile(DataLog("sync b", 20));
+                main.IsLocked = false;  // as saved
                 MainForm6 player = Compare(main);
                 Ui.Field<RadioButton>(player, "actualSizeRadio").Checked = true;
                 Ui.Field<TextBox>(player, "commentTextBox").Text = "12";
@@ -52,6 +53,7 @@ namespace App.Tests
                 Ui.Call(player, "OnScaleLeave", player, EventArgs.Empty);
                 Ui.AnswerMessage("Yes");
                 player.Close();
+                Assert.True(main.IsLocked, "the kept sync did not mark the project modified");
                 NativeMethods.DeviceApi2.Input input = NativeMethods.DeviceApi2.Inputs.Single(x => x.Name == "sync a");
                 Assert.Equal(12f, input.SyncOffset);
                 Assert.Equal(2.0, input.Speed);

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -7,27 +6,9 @@ using Xunit;
 
 namespace App.Tests
 {
-    // The compare player's kept sync, the shared prompt's focus, Help Contents and the inspector's place on screen.
+    // The shared prompt's focus, Help Contents and the inspector's place on screen.
     public class Issue25UseTests
     {
-        [Fact]
-        public void SyncKeptInTheComparePlayerMarksTheProjectModified()
-        {
-            Ui.Start(main =>
-            {
-                Assert.False(main.IsLocked);
-                Ui.Click(main, "Compare...");
-                MainForm6 player = Application.OpenForms.OfType<MainForm6>().Single(f => !f.IsDisposed);
-                Ui.Field<RadioButton>(player, "actualSizeRadio").Checked = true;
-                Ui.Field<TextBox>(player, "commentTextBox").Text = "12";
-                Ui.Call(player, "OnInputLeave", player, EventArgs.Empty);
-                Ui.AnswerMessage("Yes");
-                player.Close();
-                Assert.True(main.IsLocked);
-                main.IsLocked = false;
-            }, Issue16ViewTests.DataLog("compare modified", 30));
-        }
-
         // The main window keeps one prompt: each time it opens, the keyboard is in its text box with the text selected.
         [Fact]
         public void PromptHasItsTextSelectedInTheFocusEachTime()
