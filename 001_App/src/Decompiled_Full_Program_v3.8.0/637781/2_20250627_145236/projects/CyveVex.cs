@@ -112,6 +112,7 @@ namespace App
         }
         this.ApplyItemState(itemId);
         this.ApplyItemState(convertedId);
+        convertedId = (uint) ResourceReader.ReadInt32(92872);
       }
       this.IsModified = ResourceReader.ReadInt32(93012) != 0;
       this.RefreshView((uint) ResourceReader.ReadInt32(93016));
