@@ -107,7 +107,7 @@ namespace App
 				{
 					start += Constants.GetInt(92492);
 				}
-				if (length < Constants.GetInt(92496) || length >= InstanceHolder592.Invoke(FilePath))
+				if (length < Constants.GetInt(92496) || length >= InstanceHolder592.Invoke(FilePath) || length < start)
 				{
 					length = InstanceHolder592.Invoke(FilePath);
 				}

@@ -222,6 +222,14 @@ namespace App.Tests
                 Assert.StartsWith("saved - ", main.Text);
                 Assert.False(main.IsLocked);
                 Assert.Equal(folder, Setting("ProjectFolder", folder));
+
+                // A copy with no extension, in a folder whose name has a dot.
+                string copy = Path.Combine(Directory.CreateDirectory(Path.Combine(folder, "take.2")).FullName, "saved");
+                File.Copy(path, copy);
+                AnswerFile(main, "Open", copy);
+                Ui.Menu(main, "File", "Open Project");
+                Assert.Equal(copy, main.FilePath);
+                Assert.StartsWith("saved - ", main.Text);
             });
         }
 
