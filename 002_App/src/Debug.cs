@@ -352,7 +352,11 @@ namespace App
             {
                 if (this.factorTextBox.Text.Length > ConstantTable.GetInt(63248))
                 {
-                    this.factorValue = double.Parse(this.factorTextBox.Text);
+                    double parsed;
+                    if (double.TryParse(this.factorTextBox.Text, out parsed))
+                    {
+                        this.factorValue = parsed;
+                    }
                     if (this.factorValue < ConstantTable.GetDouble(63252))
                     {
                         this.factorValue = ConstantTable.GetDouble(63260);
@@ -375,7 +379,11 @@ namespace App
             }
             if (this.factorTextBox.Text.Length > ConstantTable.GetInt(63280))
             {
-                this.factorValue = double.Parse(this.factorTextBox.Text);
+                double parsed;
+                if (double.TryParse(this.factorTextBox.Text, out parsed))
+                {
+                    this.factorValue = parsed;
+                }
                 if (this.factorValue < ConstantTable.GetDouble(63284))
                 {
                     this.factorValue = ConstantTable.GetDouble(63292);

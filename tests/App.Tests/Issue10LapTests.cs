@@ -330,6 +330,8 @@ namespace App.Tests
                 Ui.Click(sync, "+1 s");
                 Ui.Click(sync, "-0.10s");
                 Type(sync, "secondaryTextBox", "1:05.5");
+                Type(sync, "factorTextBox", "fast");
+                Assert.Equal("1.0", Ui.Field<TextBox>(sync, "factorTextBox").Text);
                 Assert.Equal(10.9f, Record(id).StartOffset, 3);
                 Assert.Equal(65.5f, Record(id).SyncOffset, 3);
                 Assert.Equal("10.9", Ui.Field<TextBox>(sync, "primaryTextBox").Text);
