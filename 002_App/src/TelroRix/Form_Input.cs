@@ -70,6 +70,7 @@ namespace App {
                 inputTextBox.Width = 500;
             }
             inputTextBox.Width = Math.Min(inputTextBox.Width, buttonPanel.Width);
+            inputTextBox.UseSystemPasswordChar = kind == InputKind.Password;
             center = buttonPanel.Width/2;
             inputTextBox.Left = center - inputTextBox.Width/2;
             if (inputTextBox.Left < 0) {
@@ -95,7 +96,7 @@ namespace App {
                 return;
             }
             if (inputKind == InputKind.Integer) {
-                if (!Char.IsDigit(keyChar) && (keyChar != 46 || caret != 0)) {
+                if (!Char.IsDigit(keyChar) && keyChar != 8 && (keyChar != 45 || caret != 0)) {
                     e.KeyChar = (char) 0;
                     return;
                 }
@@ -108,7 +109,8 @@ namespace App {
                        inputKind == InputKind.Date) {
                 if (inputKind != InputKind.Password || caret != 0 ||
                     (keyChar != 108 && keyChar != 76)) {
-                    if (!Char.IsDigit(keyChar) && keyChar != 36 && keyChar != 8) {
+                    if (!Char.IsDigit(keyChar) && keyChar != 36 && keyChar != 8 &&
+                        !(inputKind == InputKind.Hex && Uri.IsHexDigit(keyChar))) {
                         if (keyChar != 46 || caret <= 3) {
                             e.KeyChar = (char) 0;
                             return;
