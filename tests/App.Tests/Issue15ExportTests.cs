@@ -192,5 +192,28 @@ namespace App.Tests
             Assert.Equal(before, after);
             Assert.StartsWith("Template: Race", shown);
         }
+
+        [Fact]
+        public void TemplateListTicksTheGroupOfATickedMemberAndNoOtherObject()
+        {
+            string[] ticked = null;
+            Ui.Start(main =>
+            {
+                main.ProcessFiles(new[] { "Dashboard - Speed and RPM", "Data Value - Gear" }.Select(Ui.Sample).ToArray());
+                Ui.Answer<ListExportForm>(f =>
+                {
+                    ListView list = Ui.Field<ListView>(f, "sourceListView");
+                    foreach (ListViewItem item in list.Items)
+                        item.Checked = false;
+                    Ui.Call(f, "SourceListView_MouseEvent", list, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    list.Items.Cast<ListViewItem>().Last(i => i.IndentCount > 0).Checked = true;
+                    ticked = list.CheckedItems.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                    f.Close();
+                });
+                Ui.Click(main, "Template...");
+                main.IsLocked = false;
+            });
+            Assert.Equal(new[] { "Dashboard", "Dashboard tachometer" }, ticked);
+        }
     }
 }

@@ -397,6 +397,7 @@ namespace App
                         if (this.sourceListView.Items[index].IndentCount < e.Item.IndentCount)
                         {
                             this.sourceListView.Items[index].Checked = Constants.GetInt(29664) != 0;
+                            break;
                         }
                     }
                 }
