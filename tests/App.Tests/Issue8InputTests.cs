@@ -102,15 +102,17 @@ namespace App.Tests
         [Fact]
         public void AVideoWithADataLogBesideItAddsTheLogToo_WhenTheUserSaysNo()
         {
-            string folder = Folder("run.mp4", "video", "run.csv", Log);
+            string folder = Folder("run.mp4", "video", "run.csv", Log, "zoom.mp4", "video");
             Ui.Start(main =>
             {
                 string asked = null;
-                AnswerOpen(main, Path.Combine(folder, "run.mp4"));
+                AnswerOpen(main, Path.Combine(folder, "run.mp4"), Path.Combine(folder, "zoom.mp4"));
                 Ui.AnswerMessage("No", text => asked = text);
                 Ui.Menu(main, "Input Media", "Add Input Files");
                 Assert.Contains("A data log with the same name", asked);
-                Assert.Equal(new[] { "run", "run (2)" }, Inputs());
+                Assert.Equal(new[] { "run", "run (2)", "zoom" }, Inputs());
+                // The log added for the first file is not chosen again after the later one.
+                Assert.Equal(new[] { "zoom" }, List(main).SelectedItems.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal(NativeMethods.DeviceApi2.KindData, NativeMethods.DeviceApi2.GetKind(NativeMethods.DeviceApi2.FindByName("run (2)")));
             });
         }

@@ -157,6 +157,7 @@ namespace App
         }
         ClearAttributes(num2);
         ClearAttributes(num3);
+        num3 = 0u;
       }
       this.IsLocked = false;
       this.RunSearch(0u);
