@@ -666,14 +666,14 @@ public partial class NativeMethods
             return 0;
         }
 
-        // The picture settings as a record (IntPtr.Zero for no input); asked for by CyveVex/App/MainForm3.Members.cs.
+        // The picture settings as a record (IntPtr.Zero for no input); asked for by MainForm3.Members.cs.
         public static IntPtr GetPanelLayout(uint id)
         {
             Input x = Find(id);
             return x == null ? IntPtr.Zero : NativeBlock(x.Layout);
         }
 
-        // A data log's columns (the first is the time); asked for by CyveVex/App/MainForm3.Members.cs.
+        // A data log's columns (the first is the time); asked for by MainForm3.Members.cs.
         public static uint GetColumnCount(uint id) => (uint)DataColumns(id).Length;
 
         public static IntPtr GetColumnName(uint id, uint column)
