@@ -11,7 +11,7 @@ namespace App
     // Crop dialog: the margins (left, right, top, bottom) cut from a video input's frame, set with the number
     // boxes, by dragging across the preview, with the move buttons (held down they repeat), "crop more/less" and
     // by typing the size to keep. OK stores the crop on the input (DeviceApi2.SetCropData); Cancel stores nothing.
-    // Opened from MainForm8.OnSaveClicked for the selected input and from OptionsForm3 for a display object (the
+    // Opened from MainForm8.OnCropLapsSyncClicked for the selected input and from OptionsForm3 for a display object (the
     // input the object shows). Margins are in pixels; in percent when the frame size is unknown.
     public sealed partial class MainForm11 : Form
     {

@@ -283,9 +283,9 @@ namespace App
         // New project from the start page (the New command; Shift+New makes a blank project only): the current
         // project is closed as a blank new one does it (asking to save changes first), then the start page offers
         // the templates.
-        private void OnTimerTick(object sender, EventArgs e)
+        private void OnStartPageClick(object sender, EventArgs e)
         {
-            OnFormClosing(sender, e);
+            OnNewBlankProjectClick(sender, e);
             if (IsLocked)
             {
                 return;
@@ -294,7 +294,7 @@ namespace App
         }
 
         // The engine options (SharedState.CurrentSegment, OptionsForm4), with every option the engine offers.
-        public void ShowRunDialog(object sender, EventArgs e)
+        public void OnEngineOptionsClick(object sender, EventArgs e)
         {
             NativeMethods.AppHost.Prepare();
             OptionsForm4 options = SharedState.CurrentSegment;

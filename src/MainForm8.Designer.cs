@@ -356,19 +356,19 @@ namespace App
             toolStripMenuItem2.Name = "toolStripMenuItem2";
             toolStripMenuItem2.ShortcutKeys = Keys.Control | Keys.N;
             toolStripMenuItem2.Text = "&New Project...";
-            toolStripMenuItem2.Click += new EventHandler(OnEditorKeyDown);
+            toolStripMenuItem2.Click += new EventHandler(OnNewProjectClick);
             //
             // toolStripMenuItem3
             //
             toolStripMenuItem3.Name = "toolStripMenuItem3";
             toolStripMenuItem3.Text = "New &Blank Project";
-            toolStripMenuItem3.Click += new EventHandler(OnFormClosing);
+            toolStripMenuItem3.Click += new EventHandler(OnNewBlankProjectClick);
             //
             // toolStripMenuItem4
             //
             toolStripMenuItem4.Name = "toolStripMenuItem4";
             toolStripMenuItem4.Text = "New Project from &Setup...";
-            toolStripMenuItem4.Click += new EventHandler(LoadDocument);
+            toolStripMenuItem4.Click += new EventHandler(OnNewProjectFromSetupClick);
             //
             // toolStripMenuItem5
             //
@@ -381,7 +381,7 @@ namespace App
             //
             toolStripMenuItem6.Name = "toolStripMenuItem6";
             toolStripMenuItem6.Text = "&Revert to Saved";
-            toolStripMenuItem6.Click += new EventHandler(SaveFile);
+            toolStripMenuItem6.Click += new EventHandler(OnRevertToSavedClick);
             //
             // toolStripSeparator1
             //
@@ -419,19 +419,19 @@ namespace App
             toolStripMenuItem10.Name = "toolStripMenuItem10";
             toolStripMenuItem10.ShortcutKeys = Keys.Control | Keys.R;
             toolStripMenuItem10.Text = "&Render Video...";
-            toolStripMenuItem10.Click += new EventHandler(OnWordWrapChanged);
+            toolStripMenuItem10.Click += new EventHandler(OnRenderVideoClick);
             //
             // toolStripMenuItem11
             //
             toolStripMenuItem11.Name = "toolStripMenuItem11";
             toolStripMenuItem11.Text = "Render and &Upload...";
-            toolStripMenuItem11.Click += new EventHandler(OnStatusBarChanged);
+            toolStripMenuItem11.Click += new EventHandler(OnRenderAndUploadClick);
             //
             // toolStripMenuItem12
             //
             toolStripMenuItem12.Name = "toolStripMenuItem12";
             toolStripMenuItem12.Text = "Up&load Video...";
-            toolStripMenuItem12.Click += new EventHandler(HandleSaveAsClick);
+            toolStripMenuItem12.Click += new EventHandler(OnUploadVideoClick);
             //
             // toolStripMenuItem13
             //
@@ -459,7 +459,7 @@ namespace App
             //
             toolStripMenuItem16.Name = "toolStripMenuItem16";
             toolStripMenuItem16.Text = "Import into &Library...";
-            toolStripMenuItem16.Click += new EventHandler(OnOpenClick2);
+            toolStripMenuItem16.Click += new EventHandler(OnImportIntoLibraryClick);
             //
             // toolStripSeparator5
             //
@@ -488,7 +488,7 @@ namespace App
             toolStripMenuItem19.Name = "toolStripMenuItem19";
             toolStripMenuItem19.ShortcutKeys = Keys.Control | Keys.Z;
             toolStripMenuItem19.Text = "&Undo";
-            toolStripMenuItem19.Click += new EventHandler(HandleFormLoad2);
+            toolStripMenuItem19.Click += new EventHandler(OnUndoClick);
             //
             // toolStripSeparator6
             //
@@ -508,7 +508,7 @@ namespace App
             //
             toolStripMenuItem21.Name = "toolStripMenuItem21";
             toolStripMenuItem21.Text = "&Engine Options...";
-            toolStripMenuItem21.Click += new EventHandler(ShowRunDialog);
+            toolStripMenuItem21.Click += new EventHandler(OnEngineOptionsClick);
             //
             // toolStripMenuItem45
             //
@@ -547,13 +547,13 @@ namespace App
             //
             toolStripMenuItem47.Name = "toolStripMenuItem47";
             toolStripMenuItem47.Text = "&Properties...";
-            toolStripMenuItem47.Click += new EventHandler(OnRenameRequested);
+            toolStripMenuItem47.Click += new EventHandler(OnInputPropertiesRequested);
             //
             // toolStripMenuItem48
             //
             toolStripMenuItem48.Name = "toolStripMenuItem48";
             toolStripMenuItem48.Text = "Input &Options...";
-            toolStripMenuItem48.Click += new EventHandler(OnDeleteRequested);
+            toolStripMenuItem48.Click += new EventHandler(OnInputOptionsRequested);
             //
             // toolStripSeparator22
             //
@@ -563,7 +563,7 @@ namespace App
             //
             toolStripMenuItem49.Name = "toolStripMenuItem49";
             toolStripMenuItem49.Text = "Re&name";
-            toolStripMenuItem49.Click += new EventHandler(OnViewChanged);
+            toolStripMenuItem49.Click += new EventHandler(OnRenameInputClick);
             //
             // toolStripMenuItem50
             //
@@ -585,19 +585,19 @@ namespace App
             //
             toolStripMenuItem52.Name = "toolStripMenuItem52";
             toolStripMenuItem52.Text = "&Crop / Lap Timing / Sync...";
-            toolStripMenuItem52.Click += new EventHandler(OnSaveClicked);
+            toolStripMenuItem52.Click += new EventHandler(OnCropLapsSyncClicked);
             //
             // toolStripMenuItem53
             //
             toolStripMenuItem53.Name = "toolStripMenuItem53";
             toolStripMenuItem53.Text = "S&ync Tool...";
-            toolStripMenuItem53.Click += new EventHandler(OnCopyClicked);
+            toolStripMenuItem53.Click += new EventHandler(OnSyncToolClicked);
             //
             // toolStripMenuItem54
             //
             toolStripMenuItem54.Name = "toolStripMenuItem54";
             toolStripMenuItem54.Text = "Lap Timing from &Data";
-            toolStripMenuItem54.Click += new EventHandler(ApplyTextStyle);
+            toolStripMenuItem54.Click += new EventHandler(OnLapTimingFromDataClick);
             //
             // toolStripSeparator13
             //
@@ -607,19 +607,19 @@ namespace App
             //
             toolStripMenuItem55.Name = "toolStripMenuItem55";
             toolStripMenuItem55.Text = "&Group Selected";
-            toolStripMenuItem55.Click += new EventHandler(OnExportClick);
+            toolStripMenuItem55.Click += new EventHandler(OnGroupSelectedClick);
             //
             // toolStripMenuItem56
             //
             toolStripMenuItem56.Name = "toolStripMenuItem56";
             toolStripMenuItem56.Text = "&Ungroup";
-            toolStripMenuItem56.Click += new EventHandler(OnImportClick);
+            toolStripMenuItem56.Click += new EventHandler(OnUngroupClick);
             //
             // toolStripMenuItem57
             //
             toolStripMenuItem57.Name = "toolStripMenuItem57";
             toolStripMenuItem57.Text = "Disa&ble (Leave Out of Renders)";
-            toolStripMenuItem57.Click += new EventHandler(OnExportButtonClick);
+            toolStripMenuItem57.Click += new EventHandler(OnDisableClick);
             //
             // toolStripMenuItem58
             //
@@ -635,13 +635,13 @@ namespace App
             //
             toolStripMenuItem59.Name = "toolStripMenuItem59";
             toolStripMenuItem59.Text = "Input Still &Preview...";
-            toolStripMenuItem59.Click += new EventHandler(OnSortRequested);
+            toolStripMenuItem59.Click += new EventHandler(OnStillPreviewRequested);
             //
             // toolStripMenuItem60
             //
             toolStripMenuItem60.Name = "toolStripMenuItem60";
             toolStripMenuItem60.Text = "Data &Rows...";
-            toolStripMenuItem60.Click += new EventHandler(OnPrintClicked);
+            toolStripMenuItem60.Click += new EventHandler(OnDataRowsClicked);
             //
             // toolStripMenuItem61
             //
@@ -690,19 +690,19 @@ namespace App
             //
             toolStripMenuItem65.Name = "toolStripMenuItem65";
             toolStripMenuItem65.Text = "Centre &Horizontally";
-            toolStripMenuItem65.Click += new EventHandler(OnScrollRightClick);
+            toolStripMenuItem65.Click += new EventHandler(OnCentreHorizontallyClick);
             //
             // toolStripMenuItem66
             //
             toolStripMenuItem66.Name = "toolStripMenuItem66";
             toolStripMenuItem66.Text = "Centre &Vertically";
-            toolStripMenuItem66.Click += new EventHandler(OnScrollUpClick);
+            toolStripMenuItem66.Click += new EventHandler(OnCentreVerticallyClick);
             //
             // toolStripMenuItem67
             //
             toolStripMenuItem67.Name = "toolStripMenuItem67";
             toolStripMenuItem67.Text = "Centre &Both";
-            toolStripMenuItem67.Click += new EventHandler(OnScrollDownClick);
+            toolStripMenuItem67.Click += new EventHandler(OnCentreBothClick);
             //
             // toolStripSeparator16
             //
@@ -860,13 +860,13 @@ namespace App
             toolStripMenuItem85.Name = "toolStripMenuItem85";
             toolStripMenuItem85.ShortcutKeys = Keys.F1;
             toolStripMenuItem85.Text = "&Help Contents";
-            toolStripMenuItem85.Click += new EventHandler(OnSaveClick);
+            toolStripMenuItem85.Click += new EventHandler(OnHelpContentsClick);
             //
             // toolStripMenuItem86
             //
             toolStripMenuItem86.Name = "toolStripMenuItem86";
             toolStripMenuItem86.Text = "&Online Tutorials";
-            toolStripMenuItem86.Click += new EventHandler(OnSaveAsClick);
+            toolStripMenuItem86.Click += new EventHandler(OnOnlineTutorialsClick);
             //
             // toolStripSeparator19
             //
@@ -919,25 +919,25 @@ namespace App
             //
             toolStripMenuItem22.Name = "toolStripMenuItem22";
             toolStripMenuItem22.Text = "&Properties...";
-            toolStripMenuItem22.Click += new EventHandler(HandleRunClick);
+            toolStripMenuItem22.Click += new EventHandler(OnInputPropertiesClick);
             //
             // toolStripMenuItem23
             //
             toolStripMenuItem23.Name = "toolStripMenuItem23";
             toolStripMenuItem23.Text = "Input &Options...";
-            toolStripMenuItem23.Click += new EventHandler(OnOpenClicked);
+            toolStripMenuItem23.Click += new EventHandler(OnInputOptionsClicked);
             //
             // toolStripMenuItem24
             //
             toolStripMenuItem24.Name = "toolStripMenuItem24";
             toolStripMenuItem24.Text = "&Crop / Lap Timing / Sync...";
-            toolStripMenuItem24.Click += new EventHandler(OnSaveClicked);
+            toolStripMenuItem24.Click += new EventHandler(OnCropLapsSyncClicked);
             //
             // toolStripMenuItem25
             //
             toolStripMenuItem25.Name = "toolStripMenuItem25";
             toolStripMenuItem25.Text = "Re&name";
-            toolStripMenuItem25.Click += new EventHandler(OnViewChanged);
+            toolStripMenuItem25.Click += new EventHandler(OnRenameInputClick);
             //
             // toolStripMenuItem26
             //
@@ -962,7 +962,7 @@ namespace App
             //
             toolStripMenuItem29.Name = "toolStripMenuItem29";
             toolStripMenuItem29.Text = "Disa&ble (Leave Out of Renders)";
-            toolStripMenuItem29.Click += new EventHandler(ExportItems);
+            toolStripMenuItem29.Click += new EventHandler(DisableSelectedItems);
             //
             // toolStripMenuItem30
             //
@@ -1022,13 +1022,13 @@ namespace App
             //
             toolStripMenuItem36.Name = "toolStripMenuItem36";
             toolStripMenuItem36.Text = "Centre &Both";
-            toolStripMenuItem36.Click += new EventHandler(OnScrollDownClick);
+            toolStripMenuItem36.Click += new EventHandler(OnCentreBothClick);
             //
             // toolStripMenuItem37
             //
             toolStripMenuItem37.Name = "toolStripMenuItem37";
             toolStripMenuItem37.Text = "&Keyframes...";
-            toolStripMenuItem37.Click += new EventHandler(HandleNewClick);
+            toolStripMenuItem37.Click += new EventHandler(OnKeyframesClick);
             //
             // contextMenuStrip3: the data export menu (the Export Data button)
             //
@@ -1141,7 +1141,7 @@ namespace App
             button15.Text = "New";
             toolTip.SetToolTip(button15, "New project from the start page (Shift: a blank project)");
             button15.UseVisualStyleBackColor = true;
-            button15.Click += new EventHandler(OnEditorKeyDown);
+            button15.Click += new EventHandler(OnNewProjectClick);
             //
             // button16
             //
@@ -1185,7 +1185,7 @@ namespace App
             button19.Text = "Undo";
             toolTip.SetToolTip(button19, "Undo the last change");
             button19.UseVisualStyleBackColor = true;
-            button19.Click += new EventHandler(HandleFormLoad2);
+            button19.Click += new EventHandler(OnUndoClick);
             //
             // button20
             //
@@ -1207,7 +1207,7 @@ namespace App
             button21.Text = "Setup...";
             toolTip.SetToolTip(button21, "New project from a video and a data log");
             button21.UseVisualStyleBackColor = true;
-            button21.Click += new EventHandler(LoadDocument);
+            button21.Click += new EventHandler(OnNewProjectFromSetupClick);
             //
             // button22
             //
@@ -1218,7 +1218,7 @@ namespace App
             button22.Text = "Start Page";
             toolTip.SetToolTip(button22, "Start page and templates");
             button22.UseVisualStyleBackColor = true;
-            button22.Click += new EventHandler(OnTimerTick);
+            button22.Click += new EventHandler(OnStartPageClick);
             //
             // button23
             //
@@ -1273,7 +1273,7 @@ namespace App
             button27.Text = "Rows...";
             toolTip.SetToolTip(button27, "Rows of the selected data log");
             button27.UseVisualStyleBackColor = true;
-            button27.Click += new EventHandler(OnPrintClicked);
+            button27.Click += new EventHandler(OnDataRowsClicked);
             //
             // button28
             //
@@ -1306,7 +1306,7 @@ namespace App
             button30.Text = "Library...";
             toolTip.SetToolTip(button30, "Import a file into the library");
             button30.UseVisualStyleBackColor = true;
-            button30.Click += new EventHandler(OnOpenClick2);
+            button30.Click += new EventHandler(OnImportIntoLibraryClick);
             //
             // button31
             //
@@ -1350,7 +1350,7 @@ namespace App
             button34.Text = "Engine...";
             toolTip.SetToolTip(button34, "Engine options");
             button34.UseVisualStyleBackColor = true;
-            button34.Click += new EventHandler(ShowRunDialog);
+            button34.Click += new EventHandler(OnEngineOptionsClick);
             //
             // button35
             //
@@ -1383,7 +1383,7 @@ namespace App
             button37.Text = "Website";
             toolTip.SetToolTip(button37, "The program's website");
             button37.UseVisualStyleBackColor = true;
-            button37.Click += new EventHandler(OnExportClick3);
+            button37.Click += new EventHandler(OnWebsiteClick);
             //
             // button38
             //
@@ -1445,7 +1445,7 @@ namespace App
             scaleControl1.Text = "&Keyframes";
             toolTip.SetToolTip(scaleControl1, "Keyframe editor");
             scaleControl1.UseVisualStyleBackColor = true;
-            scaleControl1.Click += new EventHandler(HandleNewClick);
+            scaleControl1.Click += new EventHandler(OnKeyframesClick);
             //
             // scaleControl2
             //
@@ -1489,7 +1489,7 @@ namespace App
             optionControl2.Text = "&Upload...";
             toolTip.SetToolTip(optionControl2, "Upload a rendered video");
             optionControl2.UseVisualStyleBackColor = true;
-            optionControl2.Click += new EventHandler(HandleSaveAsClick);
+            optionControl2.Click += new EventHandler(OnUploadVideoClick);
             //
             // optionControl3
             //
@@ -1500,7 +1500,7 @@ namespace App
             optionControl3.Text = "&Render Video...";
             toolTip.SetToolTip(optionControl3, "Render the project to a video file");
             optionControl3.UseVisualStyleBackColor = true;
-            optionControl3.Click += new EventHandler(OnWordWrapChanged);
+            optionControl3.Click += new EventHandler(OnRenderVideoClick);
             //
             // itemsGroupBox (groupBox1): the inputs
             //
@@ -1536,7 +1536,7 @@ namespace App
             listView.View = View.Details;
             listView.AfterLabelEdit += new LabelEditEventHandler(OnLabelEdited);
             listView.KeyDown += new KeyEventHandler(OnFileViewKeyDown);
-            listView.MouseDoubleClick += new MouseEventHandler(HandleRunMouseUp);
+            listView.MouseDoubleClick += new MouseEventHandler(OnInputDoubleClick);
             listView.SelectedIndexChanged += new EventHandler(OnInputSelectionChanged);
             //
             // columnHeader1
@@ -1564,7 +1564,7 @@ namespace App
             itemButton2.Text = "&Properties";
             toolTip.SetToolTip(itemButton2, "Settings of the selected input");
             itemButton2.UseVisualStyleBackColor = true;
-            itemButton2.Click += new EventHandler(HandleRunClick);
+            itemButton2.Click += new EventHandler(OnInputPropertiesClick);
             //
             // itemButton3
             //
@@ -1586,7 +1586,7 @@ namespace App
             itemButton4.Text = "Crop / Laps / S&ync";
             toolTip.SetToolTip(itemButton4, "Crop a video, set the lap timing of a data log or sync a group");
             itemButton4.UseVisualStyleBackColor = true;
-            itemButton4.Click += new EventHandler(OnSaveClicked);
+            itemButton4.Click += new EventHandler(OnCropLapsSyncClicked);
             //
             // itemButton5
             //
@@ -1597,7 +1597,7 @@ namespace App
             itemButton5.Text = "Input &Options";
             toolTip.SetToolTip(itemButton5, "Options of the selected input's kind");
             itemButton5.UseVisualStyleBackColor = true;
-            itemButton5.Click += new EventHandler(OnOpenClicked);
+            itemButton5.Click += new EventHandler(OnInputOptionsClicked);
             //
             // pagesGroupBox (groupBox2): the display objects
             //

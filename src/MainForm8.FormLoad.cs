@@ -59,7 +59,7 @@ namespace App
 			InitializeView();
 			IsLocked = Constants.GetInt32(91540) != 0;
 			CurrentValue = Constants.GetSingle(91544);
-			OnFormClosing(sender, e);
+			OnNewBlankProjectClick(sender, e);
 			LayoutAndCheckState();
 			autoScroll = Constants.GetInt32(91548) != 0;
 			InstanceHolder078.Call(refreshTimer, Constants.GetInt32(91552) != 0);

@@ -160,7 +160,7 @@ namespace App
             else if ( (int)SingletonHolderM.Invoke( e ) == Constants.GetInt( 93384 ) ||
                       (int)SingletonHolderM.Invoke( e ) == Constants.GetInt( 93388 ) )
             {
-                this.HandleRunClick( sender, EventArgsHolder.DefaultEventArgs );
+                this.OnInputPropertiesClick( sender, EventArgsHolder.DefaultEventArgs );
             }
             else if ( (int)SingletonHolderM.Invoke( e ) == Constants.GetInt( 93392 ) )
             {
@@ -244,7 +244,7 @@ namespace App
         /// </summary>
         /// <param name="sender">Object sending this event.</param>
         /// <param name="e">Event information.</param>
-        void OnViewChanged(
+        void OnRenameInputClick(
             object sender,
             System.EventArgs e )
         {
@@ -265,11 +265,11 @@ namespace App
         /// </summary>
         /// <param name="sender">Object sending this event.</param>
         /// <param name="e">Event information.</param>
-        void OnRenameRequested(
+        void OnInputPropertiesRequested(
             object sender,
             System.EventArgs e )
         {
-            this.HandleRunClick( sender, EventArgsHolder.DefaultEventArgs );
+            this.OnInputPropertiesClick( sender, EventArgsHolder.DefaultEventArgs );
         }
 
         /// <summary>
@@ -277,11 +277,11 @@ namespace App
         /// </summary>
         /// <param name="sender">Object sending this event.</param>
         /// <param name="e">Event information.</param>
-        void OnDeleteRequested(
+        void OnInputOptionsRequested(
             object sender,
             System.EventArgs e )
         {
-            this.OnOpenClicked( sender, EventArgsHolder.DefaultEventArgs );
+            this.OnInputOptionsClicked( sender, EventArgsHolder.DefaultEventArgs );
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace App
         /// </summary>
         /// <param name="sender">Object sending this event.</param>
         /// <param name="e">Event information.</param>
-        void OnSortRequested(
+        void OnStillPreviewRequested(
             object sender,
             System.EventArgs e )
         {

@@ -3,7 +3,7 @@ namespace App {
     using System.Collections;
     using System.Windows.Forms;
     public sealed partial class MainForm8 : Form {
-        private void HandleRunClick(object sender, EventArgs e) {
+        private void OnInputPropertiesClick(object sender, EventArgs e) {
             if (LunarGroveHolder.Invoke(IvoryAnchorHolder.Invoke(this.listView)) < Constants.Get(93116)) {
                 DialogResult dialogResult = InstanceHolder95.Execute(StringTable.Get(132432), this.Caption, (MessageBoxButtons)Constants.Get(93120), (MessageBoxIcon)Constants.Get(93124));
                 return;
@@ -14,7 +14,7 @@ namespace App {
                 return;
             }
             if ((int)NativeMethods.DeviceApi2.GetState(itemId) == Constants.Get(93152)) {
-                this.OnOpenClicked(sender, e);
+                this.OnInputOptionsClicked(sender, e);
                 return;
             }
             this.ProcessCommand(itemId);
@@ -60,8 +60,8 @@ namespace App {
             }
             InstanceHolder192.Execute(InstanceHolder1043.Execute());
         }
-        private void HandleRunMouseUp(object sender, MouseEventArgs e) {
-            this.HandleRunClick(sender, EventArgsHolder.DefaultEventArgs);
+        private void OnInputDoubleClick(object sender, MouseEventArgs e) {
+            this.OnInputPropertiesClick(sender, EventArgsHolder.DefaultEventArgs);
         }
         private void ShowHelp(object sender, EventArgs e) {
             Program.RestartProcess(StringTable.Get(132830), this.Caption);

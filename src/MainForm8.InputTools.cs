@@ -5,7 +5,7 @@ namespace App
 {
 	public sealed partial class MainForm8 : Form
 	{
-		private void OnOpenClicked(object sender, EventArgs e)
+		private void OnInputOptionsClicked(object sender, EventArgs e)
 		{
 			if (LunarGroveHolder.Invoke(IvoryAnchorHolder.Invoke(this.listView)) < Constants.Get(93448))
 			{
@@ -59,10 +59,10 @@ namespace App
 
 		private void OnRefreshRequested(object sender, EventArgs e)
 		{
-			this.SaveSelection(sender, e);
+			this.RefreshInputList(sender, e);
 		}
 
-		private void OnSaveClicked(object sender, EventArgs e)
+		private void OnCropLapsSyncClicked(object sender, EventArgs e)
 		{
 			uint code = (uint)Constants.Get(93520);
 			uint kind = (uint)Constants.Get(93524);
@@ -104,7 +104,7 @@ namespace App
 				}
 				if ((int)dialogResult == Constants.Get(93584))
 				{
-					this.ApplyTextStyle(null, EventArgsHolder.DefaultEventArgs);
+					this.OnLapTimingFromDataClick(null, EventArgsHolder.DefaultEventArgs);
 					return;
 				}
 				if ((int)dialogResult == Constants.Get(93588))
@@ -141,7 +141,7 @@ namespace App
 			InstanceHolder95.Call(StringTable.Get(134312), this.Caption, (MessageBoxButtons)Constants.Get(93608), (MessageBoxIcon)Constants.Get(93612));
 		}
 
-		private void OnCopyClicked(object sender, EventArgs e)
+		private void OnSyncToolClicked(object sender, EventArgs e)
 		{
 			uint code = (uint)Constants.Get(93616);
 			uint kind = (uint)Constants.Get(93620);
@@ -185,7 +185,7 @@ namespace App
 			this.ShowPreview(num);
 		}
 
-		private void OnPrintClicked(object sender, EventArgs e)
+		private void OnDataRowsClicked(object sender, EventArgs e)
 		{
 			if (NativeMethods.DeviceApi2.GetLevel() < (uint)Constants.Get(93672))
 			{

@@ -122,7 +122,7 @@ namespace App
 			UpdateTitle();
 		}
 
-		private void OnFormClosing(object sender, EventArgs e)
+		private void OnNewBlankProjectClick(object sender, EventArgs e)
 		{
 			if (IsLocked)
 			{

@@ -5,7 +5,7 @@ namespace App
 {
 	public sealed partial class MainForm8 : Form
 	{
-		private void LoadDocument(Object sender, EventArgs e)
+		private void OnNewProjectFromSetupClick(Object sender, EventArgs e)
 		{
 			if (SharedState.RecentOrder != null && !CoralEmberHolder.Invoke(SharedState.RecentOrder))
 			{
@@ -168,22 +168,22 @@ namespace App
 			NativeMethods.ShowAbout();
 		}
 
-		private void OnSaveClick(Object sender, EventArgs e)
+		private void OnHelpContentsClick(Object sender, EventArgs e)
 		{
 			Program.RestartProcess(StringTable.Get(11713), this.Caption);
 		}
 
-		private void OnSaveAsClick(Object sender, EventArgs e)
+		private void OnOnlineTutorialsClick(Object sender, EventArgs e)
 		{
 			Program.RestartProcess(StringTable.Get(141257), this.Caption);
 		}
 
-		private void OnExportClick3(Object sender, EventArgs e)
+		private void OnWebsiteClick(Object sender, EventArgs e)
 		{
 			Program.RestartProcess(StringTable.Get(141308), this.Caption);
 		}
 
-		private void OnOpenClick2(Object sender, EventArgs e)
+		private void OnImportIntoLibraryClick(Object sender, EventArgs e)
 		{
 			InstanceHolder12.Invoke(this.openFileDialog, StringTable.Get(141367));
 			InstanceHolder51.Invoke(this.openFileDialog, NativeMethods.GetFileFilter(Constants.GetInt(97412) != 0));

@@ -5,15 +5,15 @@ namespace App
 {
     public sealed partial class MainForm8 : Form
     {
-        private void OnEditorKeyDown(object sender, EventArgs e)
+        private void OnNewProjectClick(object sender, EventArgs e)
         {
             if (((int)InstanceHolder8.Invoke() & Constants.GetInt32(92540)) == Constants.GetInt32(92544))
             {
-                OnFormClosing(sender, e);
+                OnNewBlankProjectClick(sender, e);
                 return;
             }
 
-            OnTimerTick(sender, e);
+            OnStartPageClick(sender, e);
         }
 
         private void OpenFile(object sender, EventArgs e)
@@ -128,7 +128,7 @@ namespace App
             OpenFile(sender, e);
         }
 
-        private void SaveFile(object sender, EventArgs e)
+        private void OnRevertToSavedClick(object sender, EventArgs e)
         {
             if (InstanceHolder592.Call(FilePath) == 0)
             {
@@ -279,14 +279,14 @@ namespace App
             SaveDocument(sender, e);
         }
 
-        private void OnWordWrapChanged(object sender, EventArgs e)
+        private void OnRenderVideoClick(object sender, EventArgs e)
         {
-            OpenDocument(Constants.GetInt32(92708) != 0);
+            OpenRenderWindow(Constants.GetInt32(92708) != 0);
         }
 
-        private void OnStatusBarChanged(object sender, EventArgs e)
+        private void OnRenderAndUploadClick(object sender, EventArgs e)
         {
-            OpenDocument(Constants.GetInt32(92712) != 0);
+            OpenRenderWindow(Constants.GetInt32(92712) != 0);
         }
     }
 }

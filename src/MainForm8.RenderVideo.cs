@@ -5,7 +5,7 @@ namespace App
 {
     public sealed partial class MainForm8 : Form
     {
-        public void OpenDocument(bool showOptions)
+        public void OpenRenderWindow(bool showOptions)
         {
             int required = Constants.Get(92716);
             required += Constants.Get(92720);
@@ -49,7 +49,7 @@ namespace App
             }
         }
 
-        private void HandleSaveAsClick(
+        private void OnUploadVideoClick(
             object sender,
             EventArgs e)
         {
@@ -58,7 +58,7 @@ namespace App
             if ((int)InstanceHolder95.Invoke(StringTable.Get(131628),
                 BriskForgeHolder.Invoke(), (MessageBoxButtons)Constants.Get(92768), (MessageBoxIcon)Constants.Get(92772)) == Constants.Get(92776))
             {
-                OpenDocument(Constants.Get(92780) != 0);
+                OpenRenderWindow(Constants.Get(92780) != 0);
                 return;
             }
             MainForm13 form = new MainForm13(null, Constants.Get(92784) != 0);
@@ -112,7 +112,7 @@ namespace App
             PrepareSaveDialog(sender, e);
         }
 
-        private void HandleNewClick(
+        private void OnKeyframesClick(
             object sender,
             EventArgs e)
         {
@@ -138,11 +138,11 @@ namespace App
             UpdateDisplay();
         }
 
-        private void OnNewRequested(
+        private void OnKeyframesRequested(
             object sender,
             EventArgs e)
         {
-            HandleNewClick(sender, e);
+            OnKeyframesClick(sender, e);
         }
 
 

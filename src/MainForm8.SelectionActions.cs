@@ -6,7 +6,7 @@ namespace App
 {
 	public sealed partial class MainForm8 : Form
 	{
-		private void ExportItems(object sender, EventArgs e)
+		private void DisableSelectedItems(object sender, EventArgs e)
 		{
 			if (this.listView.SelectedItems.Count < Constants.GetInt(96808))
 			{
@@ -30,19 +30,19 @@ namespace App
 			}
 		}
 
-		private void OnExportClick(object sender, EventArgs e)
+		private void OnGroupSelectedClick(object sender, EventArgs e)
 		{
 			this.ApplyItems(sender, e);
 		}
 
-		private void OnImportClick(object sender, EventArgs e)
+		private void OnUngroupClick(object sender, EventArgs e)
 		{
 			this.ResetItems(sender, e);
 		}
 
-		private void OnExportButtonClick(object sender, EventArgs e)
+		private void OnDisableClick(object sender, EventArgs e)
 		{
-			this.ExportItems(sender, e);
+			this.DisableSelectedItems(sender, e);
 		}
 
 		private void ApplySelectedItem(object sender, EventArgs e)
@@ -94,22 +94,22 @@ namespace App
 			this.UpdateDisplay();
 		}
 
-		private void OnScrollUpClick(object sender, EventArgs e)
+		private void OnCentreVerticallyClick(object sender, EventArgs e)
 		{
-			this.ScrollViews(Constants.GetInt(96904) != 0, Constants.GetInt(96908) != 0);
+			this.CentreSelectedObject(Constants.GetInt(96904) != 0, Constants.GetInt(96908) != 0);
 		}
 
-		private void OnScrollDownClick(object sender, EventArgs e)
+		private void OnCentreBothClick(object sender, EventArgs e)
 		{
-			this.ScrollViews(Constants.GetInt(96912) != 0, Constants.GetInt(96916) != 0);
+			this.CentreSelectedObject(Constants.GetInt(96912) != 0, Constants.GetInt(96916) != 0);
 		}
 
-		private void OnScrollRightClick(object sender, EventArgs e)
+		private void OnCentreHorizontallyClick(object sender, EventArgs e)
 		{
-			this.ScrollViews(Constants.GetInt(96920) != 0, Constants.GetInt(96924) != 0);
+			this.CentreSelectedObject(Constants.GetInt(96920) != 0, Constants.GetInt(96924) != 0);
 		}
 
-		private void ScrollViews(bool horizontal, bool vertical)
+		private void CentreSelectedObject(bool horizontal, bool vertical)
 		{
 			if (this.pageListView.SelectedItems.Count < Constants.GetInt(96928))
 			{
@@ -141,7 +141,7 @@ namespace App
 				SharedState.LastReceipt.ApplyDpi(id);
 		}
 
-		private void ApplyTextStyle(object sender, EventArgs e)
+		private void OnLapTimingFromDataClick(object sender, EventArgs e)
 		{
 			if (this.listView.SelectedItems.Count < Constants.GetInt(96964))
 			{

@@ -239,7 +239,7 @@ namespace App
 				if (NativeMethods.ActiveHandle != 0 && NativeMethods.ActiveHandle != Constants.GetInt(92140) && (uint)NativeMethods.Platform.GetRevision() <= (uint)Constants.GetInt(92144))
 				{
 					DialogResult dialogResult4 = InstanceHolder95.Call(StringTable.Get(129662), Caption, (MessageBoxButtons)Constants.GetInt(92148), (MessageBoxIcon)Constants.GetInt(92152));
-					ShowRunDialog(null, EventArgsHolder.DefaultEventArgs);
+					OnEngineOptionsClick(null, EventArgsHolder.DefaultEventArgs);
 				}
 				if (runStartup && Program.ReadIntSetting(StringTable.Get(46528), Constants.GetInt(92156)) > Constants.GetInt(92160))
 				{

@@ -55,7 +55,7 @@ namespace App {
                     }
         }
 
-        void HandleFormLoad2( object sender, EventArgs e ) {
+        void OnUndoClick( object sender, EventArgs e ) {
             Cursor = Cursors.WaitCursor;
             bool hadMany = NativeMethods.AppHost.GetCount() > (uint)Constants.GetInt32( 93876 );
             NativeMethods.AppHost.ReadState(); // read current state

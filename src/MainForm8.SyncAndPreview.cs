@@ -16,7 +16,7 @@ namespace App
     {
         // Refresh of the input list (its menu command): the list is rebuilt from the project with the selected
         // inputs kept selected, and the preview is redrawn.
-        private void SaveSelection(object sender, EventArgs e)
+        private void RefreshInputList(object sender, EventArgs e)
         {
             LoadItems2(0);
             UpdateDisplay();
@@ -133,7 +133,7 @@ namespace App
             picture.Dispose();
         }
 
-        // Licensed input tool (OnPrintClicked): the rows of a data input (0: the first active data input), ten a
+        // Licensed input tool (OnDataRowsClicked): the rows of a data input (0: the first active data input), ten a
         // second from its start, listed in the text viewer.
         private void LoadItems(uint id)
         {

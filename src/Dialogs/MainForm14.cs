@@ -8,7 +8,7 @@ namespace App
 {
     // Lap timing setup of a data input: the start/finish line (position, heading, detection range) and the
     // minimum lap time, kept in the input's WindowInfo record. Opened modally from the input properties
-    // (MainForm3), the lap list (PageBrowserForm) and MainForm8.OnSaveClicked.
+    // (MainForm3), the lap list (PageBrowserForm) and MainForm8.OnCropLapsSyncClicked.
     public sealed class MainForm14 : Form
     {
         // WindowInfo.Flags bit: the start/finish line is set and lap timing uses it.

@@ -84,7 +84,7 @@ public partial class NativeMethods
     // The image-sequence job behind ProgressForm2: one PNG still per second of the project into a new folder; when
     // the last one is written it makes the video of the sequence (sequence.mp4: a text file that says what it holds,
     // like a render's output) and the data log of its frame times beside it (sequence.csv), and answers the video,
-    // the data log and the sync offset between them for the new project LoadDocument makes of the two.
+    // the data log and the sync offset between them for the new project OnNewProjectFromSetupClick makes of the two.
     public static class cafd54c26565b90d289a3a8ae55a706ce
     {
         private static string folder = "";

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace App.Tests
 {
-    // The lap list (PageBrowserForm), lap timing from the data (OnSaveClicked, ApplyTextStyle, MainForm14) and the
+    // The lap list (PageBrowserForm), lap timing from the data (OnCropLapsSyncClicked, OnLapTimingFromDataClick, MainForm14) and the
     // sync and offset window (MainForm10), each run from the main window on a data log the test writes: a car going
     // round a circle (centre 45 N 7 E, radius 0.001 degrees) clockwise, heading north at the west point
     // (45 N, 6.999 E), which it passes at 10, 72, 130 and 191 s (laps of 62, 58 and 61 s); the log ends at 200 s.

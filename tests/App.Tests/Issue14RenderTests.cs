@@ -247,7 +247,7 @@ namespace App.Tests
             Start(main =>
             {
                 Ui.AnswerMessage("OK", text => empty = text);
-                Ui.Call(main, "OnWordWrapChanged", main, EventArgs.Empty);
+                Ui.Call(main, "OnRenderVideoClick", main, EventArgs.Empty);
             });
             Start(main =>
             {
@@ -400,7 +400,7 @@ namespace App.Tests
                 }));
                 Ui.AnswerMessage("OK", text => noTitle = text);
                 Ui.AnswerMessage("OK", text => noFile = text);
-                Ui.Call(main, "HandleSaveAsClick", main, EventArgs.Empty);
+                Ui.Call(main, "OnUploadVideoClick", main, EventArgs.Empty);
             });
 
             Assert.Contains("Enter a title", noTitle);
