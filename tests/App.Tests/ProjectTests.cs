@@ -9,7 +9,7 @@ namespace App.Tests
     // Projects: new, open, save, save as, revert, undo, a project named on the command line, project settings.
     // The file dialogs are Mono's own windows: a test answers them as a user does, typing the file's path into the
     // dialog's name box and pressing its Open or Save button, so the program reads the name from the dialog.
-    public class Issue7ProjectTests
+    public class ProjectTests
     {
         // A setting as the program reads it. Mono writes its registry file from a timer thread a moment after a
         // change, and a read that meets that write sees no values: the read is tried again for a while.
@@ -39,7 +39,7 @@ namespace App.Tests
         // and a display-object file.
         static string Folder()
         {
-            string folder = Path.Combine(Ui.Home, "issue7-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string folder = Path.Combine(Ui.Home, "project-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "lap.csv"),
                 "Time,Latitude,Longitude,Speed,Heading\n0,51.0,-1.0,10,90\n1,51.001,-1.0,12,90\n90,51.002,-1.0,14,90\n");

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace App.Tests
 {
-    public class Issue16ViewTests
+    public class ViewTests
     {
         internal static string DataLog(string name, int seconds)
         {

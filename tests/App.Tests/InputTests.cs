@@ -7,8 +7,8 @@ using Xunit;
 
 namespace App.Tests
 {
-    // Issue 8: the input jobs of the main window (add, remove, rename, refresh, group, state, source, options, tools).
-    public class Issue8InputTests
+    // The input jobs of the main window (add, remove, rename, refresh, group, state, source, options, tools).
+    public class InputTests
     {
         // A folder of small input files: name and content.
         static string Folder(params string[] files)

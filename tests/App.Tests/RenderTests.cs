@@ -11,12 +11,12 @@ namespace App.Tests
 {
     // Render video from the main window: the settings dialog (MainForm12), the progress window (ProgressForm),
     // the upload details (MainForm13) and a new project from the setup step (ProgressForm2).
-    public class Issue14RenderTests
+    public class RenderTests
     {
         // A data log of two minutes, one row a second; the program imports it when started with it.
         static string DataLog()
         {
-            string path = Path.Combine(Ui.Home, "issue14-lap.csv");
+            string path = Path.Combine(Ui.Home, "render-lap.csv");
             var text = new StringBuilder("Time,Latitude,Longitude,Speed,Heading\n");
             for (int i = 0; i <= 120; i++)
                 text.AppendFormat(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4}\n", i, 51 + i * 1e-5, -1 + i * 1e-5, 100 + i % 7, i * 3 % 360);
@@ -115,7 +115,7 @@ namespace App.Tests
             Assert.Contains("range\t0:02.000 - 0:12.000", lines);
             Assert.Contains("frames\t250", lines);
             Assert.Contains(lines, l => l.StartsWith("video\tH.265 (HEVC)\t12000 kbit/s"));
-            Assert.Contains(lines, l => l.StartsWith("input\tissue14-lap\t"));
+            Assert.Contains(lines, l => l.StartsWith("input\trender-lap\t"));
             Assert.Contains("frames rendered\t250", lines);
         }
 
@@ -206,7 +206,7 @@ namespace App.Tests
             Assert.True(dialog);
             string[] lines = Lines(project);
             Assert.StartsWith("AppProject", lines[0]);
-            Assert.Contains(lines, l => l.StartsWith("input\t3\tissue14-lap\t"));
+            Assert.Contains(lines, l => l.StartsWith("input\t3\trender-lap\t"));
         }
 
         // Laps: the lap boxes list the data log's laps; the range runs from the start of the first lap chosen to

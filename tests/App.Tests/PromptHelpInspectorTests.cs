@@ -7,7 +7,7 @@ using Xunit;
 namespace App.Tests
 {
     // The shared prompt's focus, Help Contents and the inspector's place on screen.
-    public class Issue25UseTests
+    public class PromptHelpInspectorTests
     {
         // The main window keeps one prompt: each time it opens, the keyboard is in its text box with the text selected.
         [Fact]

@@ -9,11 +9,11 @@ namespace App.Tests
 {
     // Input properties (MainForm3), the crop dialog (MainForm11) and the lap timing setup (MainForm14), reached
     // from the main window as a user reaches them.
-    public class Issue9InputPropertiesTests
+    public class InputPropertiesTests
     {
         static string NewFile(string name, string text)
         {
-            string folder = Path.Combine(Ui.Home, "issue9-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Ui.Home, "properties-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string path = Path.Combine(folder, name);
             File.WriteAllText(path, text);

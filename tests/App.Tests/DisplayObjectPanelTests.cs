@@ -9,7 +9,7 @@ namespace App.Tests
 {
     // Display objects in the properties inspector: each kind gets the panels that edit it, a position typed in the first
     // panel stays, the preview and the open inspector follow each change, and only a change marks the project modified.
-    public class Issue20DisplayObjectPanelTests
+    public class DisplayObjectPanelTests
     {
         // Adds the shipped sample objects the way the program adds files dropped on it.
         static void Add(MainForm8 main, params string[] samples) =>

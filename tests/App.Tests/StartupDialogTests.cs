@@ -7,7 +7,7 @@ using Xunit;
 namespace App.Tests
 {
     // The start-up splash under the windows the start opens, the prompt dialog, the error list and the help pages.
-    public class Issue22StartupDialogTests
+    public class StartupDialogTests
     {
         [Fact]
         public void SplashDoesNotCoverTheFileNotFoundBox()
@@ -25,7 +25,7 @@ namespace App.Tests
         [Fact]
         public void KeyframeTimePromptShowsItsWholeTextAndTheTypedTime()
         {
-            string objects = Path.Combine(Ui.Home, "issue22.rro");
+            string objects = Path.Combine(Ui.Home, "keyframe-prompt.rro");
             File.WriteAllText(objects, "AppObjects\t1\nobject\t5\tSpeed dial\t\t0\t0\t0\t0\t0\t0\t0\t300\t300\t\t\n");
             bool wholePrompt = false, boxInPanel = false;
             Ui.Start(main =>

@@ -9,7 +9,7 @@ namespace App.Tests
 {
     // The input windows reached from the main window: input properties (lap timing, settings file, the controls an
     // unregistered copy hides), input options and the devices window.
-    public class Issue19InputWindowTests
+    public class InputWindowTests
     {
         static string NewFile(string name, string text)
         {
@@ -50,7 +50,7 @@ namespace App.Tests
         [Fact]
         public void SaveSettingsWritesTheCropAndPictureShownAndLoadBringsThemBack()
         {
-            string file = Path.Combine(Ui.Home, "issue19-crop.inputsettings");
+            string file = Path.Combine(Ui.Home, "crop.inputsettings");
             Ui.Start(main =>
             {
                 decimal top = -1;

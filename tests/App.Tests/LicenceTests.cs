@@ -7,7 +7,7 @@ using Xunit;
 
 namespace App.Tests
 {
-    public class Issue6LicenceTests
+    public class LicenceTests
     {
         // Runs Program.Main with the arguments for a start that ends before the main window is used (the agreement
         // declined, the registration switch); true when the main window came up. Application.Exit during the start

@@ -14,7 +14,7 @@ namespace App.Tests
     // sync and offset window (MainForm10), each run from the main window on a data log the test writes: a car going
     // round a circle (centre 45 N 7 E, radius 0.001 degrees) clockwise, heading north at the west point
     // (45 N, 6.999 E), which it passes at 10, 72, 130 and 191 s (laps of 62, 58 and 61 s); the log ends at 200 s.
-    public class Issue10LapTests
+    public class LapTests
     {
         static readonly double[] Crossings = { 10, 72, 130, 191 };
 
@@ -120,7 +120,7 @@ namespace App.Tests
         [Fact]
         public void LapTimingYesSetsTheLineFromTheDataAtTheCurrentTimeAndTheLapListFollows()
         {
-            WithTrack("issue10 yes", (main, id) =>
+            WithTrack("yes track", (main, id) =>
             {
                 PageBrowserForm laps = OpenLapList(main);
                 Assert.Single(Entries(laps));
@@ -145,13 +145,13 @@ namespace App.Tests
         [Fact]
         public void LapListShowsTheLapsWithTheBestAndAClickMovesTheTimeline()
         {
-            WithTrack("issue10 list", (main, id) =>
+            WithTrack("list track", (main, id) =>
             {
                 SetLineHere(main, 10f);
                 PageBrowserForm laps = OpenLapList(main);
 
                 Assert.True(laps.Visible);
-                Assert.Equal("issue10 list", Ui.Field<ComboBox>(laps, "pageComboBox").SelectedItem);
+                Assert.Equal("list track", Ui.Field<ComboBox>(laps, "pageComboBox").SelectedItem);
                 Assert.Equal(new[]
                 {
                     "Lap 000 time: 0:10.000 (before the first lap)",
@@ -169,7 +169,7 @@ namespace App.Tests
         [Fact]
         public void LapTimingAndTheLapListFollowTheInputsSync()
         {
-            WithTrack("issue10 synced", (main, id) =>
+            WithTrack("synced track", (main, id) =>
             {
                 Ui.Click(main, "Sync / Offset");
                 MainForm10 sync = Shown<MainForm10>();
@@ -188,7 +188,7 @@ namespace App.Tests
         [Fact]
         public void LapListButtonsOpenThePropertiesTheLapSetupAndTheLapEditorOfTheInput()
         {
-            WithTrack("issue10 buttons", (main, id) =>
+            WithTrack("buttons track", (main, id) =>
             {
                 SetLineHere(main, 10f);
                 PageBrowserForm laps = OpenLapList(main);
@@ -201,8 +201,8 @@ namespace App.Tests
                 Ui.Answer<EntryDialog>(f => { editor = string.Join("|", Ui.Field<ListBox>(f, "entryListBox").Items.Cast<object>().Select(o => o.ToString())); Ui.Click(f, "Cancel"); });
                 Ui.Click(laps, "Edit Lap Times");
 
-                Assert.Equal("issue10 buttons", properties);
-                Assert.Equal("Lap Timing Setup - issue10 buttons", setup);
+                Assert.Equal("buttons track", properties);
+                Assert.Equal("Lap Timing Setup - buttons track", setup);
                 Assert.Equal(4, editor.Split('|').Length);
                 Assert.StartsWith("1.  0:10.000", editor);
                 AssertLaps(Crossings, id);
@@ -212,7 +212,7 @@ namespace App.Tests
         [Fact]
         public void LapListRemovesTheLapTimingOnlyOnYesAndRefusesWhenThereIsNone()
         {
-            WithTrack("issue10 remove", (main, id) =>
+            WithTrack("remove track", (main, id) =>
             {
                 SetLineHere(main, 10f);
                 PageBrowserForm laps = OpenLapList(main);
@@ -238,7 +238,7 @@ namespace App.Tests
         [Fact]
         public void LapListButtonsAskForADataInputWhenNoneIsChosen()
         {
-            WithTrack("issue10 none", (main, id) =>
+            WithTrack("none track", (main, id) =>
             {
                 PageBrowserForm laps = OpenLapList(main);
                 Ui.Field<ComboBox>(laps, "pageComboBox").SelectedIndex = 0;
@@ -254,7 +254,7 @@ namespace App.Tests
         [Fact]
         public void LapTimingNoOpensTheSetupWhoseLineAndShortestLapTimeTheLaps()
         {
-            WithTrack("issue10 no", (main, id) =>
+            WithTrack("no track", (main, id) =>
             {
                 PageBrowserForm laps = OpenLapList(main);
                 string title = null;
@@ -270,7 +270,7 @@ namespace App.Tests
                 });
                 Ui.Click(main, "Crop / Laps / Sync");
 
-                Assert.Equal("Lap Timing Setup - issue10 no", title);
+                Assert.Equal("Lap Timing Setup - no track", title);
                 AssertLaps(new[] { 10.0, 130.0 }, id);
                 Assert.Equal(3, Entries(laps).Length);
             });
@@ -279,7 +279,7 @@ namespace App.Tests
         [Fact]
         public void LineCountsOnlyCrossingsInItsDirectionAndRange()
         {
-            WithTrack("issue10 rules", (main, id) =>
+            WithTrack("rules track", (main, id) =>
             {
                 // the east point (45 N, 7.001 E), passed heading south halfway round each lap
                 PageBrowserForm laps = OpenLapList(main);
@@ -296,7 +296,7 @@ namespace App.Tests
         [Fact]
         public void LapTimingFromDataNeedsASelectedDataInput()
         {
-            string video = Path.Combine(Ui.Home, "issue10cam.mp4");
+            string video = Path.Combine(Ui.Home, "cam.mp4");
             File.WriteAllBytes(video, new byte[16]);
             Ui.Start(main =>
             {
@@ -305,7 +305,7 @@ namespace App.Tests
                 Select(main, "");
                 Ui.AnswerMessage("OK", text => none = text);
                 Ui.Menu(main, "Input Media", "Lap Timing from Data");
-                Select(main, "issue10cam");
+                Select(main, "cam");
                 Ui.AnswerMessage("OK", text => notData = text);
                 Ui.Menu(main, "Input Media", "Lap Timing from Data");
 
@@ -318,13 +318,13 @@ namespace App.Tests
         [Fact]
         public void SyncWindowMovesTheOffsetsAndOkCommitsThemWithAnUndoPoint()
         {
-            WithTrack("issue10 sync", (main, id) =>
+            WithTrack("sync track", (main, id) =>
             {
                 Ui.Click(main, "Sync / Offset");
                 MainForm10 sync = Shown<MainForm10>();
                 Assert.True(sync.Visible);
                 Assert.False(sync.Modal);
-                Assert.Equal("issue10 sync", Ui.Field<ComboBox>(sync, "itemComboBox").SelectedItem);
+                Assert.Equal("sync track", Ui.Field<ComboBox>(sync, "itemComboBox").SelectedItem);
 
                 Ui.Click(sync, "+10s");
                 Ui.Click(sync, "+1 s");
@@ -354,7 +354,7 @@ namespace App.Tests
         [Fact]
         public void SyncWindowCancelRestoresTheOffsetsWithoutAnUndoPoint()
         {
-            WithTrack("issue10 cancel", (main, id) =>
+            WithTrack("cancel track", (main, id) =>
             {
                 Ui.Click(main, "Sync / Offset");
                 MainForm10 sync = Shown<MainForm10>();
@@ -372,10 +372,10 @@ namespace App.Tests
         [Fact]
         public void SyncWindowAsksToKeepChangesWhenAnotherInputIsChosen()
         {
-            WithTrack("issue10 switch", (main, id) =>
+            WithTrack("switch track", (main, id) =>
             {
-                uint other = Add(main, WriteTrack("issue10 other"));
-                Select(main, "issue10 switch");
+                uint other = Add(main, WriteTrack("other track"));
+                Select(main, "switch track");
                 Ui.Click(main, "Sync / Offset");
                 MainForm10 sync = Shown<MainForm10>();
                 ComboBox inputs = Ui.Field<ComboBox>(sync, "itemComboBox");
@@ -383,27 +383,27 @@ namespace App.Tests
 
                 Ui.Click(sync, "+1 s");
                 Ui.AnswerMessage("Cancel", text => asked = text);
-                inputs.SelectedItem = "issue10 other";
-                Assert.Contains("Do you want to keep changes to \"issue10 switch\"?", asked);
-                Assert.Equal("issue10 switch", inputs.SelectedItem);
+                inputs.SelectedItem = "other track";
+                Assert.Contains("Do you want to keep changes to \"switch track\"?", asked);
+                Assert.Equal("switch track", inputs.SelectedItem);
                 Assert.Equal(1f, Record(id).StartOffset, 3);
 
                 Ui.AnswerMessage("No");
-                inputs.SelectedItem = "issue10 other";
+                inputs.SelectedItem = "other track";
                 Assert.Equal(0f, Record(id).StartOffset);
 
                 Ui.Click(sync, "+10s");
                 Ui.AnswerMessage("Yes");
-                inputs.SelectedItem = "issue10 switch";
+                inputs.SelectedItem = "switch track";
                 Assert.Equal(10f, Record(other).StartOffset, 3);
-                Assert.Equal("issue10 switch", inputs.SelectedItem);
+                Assert.Equal("switch track", inputs.SelectedItem);
             });
         }
 
         [Fact]
         public void SyncThumbnailDropsTheUnsavedOffsetAndShowsTheVideoFrameAtTheCurrentTime()
         {
-            string video = Path.Combine(Ui.Home, "issue10onboard.mp4");
+            string video = Path.Combine(Ui.Home, "onboard.mp4");
             // 3 seconds of video at the nominal bit rate.
             File.WriteAllBytes(video, new byte[3000000]);
             Ui.Start(main =>
@@ -427,7 +427,7 @@ namespace App.Tests
 
                 Assert.True(sync.IsDisposed);
                 Assert.Equal(0f, Record(id).StartOffset);
-                Assert.Equal("Preview of issue10onboard at 0:00:12.500", shown);
+                Assert.Equal("Preview of onboard at 0:00:12.500", shown);
                 Assert.Equal(new Size(1920, 1080), frame);
             });
         }

@@ -9,7 +9,7 @@ using Xunit;
 namespace App.Tests
 {
     // Display objects: the gallery, rename, centre, delete, the list keys and the properties inspector with its panels.
-    public class Issue11DisplayObjectTests
+    public class DisplayObjectTests
     {
         static string Built => Path.GetDirectoryName(new Uri(typeof(MainForm8).Assembly.CodeBase).LocalPath);
 
@@ -137,12 +137,12 @@ namespace App.Tests
                 Assert.Equal(new[] { "Friction Circle" }, Titles(gallery));
 
                 // My objects: the object files saved in the program's Display Objects folder.
-                string mine = Path.Combine(Program.GetDataFilePath("Display Objects"), "Gauge - Issue11 Mine.rro");
+                string mine = Path.Combine(Program.GetDataFilePath("Display Objects"), "Gauge - My Test Gauge.rro");
                 File.Copy(Sample("Gauge - Speedometer"), mine, true);
                 try
                 {
                     Ui.Click(gallery, "My objects");
-                    Assert.Contains("Issue11 Mine", Titles(gallery));
+                    Assert.Contains("My Test Gauge", Titles(gallery));
                     Assert.EndsWith("saved display objects found.", Caption(gallery));
                 }
                 finally { File.Delete(mine); }
@@ -508,11 +508,11 @@ namespace App.Tests
                 Assert.Equal("There is no video to crop: choose the input this object shows first.", hint);
 
                 // With a video input the crop is kept on the input the object shows.
-                string clip = Path.Combine(Path.GetTempPath(), "issue11-clip.mp4");
+                string clip = Path.Combine(Path.GetTempPath(), "display-object-clip.mp4");
                 File.WriteAllBytes(clip, new byte[3000000]);
                 main.ProcessFiles(new[] { clip });
                 host = Inspect(main, "Second camera");
-                Assert.Equal("issue11-clip", Ui.Field<ComboBox>(Panel<PrimaryPanelForm>(host), "inputCombo").Text);
+                Assert.Equal("display-object-clip", Ui.Field<ComboBox>(Panel<PrimaryPanelForm>(host), "inputCombo").Text);
                 main.IsLocked = false;
                 string title = null;
                 Ui.Answer<MainForm11>(f => { title = f.Text; Ui.Field<NumericUpDown>(f, "leftInput").Value = 40; Ui.Click(f, "OK"); });
@@ -592,7 +592,7 @@ namespace App.Tests
         [Fact]
         public void PanelChangesAreKeptThroughSaveAndOpen()
         {
-            string project = Path.Combine(Path.GetTempPath(), "issue11-" + Guid.NewGuid().ToString("N") + ".rr3");
+            string project = Path.Combine(Path.GetTempPath(), "display-object-" + Guid.NewGuid().ToString("N") + ".rr3");
             try
             {
                 Job(main =>

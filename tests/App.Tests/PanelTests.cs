@@ -11,7 +11,7 @@ namespace App.Tests
     // (gauge mode and timer), ColorOptionsForm (colours, mirror) with its advanced style editor OptionsForm6, and
     // MainForm4 (the dial gauge panel). Each is reached as a user reaches it: a sample object file opened in the
     // main window, the object selected in the list, Display Objects > Properties.
-    public class Issue12PanelTests
+    public class PanelTests
     {
         static string Sample(string name) => Ui.Sample(name);
 
@@ -226,7 +226,7 @@ namespace App.Tests
         [Fact]
         public void AdvancedStyleEditorSavesAStyleFileAndLoadsItBack()
         {
-            string file = Path.Combine(Ui.Home, "issue12.gaugestyle");
+            string file = Path.Combine(Ui.Home, "style.gaugestyle");
             string message = null;
             Exception failure = null;
             Ui.Start(main =>

@@ -8,11 +8,11 @@ using Xunit;
 namespace App.Tests
 {
     // Data export, still images, templates (export, start page, slots) and the library import.
-    public class Issue15ExportTests
+    public class ExportTests
     {
         static string Folder()
         {
-            string folder = Path.Combine(Ui.Home, "issue15-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string folder = Path.Combine(Ui.Home, "export-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(folder);
             return folder;
         }

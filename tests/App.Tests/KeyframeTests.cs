@@ -8,12 +8,12 @@ namespace App.Tests
 {
     // The keyframe editor (EditorForm2) opened from the main window's Keyframes button: its rows are the project's
     // display objects; keyframes are inserted at a typed time, edited in RangeDialog, shifted and deleted.
-    public class Issue13KeyframeTests
+    public class KeyframeTests
     {
         // A project with two display objects (channels 1 and 2).
         static string Objects()
         {
-            string folder = Path.Combine(Ui.Home, "issue13-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Ui.Home, "keyframes-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string path = Path.Combine(folder, "gauges.rro");
             File.WriteAllText(path, "AppObjects\t1\n" +

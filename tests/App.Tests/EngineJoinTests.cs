@@ -9,9 +9,9 @@ namespace App.Tests
 {
     // What the program hands the engine or expects it to keep: the recovery copy of an unsaved project, the compare
     // player's sync, the preview position and "close the program when finished".
-    public class Issue21EngineJoinTests
+    public class EngineJoinTests
     {
-        static string DataLog(string name, int seconds) => Issue16ViewTests.DataLog(name, seconds);
+        static string DataLog(string name, int seconds) => ViewTests.DataLog(name, seconds);
 
         static MainForm6 Compare(MainForm8 main)
         {
