@@ -86,6 +86,7 @@ namespace App.Tests
         public void CloseWhenFinishedEndsTheProgramThroughItsSaveQuestion()
         {
             string asked = null;
+            Ui.Settings(("UploadVideo", 0));
             Ui.Start(main =>
             {
                 Ui.Answer<MainForm12>(f => f.BeginInvoke(new Action(() => Ui.Click(f, "Render..."))));
