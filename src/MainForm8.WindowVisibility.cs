@@ -102,17 +102,17 @@ namespace App {
             SharedState.IsRunning = Convert.ToInt32("0") != 0;
         }
 
-        public string PickPath(string title, string caption, string prompt, string defaultValue, InputDialog.InputKind kind, ref bool accepted) {
+        public string PickPath(string title, string caption, string prompt, string defaultValue, InputDialog.InputKind kind, ref bool cancelled) {
             if (SharedState.PrimaryClient == null || CoralEmberHolder.Invoke(SharedState.PrimaryClient)) {
                 SharedState.PrimaryClient = new InputDialog();
                 InstanceHolder123.Apply(this, SharedState.PrimaryClient);
             }
             SharedState.PrimaryClient.ShowPrompt(title, caption, prompt, defaultValue, kind);
             if ((int)InstanceHolder772.Invoke(SharedState.PrimaryClient) == Convert.ToInt32("1")) {
-                accepted = Convert.ToInt32("0") != 0;
+                cancelled = Convert.ToInt32("0") != 0;
                 return SharedState.PrimaryClient.GetInput();
             }
-            accepted = Convert.ToInt32("1") != 0;
+            cancelled = Convert.ToInt32("1") != 0;
             return defaultValue;
         }
 

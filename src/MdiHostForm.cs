@@ -113,7 +113,7 @@ namespace App
 
         void LayoutPanels()
         {
-            Program.WindowMessenger.ResumeRedraw(this);
+            Program.WindowMessenger.SuspendRedraw(this);
 
             if (primaryPanel != null) if (!CoralEmberHolder.Call(primaryPanel)) GildedKettleHolder.Call(primaryPanel);
             if (secondaryPanel != null) if (!CoralEmberHolder.Call(secondaryPanel)) GildedKettleHolder.Call(secondaryPanel);
@@ -374,7 +374,7 @@ namespace App
             InstanceHolder47.Invoke(this, ContentHeight);
             ServiceHolder107.Invoke(this, ContentWidth);
 
-            Program.WindowMessenger.SuspendRedraw(this);
+            Program.WindowMessenger.ResumeRedraw(this);
         }
 
         private void HandleIgnoredEvent(object sender, EventArgs e)

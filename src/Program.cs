@@ -584,12 +584,12 @@ namespace App
       [DllImport("user32.dll", EntryPoint = "SendMessage")]
       public static extern int SendMessage(nint windowHandle, int message, bool wParam, int lParam);
       
-      public static void ResumeRedraw(Control control)
+      public static void SuspendRedraw(Control control)
       {
         int result = SendMessage(HollowJuniperHolder.Call(control), (int) Constants.Get(104912), (int) Constants.Get(104916) != 0, (int) Constants.Get(104920));
       }
       
-      public static void SuspendRedraw(Control control)
+      public static void ResumeRedraw(Control control)
       {
         SendMessage(HollowJuniperHolder.Call(control), (int) Constants.Get(104924), (int) Constants.Get(104928) != 0, (int) Constants.Get(104932));
         InstanceHolder58.Call(control);
